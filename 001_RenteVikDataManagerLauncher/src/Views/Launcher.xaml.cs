@@ -1,0 +1,27 @@
+using System.Windows;
+using System.Windows.Input;
+using RenteVik.DataManager.Shared.Interfaces;
+
+namespace RenteVik.DataManager.Launcher.Views;
+
+public partial class Launcher : ILauncher,
+    ISingletonDependency
+{
+    public Launcher()
+    {
+        InitializeComponent();
+        // Pressing the left button anywhere on the window drags it, which is safe because DragMove
+        // needs that button held down.
+        MouseLeftButtonDown += MainWindow_MouseLeftButtonDown;
+    }
+
+    private void MainWindow_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+    {
+        DragMove();
+    }
+
+    private void OnCloseButtonClick(object sender, RoutedEventArgs e)
+    {
+        Close();
+    }
+}

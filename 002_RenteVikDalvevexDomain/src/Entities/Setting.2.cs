@@ -1,0 +1,14 @@
+using RenteVik.DataManager.Shared.Domain.Entities;
+
+namespace RenteVik.Dalvevex.Domain.Entities
+{
+    /// <summary>
+    /// Each setting belongs to exactly one LimsIntegration through LimsIntegrationId.
+    /// </summary>
+    public class Setting : IdBase<Guid>
+    {
+        public string? Language { get; set; }
+        public Guid LimsIntegrationId { get; set; }
+        public virtual LimsIntegration? LimsIntegration { get; set; }
+    }
+}

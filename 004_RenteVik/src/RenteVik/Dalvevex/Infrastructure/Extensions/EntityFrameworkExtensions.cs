@@ -1,0 +1,38 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.ChangeTracking;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+namespace RenteVik.Dalvevex.Infrastructure.Extensions;
+
+public static class EntityFrameworkExtensions
+{
+    private const string ColumnType = "DATETIME";
+
+    public static PropertyBuilder HasDateTimeConversion(this PropertyBuilder<DateTime> propertyBuilder)
+    {
+        // Values are written as UTC text in the current culture's default format, which drops
+        // sub-second precision. Read values parse back with unspecified kind.
+        var converter = new ValueConverter<DateTime, string>
+        (
+            v => v.ToUniversalTime().ToString(),
+            v => DateTime.Parse(v)
+        );
+
+        // Equality compares the UTC text forms, so values that differ only below one second count
+        // as unchanged.
+        var comparer = new ValueComparer<DateTime>
+        (
+            (l, r) => l.ToUniversalTime().ToString() == r.ToUniversalTime().ToString(),
+            v => v.GetHashCode(),
+            v => DateTime.Parse(v.ToUniversalTime().ToString())
+        );
+
+        propertyBuilder.HasConversion<string>(converter);
+        propertyBuilder.Metadata.SetValueConverter(converter);
+        propertyBuilder.Metadata.SetValueComparer(comparer);
+        propertyBuilder.HasColumnType(ColumnType);
+
+        return propertyBuilder;
+    }
+}

@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace RenteVik.Dalvevex.Infrastructure.Migrations
+{
+    public partial class AddAdditionalProPropertiesToTestReport : Migration
+    {
+    }
+}

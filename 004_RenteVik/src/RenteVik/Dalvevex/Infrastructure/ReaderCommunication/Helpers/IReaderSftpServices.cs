@@ -1,0 +1,25 @@
+using System;
+using RenteVik.DataManager.Shared.Interfaces;
+using RenteVik.Dalvevex.Domain.Entities;
+using RenteVik.DataManager.Shared.Domain.Entities.Enums;
+
+namespace RenteVik.Dalvevex.Infrastructure.ReaderCommunication.Helpers;
+
+/// <summary>
+/// Singleton file-transfer helper shared by every reader operation.
+/// </summary>
+public interface IReaderSftpServices : ISingletonDependency
+{
+    /// <summary>
+    /// Returns a string for the downloaded database, which can be used as a context connection
+    /// source.
+    /// </summary>
+    string DownloadDatabaseFromReader(AVProReader avProReader);
+
+    void DownloadReportImage(TestReport report);
+    /// <summary>
+    /// Reports the outcome as a ReaderStatus value rather than as a bool.
+    /// </summary>
+    ReaderStatus CheckReaderPassword(AVProReader avProReader, string password);
+    void SendNewFirmware(AVProReader reader, Action<ulong, long> reportProgress, string localFirmwareDirectory, string firmwareFilename);
+}

@@ -1,0 +1,11 @@
+namespace RenteVik.DataManager.Shared.UserFeedback;
+
+/// <summary>
+/// Members take implicit values 0, 1 and 2, so reordering them changes any stored or cast value.
+/// </summary>
+public enum NotificationType
+{
+    Success,
+    Sync,
+    Fail
+}

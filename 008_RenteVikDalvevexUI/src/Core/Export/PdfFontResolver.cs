@@ -1,0 +1,68 @@
+using PdfSharp.Fonts;
+using RenteVik.DataManager.Shared.Core.Export;
+using RenteVik.DataManager.Shared.Interfaces;
+
+namespace RenteVik.Dalvevex.UI.Core.Export
+{
+    /// <summary>
+    /// Supplies embedded font data to PDFsharp. Every face name returned by ResolveTypeface must
+    /// match a key in GetFont exactly.
+    /// </summary>
+    public class PdfFontResolver : IPdfFontResolver, IFontResolver, ISingletonDependency
+    {
+        // Return the font data for the fonts.
+        public byte[] GetFont(string faceName)
+        {
+            // Unknown face names get an empty array rather than null.
+            return faceName switch
+            {
+                "DejaVuSansCondensed#" => PdfFontHelper.DejaVuSansCondensed,
+                "DejaVuSansCondensed#b" => PdfFontHelper.DejaVuSansCondensedBold,
+                "DejaVuSansCondensed#o" => PdfFontHelper.DejaVuSansCondensedOblique,
+                "DejaVuSansCondensed#bo" => PdfFontHelper.DejaVuSansCondensedBoldOblique,
+                "FireflySung#" or "FireflySung#i" or "FireflySung#b" or "FireflySung#bi" => PdfFontHelper.FireflySung,
+                _ => System.Array.Empty<byte>(),
+            };
+        }
+
+        /// <summary>
+        /// Return the face name for each style of necessary fonts. 
+        /// In our case ressources are provided for equal or similar fonts. Both 
+        /// typefaces match equally; as a rule of thumb, they are interchangeable.
+        /// Therefore we can silently forward ressources of the matching fonts.
+        /// </summary>
+        public FontResolverInfo? ResolveTypeface(string familyName, bool isBold, bool isItalic)
+        {
+            // Lower-casing makes the family match case-insensitive, so "DejaVuSansCondensed" and
+            // "dejavusanscondensed" both hit the first case.
+            switch (familyName.ToLower())
+            {
+                case "dejavusanscondensed":
+                    if (isBold)
+                    {
+                        if (isItalic)
+                            return new FontResolverInfo("DejaVuSansCondensed#bo");
+                        else
+                            return new FontResolverInfo("DejaVuSansCondensed#b");
+                    }
+                    if (isItalic)
+                        return new FontResolverInfo("DejaVuSansCondensed#o");
+                    else
+                        return new FontResolverInfo("DejaVuSansCondensed#");
+                case "fireflysung":
+                    if (isBold)
+                    {
+                        if (isItalic)
+                            return new FontResolverInfo("FireflySung#bi");
+                        return new FontResolverInfo("FireflySung#b");
+                    }
+                    if (isItalic)
+                        return new FontResolverInfo("FireflySung#i");
+                    return new FontResolverInfo("FireflySung#");
+                // Any other family is left to the platform resolver.
+                default:
+                    return PlatformFontResolver.ResolveTypeface(familyName, isBold, isItalic);
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace RenteVik.DataManager.Shared.Domain.Entities.Enums;
+
+/// <summary>
+/// No explicit values, so reordering members changes their underlying numbers.
+/// </summary>
+public enum ReaderStatus
+{
+  Available,
+  PasswordRequired,
+  Unavailable,
+  Disabled,
+  IdentityRequired,
+  Virtual,
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using FluentValidation.Results;
+
+namespace RenteVik.Dalvevex.Application.Handlers;
+
+/// <summary>
+/// T is covariant, so a response carrying a derived data type can stand where a base type is
+/// expected.
+/// </summary>
+public interface IValidationResponse<out T>
+{
+    // ReSharper disable once UnusedMemberInSuper.Global
+    public T Data { get; }
+    public bool HasFailures { get; }
+    public IEnumerable<ValidationFailure> Failures { get; }
+}

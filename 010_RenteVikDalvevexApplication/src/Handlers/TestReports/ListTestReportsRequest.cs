@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using FluentValidation;
+using MediatR;
+using Microsoft.EntityFrameworkCore;
+using RenteVik.Dalvevex.Domain.Entities;
+using RenteVik.Dalvevex.Domain.Persistence;
+
+namespace RenteVik.Dalvevex.Application.Handlers.TestReports;
+
+/// <summary>
+/// Has no members, so record equality makes every instance equal.
+/// </summary>
+public record ListTestReportsRequest : IRequest<ValidationResponse<List<TestReport>>>;

@@ -1,0 +1,16 @@
+namespace RenteVik.Dalvevex.Application.Services;
+
+/// <summary>
+/// Members are numbered by declaration order, so append new errors rather than inserting them.
+/// </summary>
+public enum AddRepositoryErrors
+{
+    PathError,
+    NotARepositoryError,
+    PasswordError,
+    PathNullError,
+    AlreadyRepositoryError,
+    InitializationError,
+    PathDoesNotExist,
+    RepositoryNameIsRequired
+}

@@ -1,0 +1,11 @@
+namespace RenteVik.Cytoquant.Domain.Entities.Measurements;
+
+/// <summary>
+/// Member numbers follow declaration order, so reordering changes their numeric values.
+/// </summary>
+public enum MeasurementError
+{
+  Error1000,
+  Error2000,
+  Error2010
+}
