@@ -1,4 +1,5 @@
 using RenteVik.DataManager.Shared.Domain.Entities;
+using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 
 namespace RenteVik.Dalvevex.Domain.Entities;
 
@@ -10,6 +11,7 @@ public class AVProReader : IdBase<Guid>
     public string Name { get; set; }
     public string SerialNumber { get; set; }
     public DateTime? LastQCDate { get; set; }
+    public ReaderStatus Status { get; set; }
     public DateTime? LastSyncDate { get; set; }
     public string FirmwareVersion { get; set; }
     public string IPAddress { get; set; }

@@ -5,7 +5,7 @@ namespace RenteVik.Dalvevex.Domain.Entities
     /// <summary>
     /// Each setting belongs to exactly one LimsIntegration through LimsIntegrationId.
     /// </summary>
-    public class Setting : IdBase<Guid>
+    public partial class Setting : IdBase<Guid>
     {
         public string? Language { get; set; }
         public Guid LimsIntegrationId { get; set; }

@@ -1,7 +1,7 @@
 using RenteVik.DataManager.Shared.Domain.Entities;
 
 namespace RenteVik.Dalvevex.Domain.Entities;
-public class Setting : IdBase<Guid>
+public partial class Setting : IdBase<Guid>
 {
     /// <summary>
     /// Nullable, so it stays null until assigned.

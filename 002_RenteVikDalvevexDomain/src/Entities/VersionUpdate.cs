@@ -7,6 +7,7 @@ namespace RenteVik.Dalvevex.Domain.Entities
     {
         Firmware,
         Software,
+        Config,
     }
 
     public enum UpdateType
