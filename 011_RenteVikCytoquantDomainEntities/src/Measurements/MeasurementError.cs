@@ -7,5 +7,10 @@ public enum MeasurementError
 {
   Error1000,
   Error2000,
-  Error2010
+  Error2010,
+  CELL_DENSITY,
+  CELL_DENSITY_AREA,
+  Error,
+  Info,
+  Success
 }

@@ -8,5 +8,7 @@ public enum ResultOption
   Pass,
   Fail,
   Caution,
-  Error
+  Error,
+  Invalid,
+  Warning
 }

@@ -8,5 +8,9 @@ public enum SampleType
   Undefined,
   Surface,
   Liquid,
-  Air
+  Air,
+  Culture,
+  Dilution,
+  Sample,
+  Standard
 }

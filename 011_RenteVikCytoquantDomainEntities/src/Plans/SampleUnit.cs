@@ -11,5 +11,13 @@ public enum SampleUnit
   Cm3,
   Foot3,
   Fold,
-  Ml
+  Ml,
+  None,
+  fold,
+  per_L,
+  per_mL,
+  per_mLl,
+  per_uL,
+  percent,
+  Liter
 }
