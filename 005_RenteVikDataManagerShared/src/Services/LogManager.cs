@@ -87,7 +87,7 @@ public class LogManager : ILogManager, ISingletonDependency
         var okButton = SharedLocalize.GetValue("General_Ok");
         // The dialog is sent synchronously through MediatR, so this call returns only after the
         // request is handled.
-        _mediator.SendSync(new DialogRequest(message, title, primaryButton: okButton));
+        _mediator.SendSync(new DialogRequest(message, title, confirmText: okButton));
     }
 
     public void ShowBadParameterErrorDialog()

@@ -1,5 +1,4 @@
 using System.Windows;
-using RenteVik.DataManager.Shared.Core.Interfaces;
 using RenteVik.DataManager.Shared.Interfaces;
 using Telerik.Windows.Controls;
 

@@ -6,11 +6,9 @@ using Microsoft.Extensions.Logging;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Core.Helpers;
-using RenteVik.DataManager.Shared.Core.Windows;
 using RenteVik.DataManager.Shared.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Docking;
 
 namespace RenteVik.DataManager.Shared.Services.DialogService;
 

@@ -11,4 +11,7 @@ public enum ReaderStatus
   Disabled,
   IdentityRequired,
   Virtual,
+  // shown by 005's ReaderStatusToVisibilityConverter
+  NoPassword,
+  PasswordProtected,
 }
