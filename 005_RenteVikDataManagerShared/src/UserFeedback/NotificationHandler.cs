@@ -29,13 +29,18 @@ public class NotificationHandler : IRequestHandler<NotificationRequest>
             case NotificationType.Success:
                 ShowNotification(request.Message);
                 break;
-            // Sync uses the same success toast as Success.
+            // Sync and Info use the same success toast as Success.
             case NotificationType.Sync:
+            case NotificationType.Info:
                 ShowNotification(request.Message);
                 break;
             case NotificationType.Fail:
-                // Only failures pass the title on.
+            case NotificationType.Error:
+                // Only failures and warnings pass the title on.
                 ShowErrorNotification(request.Message, request.Title);
+                break;
+            case NotificationType.Warning:
+                ShowWarningNotification(request.Message, request.Title);
                 break;
             default:
                 // An unrecognised type shows nothing to the user and is only logged.
@@ -73,6 +78,20 @@ public class NotificationHandler : IRequestHandler<NotificationRequest>
         this.InvokeOnUIThread(() =>
         {
             DialogService.ShowWindowError(message, title);
+        });
+    }
+
+    private void ShowWarningNotification(string message, string? title = null)
+    {
+        if (message.IsNullOrWhiteSpace())
+        {
+            _logger.LogError("The notification message shouldn't be null or empty");
+            return;
+        }
+
+        this.InvokeOnUIThread(() =>
+        {
+            DialogService.ShowWindowAlert(message, title);
         });
     }
 }

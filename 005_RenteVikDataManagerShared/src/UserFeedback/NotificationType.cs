@@ -7,5 +7,9 @@ public enum NotificationType
 {
     Success,
     Sync,
-    Fail
+    Fail,
+    // kinds the Cytoquant callers send: Error and Warning open a window, Info shows a toast
+    Error,
+    Warning,
+    Info
 }

@@ -12,4 +12,10 @@ public class ActiveWindow : IActiveWindow, ISingletonDependency
     /// Window.
     /// </summary>
     public Window ActiveWindow_ => (Window)MainWindow;
+
+    public IMainWindow mainWindow
+    {
+        get => MainWindow;
+        set => MainWindow = value;
+    }
 }

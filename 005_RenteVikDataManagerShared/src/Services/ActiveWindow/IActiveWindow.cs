@@ -14,6 +14,11 @@ public interface IActiveWindow : ISingletonDependency
     /// Read-only, unlike MainWindow, which is assigned from outside.
     /// </summary>
     Window? ActiveWindow_ { get; }
+
+    /// <summary>
+    /// The main windows set MainWindow under this name; both names reach one property.
+    /// </summary>
+    IMainWindow? mainWindow { get; set; }
 }
 
 public interface IMainWindow
