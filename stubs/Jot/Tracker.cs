@@ -1,0 +1,67 @@
+// Stand-in for Jot's Tracker: remembers chosen properties of objects (windows, views, view models) between runs.
+// Track applies the stored values (or the configured defaults) and saves them again on the configured events.
+using System.Runtime.CompilerServices;
+using Jot.Storage;
+
+namespace Jot;
+
+public class Tracker
+{
+    private readonly Dictionary<Type, ITrackingConfiguration> _configurations = [];
+    private readonly ConditionalWeakTable<object, object> _tracked = new();
+
+    public Tracker() : this(new JsonFileStore())
+    {
+    }
+
+    public Tracker(JsonFileStore store)
+    {
+        Store = store;
+    }
+
+    public JsonFileStore Store { get; }
+
+    /// <summary>The configuration of T; it also serves every type derived from T that has none of its own.</summary>
+    public TrackingConfiguration<T> Configure<T>()
+    {
+        if (!_configurations.TryGetValue(typeof(T), out var configuration))
+            _configurations[typeof(T)] = configuration = new TrackingConfiguration<T>(this);
+        return (TrackingConfiguration<T>)configuration;
+    }
+
+    /// <summary>Applies the stored state and keeps the object's state saved on its configured events.</summary>
+    public void Track(object target)
+    {
+        var configuration = Find(target);
+        Apply(target);
+        if (!_tracked.TryGetValue(target, out _))
+        {
+            _tracked.Add(target, target);
+            configuration.Hook(target);
+        }
+    }
+
+    public void Apply(object target) => Find(target).Apply(target, Store, defaultsOnly: false);
+
+    public void ApplyDefaults(object target) => Find(target).Apply(target, Store, defaultsOnly: true);
+
+    public void Persist(object target) => Find(target).Persist(target, Store);
+
+    public void PersistAll()
+    {
+        foreach (var pair in _tracked)
+            Persist(pair.Key);
+    }
+
+    internal void StopTracking(object target) => _tracked.Remove(target);
+
+    private ITrackingConfiguration Find(object target)
+    {
+        for (var type = target.GetType(); type != null; type = type.BaseType)
+        {
+            if (_configurations.TryGetValue(type, out var configuration))
+                return configuration;
+        }
+        throw new InvalidOperationException($"No tracking configuration for {target.GetType().Name}.");
+    }
+}
