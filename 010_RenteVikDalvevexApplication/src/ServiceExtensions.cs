@@ -1,5 +1,7 @@
 using System.Reflection;
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 using NetCore.AutoRegisterDi;
 using RenteVik.DataManager.Shared.Interfaces;
 
@@ -27,6 +29,9 @@ public static class ServiceExtensions
 
         // Register all concrete types with Public InterfaceAs.
         serviceCollection.AutoRegisterInterfaceImplementations(executingAssembly);
+
+        // The messenger the Dalvevex services and screens talk through.
+        serviceCollection.TryAddSingleton<IMessenger>(WeakReferenceMessenger.Default);
 
         return serviceCollection;
     }

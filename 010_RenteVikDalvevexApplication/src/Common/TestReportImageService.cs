@@ -70,7 +70,7 @@ namespace Common
                 return false;
             }
 
-            report.ReportImage = bytes;
+            report.ReportImage = TestReportImage.Create(bytes);
             return true;
         }
 
@@ -83,7 +83,7 @@ namespace Common
             var response = await _mediator.Send(new ListTestReportsRequest());
 
             return response.Data?
-                .Where(report => report.ReportImage == null || report.ReportImage.Length == 0)
+                .Where(report => report.ReportImage == null || report.ReportImage.ReportImage.Length == 0)
                 .Where(report => imageFiles.GetIds().Contains(report.Id)).ToArray() ?? Array.Empty<TestReport>();
         }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Lims;
-using RenteVik.DataManager.Shared.Helpers.Logger;
 using RenteVik.DataManager.Shared.Interfaces;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.TextBased.Csv;

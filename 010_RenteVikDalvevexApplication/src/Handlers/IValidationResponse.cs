@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FluentValidation.Results;
+using MediatR;
 
 namespace RenteVik.Dalvevex.Application.Handlers;
 
@@ -13,4 +14,11 @@ public interface IValidationResponse<out T>
     public T Data { get; }
     public bool HasFailures { get; }
     public IEnumerable<ValidationFailure> Failures { get; }
+}
+
+/// <summary>
+/// A response that carries no data (<see cref="ValidationResponse"/>).
+/// </summary>
+public interface IValidationResponse : IValidationResponse<Unit>
+{
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 
 namespace RenteVik.Dalvevex.Application.Helpers;
 
@@ -12,5 +13,22 @@ public class BindableBase : INotifyPropertyChanged
 	protected void OnPropertyChanged(string propertyName)
 	{
 		PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+	}
+
+	/// <summary>
+	/// Sets the field and raises PropertyChanged for the calling property when the value changes;
+	/// onChanged runs after the field is set, before the notification.
+	/// </summary>
+	protected bool SetProperty<T>(ref T field, T value, Action? onChanged = null, [CallerMemberName] string propertyName = "")
+	{
+		if (EqualityComparer<T>.Default.Equals(field, value))
+		{
+			return false;
+		}
+
+		field = value;
+		onChanged?.Invoke();
+		OnPropertyChanged(propertyName);
+		return true;
 	}
 }

@@ -13,5 +13,6 @@ public enum RepositorySyncStage
     FileUpload,
     Done,
     Inactive,
-    Disconnected
+    Disconnected,
+    Finalizing
 }

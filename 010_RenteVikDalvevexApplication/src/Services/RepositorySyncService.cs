@@ -590,16 +590,16 @@ namespace RenteVik.Dalvevex.Application.Services
 
                         // Readers from the file are created and their identity and firmware data
                         // updated before its reports are added.
-                        await _reportManager.CreateReaders(data.avproReaders.ToList(), true);
-                        await _reportManager.UpdateReadersIdentityData(data.avproReaders.ToList());
-                        await _reportManager.UpdateReadersFirmwareData(data.avproReaders.ToList());
+                        await _reportManager.CreateReaders(data.Readers.ToList(), true);
+                        await _reportManager.UpdateReadersIdentityData(data.Readers.ToList());
+                        await _reportManager.UpdateReadersFirmwareData(data.Readers.ToList());
 
-                        foreach (var item in data.reports)
+                        foreach (var item in data.Reports)
                         {
                             item.SourceRepository = repository.Repository.Name;
                         }
 
-                        await _reportManager.AddReports(data.reports.ToList());
+                        await _reportManager.AddReports(data.Reports.ToList());
 
                         repository.Repository.LastSyncTime = DateTime.Now;
 

@@ -14,4 +14,16 @@ public enum ReaderStatus
   // shown by 005's ReaderStatusToVisibilityConverter
   NoPassword,
   PasswordProtected,
+  // used by the Dalvevex reader and repository sync (010, 004)
+  Verified,
+  Unverified,
+  Active,
+  Inactive,
+  SyncIdInvalid,
+  Syncing,
+  Idle,
+  Online,
+  Offline,
+  NotConnected,
+  Missing,
 }

@@ -6,7 +6,16 @@ namespace RenteVik.DataManager.Shared.Domain.Entities.Enums;
 /// </summary>
 public enum TestMode
 {
-  MTX = 0x00,
-  GMO = 0x01,
-  ALL = 0x02,
+  Mtx = 0x00,
+  Gmo = 0x01,
+  All = 0x02,
+  // used by the Dalvevex application and infrastructure (010, 004)
+  MultiTox = 0x03,
+  Separate = 0x04,
+  DualTest = 0x05,
+  SingleTest = 0x06,
+  None = 0x07,
+  CM = 0x08,
+  OET = 0x09,
+  RefMeasurement3 = 0x0A,
 }

@@ -10,5 +10,11 @@ public enum TestStatus
   /// The description here is ERROR, so text taken from Description differs from the member name.
   /// </summary>
   [Description("ERROR")] Invalid,
-  [Description("ONGOING")] Ongoing
+  [Description("ONGOING")] Ongoing,
+  // used by the Dalvevex application and infrastructure (010, 004)
+  Error,
+  Pass,
+  LotNotFound,
+  Completed,
+  Timeout,
 }

@@ -2,7 +2,6 @@ using MediatR;
 using RenteVik.Dalvevex.Application.Interfaces;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
-using RenteVik.Dalvevex.Domain.Services;
 using RenteVik.DataManager.Shared.Domain;
 using RenteVik.DataManager.Shared.Domain.Entities;
 using Telerik.Windows.Data;

@@ -2,7 +2,6 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using RenteVik.Dalvevex.Application.Interfaces;
 using RenteVik.Dalvevex.Domain.Entities.Repositories;
-using RenteVik.Dalvevex.Domain.Entities.Users;
 
 namespace RenteVik.Dalvevex.Application.Handlers.Repositories;
 

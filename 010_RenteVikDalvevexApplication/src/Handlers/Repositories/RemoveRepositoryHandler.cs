@@ -1,5 +1,4 @@
 using MediatR;
-using RenteVik.Dalvevex.Application.Handlers.Users;
 using RenteVik.Dalvevex.Application.Interfaces;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using FluentValidation;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using RenteVik.Dalvevex.Domain.Entities;
-using RenteVik.Dalvevex.Domain.Persistence;
 
 namespace RenteVik.Dalvevex.Application.Handlers.TestReports;
 

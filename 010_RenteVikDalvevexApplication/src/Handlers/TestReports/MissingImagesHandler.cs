@@ -19,6 +19,6 @@ public class MissingImagesHandler(IDataContext dataContext) : IRequestHandler<Mi
 
         return dataContext.TestReports
             .Where(x => missingIds.Any(y => y == x.Id) && x.ReportImage != null)
-            .ToDictionaryAsync(x => x.Id, x => x.ReportImage!, cancellationToken);
+            .ToDictionaryAsync(x => x.Id, x => x.ReportImage!.ReportImage, cancellationToken);
     }
 }

@@ -5,7 +5,6 @@ using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Reader;
 using RenteVik.DataManager.Shared.Helpers;
 using RenteVik.DataManager.Shared.Interfaces;
-using RenteVik.DataManager.Shared.Helpers.Logger;
 
 namespace RenteVik.Dalvevex.Application.Services.ReaderCommunication;
 

@@ -423,12 +423,12 @@ namespace RenteVik.Dalvevex.Infrastructure.Context
 
                 .RuleFor(p => p.Commodity, (f, p) =>
                 {
-                    var items = GetItems(isCoditionTrue: p.TestMode == TestMode.MTX, _mtxCommodities, _gmoMethods);
+                    var items = GetItems(isCoditionTrue: p.TestMode == TestMode.Mtx, _mtxCommodities, _gmoMethods);
                     return f.PickRandomParam(items);
                 })
                 .RuleFor(p => p.TestType, (f, p) =>
                 {
-                    var items = GetItems(isCoditionTrue: p.TestMode == TestMode.MTX, _mtxCommodityTestTypes, _gmoMethodTestTypes);
+                    var items = GetItems(isCoditionTrue: p.TestMode == TestMode.Mtx, _mtxCommodityTestTypes, _gmoMethodTestTypes);
                     return f.PickRandomParam(items);
                 })
                 .Rules((f, p) =>
@@ -436,7 +436,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Context
                     // The range array always has three entries, and the unit comes from the first.
                     // Dual and triple trait tests get their fixed ranges, any other GMO test gets
                     // one random range, and MTX gets one random range from the whole MTX list.
-                    var resultRange = GetResultRanges(f, isCoditionTrue: p.TestMode == TestMode.MTX, testType: p.TestType);
+                    var resultRange = GetResultRanges(f, isCoditionTrue: p.TestMode == TestMode.Mtx, testType: p.TestType);
 
                     p.Result1RangeFrom = resultRange[0].From;
                     p.Result1RangeTo = resultRange[0].To;
@@ -478,7 +478,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Context
                 .RuleFor(p => p.OperatorName, f => f.Name.FullName())
                 .RuleFor(p => p.ImportDate, (f, p) => f.Date.Between(p.DateCreated, DateTime.Now))
                 .RuleFor(p => p.LotNumber, f => "10006316" + f.Random.Int(10, 99))
-                .RuleFor(p => p.Curve, (f, p) => GetCurve(f, p.TestMode == TestMode.MTX))
+                .RuleFor(p => p.Curve, (f, p) => GetCurve(f, p.TestMode == TestMode.Mtx))
                 .RuleFor(p => p.TestColor, (_, p) => GetColor(p.TestType))
                 .RuleFor(p => p.IsArchived, f => f.Random.Byte(1, 100) <= 20) // 20% chance for IsArchived to be true
                 .Generate(_numberOfTestReports)

@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using RenteVik.Dalvevex.Domain.Entities.Reader;
+using RenteVik.Dalvevex.Infrastructure.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
 
 namespace RenteVik.Dalvevex.Infrastructure.Context;
@@ -9,7 +10,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Context;
 /// EF Core context over the local SQLite reader database; the connection comes either from injected
 /// options or from DatabaseConnectionSource.
 /// </summary>
-public class ReaderDataContext : DbContext, IReaderDataContext, IScopedDependency
+public class ReaderDataContext : DbContext, IReaderDataContext, RenteVik.Dalvevex.Application.Services.ReaderCommunication.IReaderDataContext, IScopedDependency
 {
     public string DatabaseConnectionSource { get; set; }
 
@@ -38,6 +39,12 @@ public class ReaderDataContext : DbContext, IReaderDataContext, IScopedDependenc
     {
         DatabaseConnectionSource = databaseConnectionSource;
     }
+
+    public bool CheckIfColumnOnTableExists(string table, string column) => ReaderDataContextExtensions.CheckIfColumnOnTableExists(this, table, column);
+
+    public Task CloseConnectionAsync() => Database.CloseConnectionAsync();
+
+    public async Task DisposeOfAsync() => await DisposeAsync();
 
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
     {

@@ -2,6 +2,7 @@ using System;
 using Microsoft.Extensions.Logging;
 using Migrations;
 using Newtonsoft.Json.Linq;
+using RenteVik.Dalvevex.Application.Extensions;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Reader;
 using RenteVik.Dalvevex.Infrastructure.Context;

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using RenteVik.Dalvevex.Application.Helpers;
-using RenteVik.Dalvevex.Application.Interfaces.IServices;
+using RenteVik.Dalvevex.Infrastructure.ReaderCommunication.Helpers;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Reader;
 using RenteVik.Dalvevex.Application.Extensions;
@@ -40,7 +40,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Services
             string fileName = avProReader.SerialNumber + ".db";
             // The folder sits under the common app-data path. CreateDirectory does nothing if the
             // folder already exists.
-            string localFolder = System.IO.Path.Combine(FilePathUtilities.ConstructAppDataPath(isCommon: true), "InstrumentDataDumps");
+            string localFolder = System.IO.Path.Combine(FilePathUtilities.ConstructAppDataPath(perUser: false), "InstrumentDataDumps");
             Directory.CreateDirectory(localFolder);
             string localDbFilePath = System.IO.Path.Combine(localFolder, fileName);
 
@@ -210,7 +210,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Services
         public void DownloadReportImage(TestReport report)
         {
             var resultImageName = $"{report.Id}.jpg";
-            string localFolder = System.IO.Path.Combine(FilePathUtilities.ConstructAppDataPath(isCommon: true), "TestReportImages");
+            string localFolder = System.IO.Path.Combine(FilePathUtilities.ConstructAppDataPath(perUser: false), "TestReportImages");
             Directory.CreateDirectory(localFolder);
             string localImageFilePath = Path.Combine(localFolder, resultImageName);
 

@@ -1,6 +1,8 @@
 using System;
 using RenteVik.DataManager.Shared.Interfaces;
+using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Domain.Entities;
+using RenteVik.Dalvevex.Domain.Entities.Reader;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 
 namespace RenteVik.Dalvevex.Infrastructure.ReaderCommunication.Helpers;
@@ -20,6 +22,7 @@ public interface IReaderSftpServices : ISingletonDependency
     /// <summary>
     /// Reports the outcome as a ReaderStatus value rather than as a bool.
     /// </summary>
-    ReaderStatus CheckReaderPassword(AVProReader avProReader, string password);
+    ReaderStatus CheckReaderPassword(ExtendedReader avProReader, string password);
+    void UploadIdentityBundleToReader(AVProReader avProReader, ReaderIdentityBundle bundle);
     void SendNewFirmware(AVProReader reader, Action<ulong, long> reportProgress, string localFirmwareDirectory, string firmwareFilename);
 }

@@ -4,10 +4,10 @@ using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json.Linq;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Reader;
-using RenteVik.Dalvevex.Infrastructure.Context;
+using RenteVik.Dalvevex.Application.Services.ReaderCommunication;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 
-namespace RenteVik.Dalvevex.Infrastructure.Extensions;
+namespace RenteVik.Dalvevex.Application.Extensions;
 
 /// <summary>
 /// Fills the report fields common to every test mode; subclasses add mode-specific data.
@@ -16,9 +16,9 @@ public abstract class TestReportFactory
 {
     private readonly Reading _reading;
     private readonly AVProReader _reader;
-    private readonly ReaderDataContext _readerContext;
+    private readonly IReaderDataContext _readerContext;
     
-    protected TestReportFactory(Reading reading, AVProReader aVProReader, ReaderDataContext readerContext)
+    protected TestReportFactory(Reading reading, AVProReader aVProReader, IReaderDataContext readerContext)
     {
         _reader = aVProReader;
         _reading = reading;
