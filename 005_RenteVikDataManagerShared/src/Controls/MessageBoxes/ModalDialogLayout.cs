@@ -57,12 +57,6 @@ public class ModalDialogLayout : ContentControl
         DependencyProperty.Register(nameof(IsKeyboardShortcutsEnabled), typeof(bool), typeof(ModalDialogLayout),
             new PropertyMetadata(true));
 
-    static ModalDialogLayout()
-    {
-        // the template is in Themes/Generic.xaml
-        DefaultStyleKeyProperty.OverrideMetadata(typeof(ModalDialogLayout), new FrameworkPropertyMetadata(typeof(ModalDialogLayout)));
-    }
-
     public ModalDialogLayout()
     {
         // One command instance serves all three actions. Each assignment runs its change callback,

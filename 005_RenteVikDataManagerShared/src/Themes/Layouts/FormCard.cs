@@ -11,12 +11,6 @@ namespace RenteVik.DataManager.Shared.Themes.Layouts
     /// </summary>
     public class FormCard : ContentControl
     {
-        static FormCard()
-        {
-            // the template is in Themes/Generic.xaml
-            DefaultStyleKeyProperty.OverrideMetadata(typeof(FormCard), new FrameworkPropertyMetadata(typeof(FormCard)));
-        }
-
         /// <summary>
         /// The default is zero thickness, so the border sits flush unless a margin is set.
         /// </summary>

@@ -8,12 +8,6 @@ namespace RenteVik.DataManager.Shared.Themes.Layouts
     /// </summary>
     public class FormControl : ContentControl
     {
-        static FormControl()
-        {
-            // the template is in Themes/Generic.xaml
-            DefaultStyleKeyProperty.OverrideMetadata(typeof(FormControl), new FrameworkPropertyMetadata(typeof(FormControl)));
-        }
-
         public static readonly DependencyProperty OrientationProperty =
             DependencyProperty.Register("Orientation", typeof(Orientation), typeof(FormControl), new UIPropertyMetadata(Orientation.Vertical));
 
