@@ -1,0 +1,195 @@
+using CommunityToolkit.Mvvm.Messaging;
+using Microsoft.Extensions.DependencyInjection;
+using RenteVik.Dalvevex.Application.Handlers.AVProReaders;
+using RenteVik.Dalvevex.Application.Handlers.Settings;
+using RenteVik.Dalvevex.Application.Handlers.TestImportExport;
+using RenteVik.Dalvevex.Application.Handlers.Tests;
+using RenteVik.Dalvevex.Application.Handlers.TestReportsRestricted;
+using RenteVik.Dalvevex.Application.Messages;
+using RenteVik.Dalvevex.Application.Services;
+using RenteVik.Dalvevex.Domain.Entities;
+using RenteVik.Dalvevex.Domain.Entities.Graphs;
+using RenteVik.DataManager.Shared.Domain.Entities.Enums;
+
+namespace RenteVik.Tests.Dalvevex;
+
+[CollectionDefinition("Dalvevex", DisableParallelization = true)]
+public class DalvevexCollection;
+
+/// <summary>
+/// The Dalvevex data jobs, each through IMediator or IReportManager as the screens use them.
+/// </summary>
+[Collection("Dalvevex")]
+public class DalvevexJobTests
+{
+    [Fact]
+    public async Task Start_creates_the_database_and_the_results_list_loads_with_archived_results_on_request()
+    {
+        using var app = new DalvevexApp();
+        Assert.True(File.Exists(app.DatabaseFile));
+        await app.SeedAsync("1001", ("Aflatoxin", "12", false), ("Ochratoxin", "3", true));
+
+        var manager = app.ReportManager;
+        var report = Assert.Single(await manager.GetReports());
+        Assert.Equal("Aflatoxin", report.TestType);
+        Assert.Equal("1001", report.Reader.SerialNumber);
+
+        // the start stored the settings row and applied the shipped tests bundle
+        var setting = Assert.Single((await app.Mediator.Send(new ListSettingsRequest())).Data);
+        Assert.NotNull(setting.InstallationId);
+        Assert.Equal(1, setting.TestInitializationVersion);
+
+        var loaded = new TaskCompletionSource<ArchivedResultsLoadedMessage>();
+        var recipient = new object();
+        app.Services.GetRequiredService<IMessenger>().Register<ArchivedResultsLoadedMessage>(recipient, (_, m) => loaded.TrySetResult(m));
+        await manager.StartArchivedLoad();
+
+        var archived = Assert.Single((await loaded.Task.WaitAsync(TimeSpan.FromSeconds(30))).ArchivedReports);
+        Assert.Equal("Ochratoxin", archived.TestType);
+        Assert.Equal(2, (await manager.GetReports()).Count);
+        app.Services.GetRequiredService<IMessenger>().UnregisterAll(recipient);
+    }
+
+    [Fact]
+    public async Task Results_are_archived_and_unarchived()
+    {
+        using var app = new DalvevexApp();
+        await app.SeedAsync("1001", ("Aflatoxin", "12", false), ("Ochratoxin", "3", false));
+        var manager = app.ReportManager;
+        var reports = (await manager.GetReports()).ToList();
+
+        await manager.ArchiveReports([reports[0]], true);
+        Assert.Single((await app.Mediator.Send(new ListTestReportsRequest(true))).Data, r => r.Id == reports[0].Id);
+        Assert.Single((await app.Mediator.Send(new ListTestReportsRequest(false))).Data);
+
+        await manager.ArchiveReports([reports[0]], false);
+        Assert.Empty((await app.Mediator.Send(new ListTestReportsRequest(true))).Data);
+        Assert.Equal(2, (await app.Mediator.Send(new ListTestReportsRequest(false))).Data.Count);
+    }
+
+    [Fact]
+    public async Task Acceptance_thresholds_are_listed_set_enabled_and_disabled_and_results_reinterpreted()
+    {
+        using var app = new DalvevexApp();
+        var manager = app.ReportManager;
+        var reader = DalvevexApp.Reader("2002");
+        await manager.CreateReaders([reader], false);
+
+        // a new result brings its test: visible, without thresholds, not yet enabled
+        await manager.AddReports([DalvevexApp.Report(reader, "Aflatoxin", "Corn", "12")]);
+        var test = Assert.Single(await manager.GetTests());
+        Assert.Equal(("Aflatoxin", "Corn", true, false), (test.Name, test.Commodity, test.IsVisible, test.IsEnabled));
+        Assert.Null(Assert.Single(await manager.GetReports()).Interpretation1);
+
+        var edited = (Test)test.Clone();
+        edited.LowerThreshold = 5;
+        edited.UpperThreshold = 10;
+        edited.IsEnabled = true;
+        await manager.UpdateTests([edited]);
+
+        var stored = Assert.Single((await app.Mediator.Send(new ListTestsRequest())).Data);
+        Assert.Equal((5.0, 10.0, true), (stored.LowerThreshold, stored.UpperThreshold, stored.IsEnabled));
+        var report = Assert.Single((await app.Mediator.Send(new ListTestReportsRequest(false))).Data);
+        Assert.Equal(TestInterpretation.NotAccepted, report.Interpretation1);
+        Assert.Equal(stored.Id, report.Test1Id);
+
+        edited.UpperThreshold = 20;
+        await manager.UpdateTests([edited]);
+        Assert.Equal(TestInterpretation.AcceptedWarning, Assert.Single((await app.Mediator.Send(new ListTestReportsRequest(false))).Data).Interpretation1);
+
+        edited.IsEnabled = false;
+        await manager.UpdateTests([edited]);
+        Assert.False(Assert.Single((await app.Mediator.Send(new ListTestsRequest())).Data).IsEnabled);
+        Assert.Null(Assert.Single((await app.Mediator.Send(new ListTestReportsRequest(false))).Data).Interpretation1);
+    }
+
+    [Fact]
+    public async Task Tests_are_exported_to_a_file_and_imported_back()
+    {
+        using var app = new DalvevexApp();
+        var file = Path.Combine(app.Folder, "thresholds.dat");
+        var tests = DummyTestGenerator.GenerateTests().ToList();
+
+        Assert.False((await app.Mediator.Send(new TestExportRequest(tests, file, 7))).HasFailures);
+        var imported = await app.Mediator.Send(new TestImportRequest(file));
+
+        Assert.False(imported.HasFailures);
+        Assert.Equal(7, imported.Data.Version);
+        Assert.Equal(tests.Select(t => (t.Name, t.Commodity, t.TestMode, t.LowerThreshold, t.UpperThreshold, t.IsLocked)),
+            imported.Data.Tests.Select(t => (t.Name, t.Commodity, t.TestMode, t.LowerThreshold, t.UpperThreshold, t.IsLocked)));
+        Assert.Equal(1.0, Assert.Single(imported.Data.Tests.First().Ranges).RangeStart);
+    }
+
+    [Fact]
+    public async Task Readers_are_saved_listed_enabled_and_disabled()
+    {
+        using var app = new DalvevexApp();
+        var manager = app.ReportManager;
+
+        await manager.CreateReaders([DalvevexApp.Reader("3003"), DalvevexApp.Reader("3004")], false);
+        Assert.Equal(["3003", "3004"], (await manager.GetReaders()).Select(r => r.SerialNumber).Order());
+
+        var disabled = DalvevexApp.Reader("3003");
+        disabled.IsDisabled = true;
+        await manager.UpdateReadersDisabledEnabled([disabled]);
+        var stored = (await app.Mediator.Send(new ListAvProReadersRequest())).Data;
+        Assert.True(stored.Single(r => r.SerialNumber == "3003").IsDisabled);
+        Assert.False(stored.Single(r => r.SerialNumber == "3004").IsDisabled);
+
+        disabled.IsDisabled = false;
+        await manager.UpdateReadersDisabledEnabled([disabled]);
+        Assert.All((await app.Mediator.Send(new ListAvProReadersRequest())).Data, r => Assert.False(r.IsDisabled));
+    }
+
+    [Fact]
+    public async Task Settings_are_listed_and_saved()
+    {
+        using var app = new DalvevexApp();
+        await app.ReportManager.GetReports();
+
+        var setting = Assert.Single((await app.Mediator.Send(new ListSettingsRequest())).Data);
+        setting.Language = "de-DE";
+        await app.Mediator.Send(new SaveSettingsRequest([setting]));
+
+        var saved = Assert.Single((await app.Mediator.Send(new ListSettingsRequest())).Data);
+        Assert.Equal(("de-DE", setting.InstallationId), (saved.Language, saved.InstallationId));
+    }
+
+    [Fact]
+    public async Task Dashboard_graphs_are_added_updated_listed_and_removed()
+    {
+        using var app = new DalvevexApp();
+        var graphs = app.Services.GetRequiredService<IGraphManager>();
+
+        await graphs.AddGraph(Graph("Mycotoxins"));
+        await graphs.AddGraph(Graph("GMO"));
+        var listed = (await graphs.GetGraphs()).OrderBy(g => g.Order).ToList();
+        Assert.Equal(["Mycotoxins", "GMO"], listed.Select(g => g.Name));
+        Assert.Equal([0, 1], listed.Select(g => g.Order));
+
+        var changed = Graph("GMO per week");
+        changed.Id = listed[1].Id;
+        changed.Order = 1;
+        changed.TestNames = ["Total GMO"];
+        await graphs.UpdateGraph(changed);
+        var updated = (await graphs.GetGraphs()).Single(g => g.Id == changed.Id);
+        Assert.Equal(("GMO per week", "Total GMO"), (updated.Name, Assert.Single(updated.TestNames)));
+
+        await graphs.RemoveGraph(listed[0]);
+        var remaining = Assert.Single(await graphs.GetGraphs());
+        Assert.Equal(("GMO per week", 0), (remaining.Name, remaining.Order));
+    }
+
+    private static Graph Graph(string name) => new()
+    {
+        Name = name,
+        GraphType = GraphType.Mycotoxin,
+        GraphSubType = GraphSubType.MycotoxinResultVsTime,
+        Period = GraphPeriod.Month,
+        StartTime = new DateTime(2024, 1, 1),
+        EndTime = new DateTime(2024, 2, 1),
+        TestNames = ["Aflatoxin"],
+        AreAllCommoditiesSelected = true,
+        AreAllLocationsSelected = true
+    };
+}
