@@ -128,6 +128,7 @@ public partial class App
             // Migrations run inside splash screen
             var logger = GetService<ILogManager>().CreateLogger<App>();
             new DataContextFactory().CreateDbContext(null).Migrate(logger);
+            new RenteVik.Cytoquant.Infrastructure.Context.DataContextFactory().CreateDbContext(null).Migrate();
 
             var featureManager = GetService<IFeatureManager>();
             if (await featureManager.IsEnabledAsync("Dalvevex"))

@@ -5,7 +5,6 @@ using NetCore.AutoRegisterDi;
 using RenteVik.Cytoquant.Application.Behaviors;
 using RenteVik.Cytoquant.Application.Interfaces;
 using RenteVik.Cytoquant.Application.Services;
-using RenteVik.Cytoquant.Domain.Entities.Shared;
 using RenteVik.DataManager.Shared.Domain.Entities;
 using RenteVik.DataManager.Shared.Interfaces;
 using System.Linq;
@@ -30,7 +29,7 @@ public static class ServiceExtensions
 
     public static IServiceCollection AutoRegisterInterfaceImplementations(this IServiceCollection services, Assembly assembly)
     {
-        services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(c => c.Name != nameof(IdBase)).IgnoreThisInterface<IEntity>().AsPublicImplementedInterfaces();
+        services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(c => c.Name != nameof(IdBase)).IgnoreThisInterface<IEntity<Guid>>().AsPublicImplementedInterfaces();
         services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(type => type.IsAssignableTo(typeof(ITransientDependency))).AsPublicImplementedInterfaces();
         services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(type => type.IsAssignableTo(typeof(ISingletonDependency))).AsPublicImplementedInterfaces(ServiceLifetime.Singleton);
         services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(type => type.IsAssignableTo(typeof(IScopedDependency))).AsPublicImplementedInterfaces(ServiceLifetime.Scoped);

@@ -224,5 +224,10 @@ namespace RenteVik.Cytoquant.Application.Models
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(property));
         }
+
+        // The instrument and location view models raise their changes under these names.
+        protected void OnPropertyChanged([CallerMemberName] string? property = null) => InvokePropertyChanged(property);
+
+        protected void NotifyPropertyChanged([CallerMemberName] string? property = null) => InvokePropertyChanged(property);
     }
 }

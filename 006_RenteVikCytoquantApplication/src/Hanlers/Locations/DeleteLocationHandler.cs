@@ -34,6 +34,11 @@ public class DeleteLocationHandler : IRequestHandler<DeleteLocationRequest, Vali
 		// locations belong to it.
 		var plans = locations.SelectMany(l => l.PlanLocations.Select(pl => pl.Plan)).ToHashSet();
 
+		// The deleted locations' entries leave their plans first, so the renumbering below closes
+		// their gaps instead of counting them.
+		foreach (var planLocation in locations.SelectMany(l => l.PlanLocations).ToList())
+			planLocation.Plan.PlanLocations.Remove(planLocation);
+
 		_context.Locations.RemoveRange(locations);
 		
 		// Runs before SaveChanges, so the removals and the renumbered plan order are written

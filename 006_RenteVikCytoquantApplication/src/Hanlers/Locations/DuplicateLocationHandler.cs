@@ -3,7 +3,6 @@ using RenteVik.Cytoquant.Domain.Entities.Plans;
 using Microsoft.EntityFrameworkCore;
 using RenteVik.Cytoquant.Application.Interfaces;
 using RenteVik.Cytoquant.Application.Handlers;
-using RenteVik.Cytoquant.Domain.Utility;
 
 
 namespace RenteVik.Cytoquant.Application.Hanlers.Locations;

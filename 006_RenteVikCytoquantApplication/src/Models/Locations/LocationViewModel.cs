@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using RenteVik.Cytoquant.Application.Ports.Inbound;
 using RenteVik.Cytoquant.Domain.Entities.Plans;
 using FluentValidation;
 
