@@ -28,7 +28,7 @@ public static class MigrationHelper
         "20250125154237_SplitTestReports"
     };
 
-    public static bool CheckPendingMigrations(DatabaseFacade database) => database.CheckIfMigrationExists(_migrationScripts);
+    public static bool CheckPendingMigrations(this DatabaseFacade database) => database.CheckIfMigrationExists(_migrationScripts);
 
     public static void ExecuteMigrations(DatabaseFacade database, ILogger logger)
     {
