@@ -49,8 +49,16 @@ public sealed class DalvevexApp : IDisposable
 
     public IMediator Mediator => Services.GetRequiredService<IMediator>();
 
-    /// <summary>The report manager starts (and loads) when it is first resolved, as on the home page.</summary>
-    public IReportManager ReportManager => Services.GetRequiredService<IReportManager>();
+    /// <summary>
+    /// The report manager starts loading when it is first resolved, as on the home page; a start that
+    /// fails leaves every later call waiting, so the wait for its first answer is bounded.
+    /// </summary>
+    public async Task<IReportManager> StartReportManagerAsync()
+    {
+        var manager = Services.GetRequiredService<IReportManager>();
+        await manager.GetReports().WaitAsync(TimeSpan.FromSeconds(30));
+        return manager;
+    }
 
     public static AVProReader Reader(string serialNumber) => new()
     {

@@ -29,7 +29,7 @@ public class DalvevexJobTests
         Assert.True(File.Exists(app.DatabaseFile));
         await app.SeedAsync("1001", ("Aflatoxin", "12", false), ("Ochratoxin", "3", true));
 
-        var manager = app.ReportManager;
+        var manager = await app.StartReportManagerAsync();
         var report = Assert.Single(await manager.GetReports());
         Assert.Equal("Aflatoxin", report.TestType);
         Assert.Equal("1001", report.Reader.SerialNumber);
@@ -55,7 +55,7 @@ public class DalvevexJobTests
     {
         using var app = new DalvevexApp();
         await app.SeedAsync("1001", ("Aflatoxin", "12", false), ("Ochratoxin", "3", false));
-        var manager = app.ReportManager;
+        var manager = await app.StartReportManagerAsync();
         var reports = (await manager.GetReports()).ToList();
 
         await manager.ArchiveReports([reports[0]], true);
@@ -71,7 +71,7 @@ public class DalvevexJobTests
     public async Task Acceptance_thresholds_are_listed_set_enabled_and_disabled_and_results_reinterpreted()
     {
         using var app = new DalvevexApp();
-        var manager = app.ReportManager;
+        var manager = await app.StartReportManagerAsync();
         var reader = DalvevexApp.Reader("2002");
         await manager.CreateReaders([reader], false);
 
@@ -124,7 +124,7 @@ public class DalvevexJobTests
     public async Task Readers_are_saved_listed_enabled_and_disabled()
     {
         using var app = new DalvevexApp();
-        var manager = app.ReportManager;
+        var manager = await app.StartReportManagerAsync();
 
         await manager.CreateReaders([DalvevexApp.Reader("3003"), DalvevexApp.Reader("3004")], false);
         Assert.Equal(["3003", "3004"], (await manager.GetReaders()).Select(r => r.SerialNumber).Order());
@@ -145,7 +145,7 @@ public class DalvevexJobTests
     public async Task Settings_are_listed_and_saved()
     {
         using var app = new DalvevexApp();
-        await app.ReportManager.GetReports();
+        await app.StartReportManagerAsync();
 
         var setting = Assert.Single((await app.Mediator.Send(new ListSettingsRequest())).Data);
         setting.Language = "de-DE";
@@ -160,6 +160,8 @@ public class DalvevexJobTests
     {
         using var app = new DalvevexApp();
         var graphs = app.Services.GetRequiredService<IGraphManager>();
+        // the graph manager works on the report manager, which loads on start
+        await app.StartReportManagerAsync();
 
         await graphs.AddGraph(Graph("Mycotoxins"));
         await graphs.AddGraph(Graph("GMO"));
