@@ -10,6 +10,8 @@ namespace Telerik.Windows.Controls.GridView;
 public class GridViewRow : Control
 {
     public bool IsSelected { get; set; }
+
+    public bool IsInEditMode { get; set; }
 }
 
 public class GridViewCell : ContentControl

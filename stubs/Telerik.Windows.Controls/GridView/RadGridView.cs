@@ -38,6 +38,24 @@ public class RadGridView : Control
 
     public ObservableCollection<object> SelectedItems { get; } = [];
 
+    /// <summary>The row being edited; the stand-in grid edits no cells, so none.</summary>
+    public GridViewRow? RowInEditMode { get; private set; }
+
+    /// <summary>Ends the edit of the row in edit mode.</summary>
+    public bool CommitEdit()
+    {
+        RowInEditMode = null;
+        return true;
+    }
+
+    /// <summary>Filters and sorts the rows again.</summary>
+    public void Rebind() => Items.Refresh();
+
+    /// <summary>Brings a row and column into view; the stand-in grid draws none, so it completes at once.</summary>
+    public void ScrollIndexIntoViewAsync(int index, GridViewColumn column)
+    {
+    }
+
     /// <summary>Removes every filter descriptor and clears each column's filter.</summary>
     public void ClearFilters()
     {
@@ -73,10 +91,13 @@ public class GridViewColumnCollection : ObservableCollection<GridViewColumn>
     }
 }
 
-public class GridViewColumn : FrameworkContentElement
+public class GridViewColumn : FrameworkContentElement, System.ComponentModel.INotifyPropertyChanged
 {
     private string? _uniqueName;
     private ColumnFilterDescriptor? _columnFilterDescriptor;
+    private bool _isVisible = true;
+
+    public event System.ComponentModel.PropertyChangedEventHandler? PropertyChanged;
 
     public string UniqueName
     {
@@ -86,9 +107,22 @@ public class GridViewColumn : FrameworkContentElement
 
     public int DisplayIndex { get; set; } = -1;
 
-    public bool IsVisible { get; set; } = true;
+    public bool IsVisible
+    {
+        get => _isVisible;
+        set
+        {
+            if (_isVisible == value)
+                return;
+            _isVisible = value;
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(IsVisible)));
+        }
+    }
 
     public object? Header { get; set; }
+
+    /// <summary>The template of the column's cells (the stand-in grid draws none).</summary>
+    public System.Windows.DataTemplate? CellTemplate { get; set; }
 
     public RadGridView? DataControl { get; internal set; }
 
