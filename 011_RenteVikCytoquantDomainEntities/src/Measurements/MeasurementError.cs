@@ -12,5 +12,8 @@ public enum MeasurementError
   CELL_DENSITY_AREA,
   Error,
   Info,
-  Success
+  Success,
+  NotApplicable,
+  TooFewCells,
+  TooManyCells
 }

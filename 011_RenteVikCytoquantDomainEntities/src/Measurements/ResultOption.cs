@@ -10,5 +10,6 @@ public enum ResultOption
   Caution,
   Error,
   Invalid,
-  Warning
+  Warning,
+  Na
 }
