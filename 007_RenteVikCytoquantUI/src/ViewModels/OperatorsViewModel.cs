@@ -181,7 +181,8 @@ namespace RenteVik.Cytoquant.UI.ViewModels
         /// </summary>
         private async Task ImportFromCSVAsync()
         {
-            if (!_dialogService.TryOpenFileDialog("csv", out var csvFile))
+            var csvFile = ImportPath;
+            if (!_dialogService.TryOpenFileDialog("csv", ref csvFile))
                 return;
 
             ImportPath = csvFile;
@@ -211,9 +212,9 @@ namespace RenteVik.Cytoquant.UI.ViewModels
         {
             var exportPath = ExportPath;
 
-            // The out argument overwrites exportPath, so only a confirmed dialog reaches the
-            // assignment below.
-            if (!_dialogService.TrySaveFileDialog(OperatorViewModel.GenerateCsvFileName(), "csv", out exportPath))
+            // The dialog writes the chosen path into exportPath, so only a confirmed dialog reaches
+            // the assignment below.
+            if (!_dialogService.TrySaveFileDialog(OperatorViewModel.GenerateCsvFileName(), "csv", ref exportPath))
                 return;
 
             // PerformExportOperation reads the path from this property.

@@ -382,7 +382,7 @@ public class TestPlansViewModel
             await _mediator.Send(
                 new NotificationRequest(
                     Localize.GetValue("TestPlansImport_NothingImported_Message"),
-                    Title: Localize.GetValue("Import_NothingImported_Title")
+                    title: Localize.GetValue("Import_NothingImported_Title")
                 )
             );
         }

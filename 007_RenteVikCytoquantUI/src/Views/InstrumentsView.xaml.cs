@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.Application.Models.Instruments;
 using RenteVik.Cytoquant.UI.ViewModels.Instruments;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;

@@ -46,7 +46,7 @@ namespace RenteVik.Cytoquant.UI.Views {
             // Contains with a false last argument: a filter string of "lab" matches names such as
             // "Lab 2" regardless of case.
             _currentFilter = new Telerik.Windows.Data.FilterDescriptor(
-                nameof(ViewModels.Locations.LocationViewModel.Name),
+                nameof(Application.Models.Locations.LocationViewModel.Name),
                 Telerik.Windows.Data.FilterOperator.Contains,
                 ((ViewModels.Locations.LocationsViewModel)DataContext).NameFilterString,
                 false

@@ -2,7 +2,6 @@ using MediatR;
 using RenteVik.Cytoquant.UI.Views;
 using System.Threading;
 using System.Threading.Tasks;
-using RenteVik.Cytoquant.UI.Core.Navigation;
 
 namespace RenteVik.Cytoquant.UI.Core.Events
 {

@@ -37,7 +37,7 @@ namespace RenteVik.Cytoquant.UI.Core.Export
             Map(m => m.Comment, true).Name("Comment");
             Map(m => m.Operator, true).Name("Operator");
             Map(m => m.InstrumentGeneratedId, true).Name("Unique ID");
-            Map(m => m.Errors, true).Name("Errors");
+            Map(m => m.Errors, true).Name("Errors").TypeConverter<JsonConverter<List<MeasurementError>>>();
             // The nested parameter lists go into one cell as JSON, e.g. [["a","b"],["c"]], so
             // commas inside them stay within the quoted field.
             Map(m => m.ErrorParameters, true).Name("Error parameters").TypeConverter<JsonConverter<List<List<string>>>>();

@@ -9,7 +9,6 @@ using RenteVik.Cytoquant.Application.Models;
 using RenteVik.Cytoquant.Application.Models.Instruments;
 using RenteVik.Cytoquant.Application.Interfaces;
 using RenteVik.Cytoquant.Domain.Entities.Instruments;
-using RenteVik.Cytoquant.UI.Controls.Commands;
 using RenteVik.Cytoquant.UI.Core.ViewNavigation.Commands;
 using RenteVik.Cytoquant.UI.Helpers.Instruments;
 using RenteVik.DataManager.Shared.Core.Extensions;
@@ -122,7 +121,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Instruments
 
         private async Task UpdateDevicePassword()
         {
-            await _mediator.Send(new ChangePasswordRequest(this));
+            await _mediator.Send(new ShowChangePasswordRequest(this));
             RecheckControls();
         }
 
@@ -140,7 +139,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Instruments
         /// </summary>
         private void CancelDownload() => IsDownloading = false;
 
-        private void UpdateInstrument() => _manager.UpdateDevice(this);
+        private void UpdateInstrument() => _manager.UpdateDevice(this, default);
 
         private async Task DetailsInstrument()
         {
@@ -187,7 +186,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Instruments
 
         private bool CanPerformOperations() => Status == DeviceState.Free;
 
-        private void Backup() => _manager.BackupDevice(this);
+        private void Backup() => _manager.BackupDevice(this, default);
 
         private void Restore() => _manager.RestoreDevice(default, this);
 

@@ -1,5 +1,4 @@
 using MediatR;
-using RenteVik.Cytoquant.Applicatior.Interfaces;
 using RenteVik.Cytoquant.Application.Interfaces;
 using RenteVik.Cytoquant.Application.Models.Instruments;
 using RenteVik.Cytoquant.Domain.Entities.Instruments;

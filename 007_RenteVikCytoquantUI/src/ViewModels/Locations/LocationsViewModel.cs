@@ -13,7 +13,6 @@ using RenteVik.Cytoquant.Application.Validators;
 using RenteVik.Cytoquant.UI.Core.ViewNavigation.Commands;
 using RenteVik.Cytoquant.UI.Helpers.Locations;
 using RenteVik.Cytoquant.Domain.Entities.Plans;
-using RenteVik.Cytoquant.Infrastructure.Persistence.Repository.Locations;
 using RenteVik.Cytoquant.UI.Properties;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;

@@ -7,7 +7,6 @@ using CommunityToolkit.Mvvm.Input;
 using MediatR;
 using Microsoft.Extensions.Logging;
 using RenteVik.Cytoquant.Application.Handlers.Measurements;
-using RenteVik.Cytoquant.Domain.Entities.Enums;
 using RenteVik.Cytoquant.Domain.Entities.Measurements;
 using RenteVik.Cytoquant.UI.Core.Export;
 using RenteVik.Cytoquant.UI.Core.Import.Measurements;

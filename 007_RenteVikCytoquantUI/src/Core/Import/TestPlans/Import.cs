@@ -2,7 +2,6 @@ using CsvHelper;
 using CsvHelper.Configuration;
 using CsvHelper.TypeConversion;
 using Microsoft.Extensions.Logging;
-using RenteVik.Cytoquant.UI.Core.ExportData.Plate;
 using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Interfaces;
 using RenteVik.DataManager.Shared.Services;

@@ -4,16 +4,11 @@ using CsvHelper.TypeConversion;
 using FluentValidation;
 using MediatR;
 using Newtonsoft.Json;
-using RenteVik.Cytoquant.Application.Contexts;
 using RenteVik.Cytoquant.Application.Handlers.TestPlans;
 using RenteVik.Cytoquant.Application.Interfaces;
 using RenteVik.Cytoquant.Application.Models.TestPlans;
-using RenteVik.Cytoquant.Application.Validators.ExportData;
 using RenteVik.Cytoquant.Application.Validators.TestPlans;
 using RenteVik.Cytoquant.Domain.Entities.Plans;
-using RenteVik.Cytoquant.Domain.Entities.TestPlans;
-using RenteVik.Cytoquant.UI.Core.Plates;
-using RenteVik.Cytoquant.UI.Core.Plates.Dialog;
 using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
@@ -26,12 +21,8 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using BoxPlate = RenteVik.Cytoquant.Application.Models.Plates.BoxPlate;
 using Location = RenteVik.Cytoquant.Domain.Entities.Plans.Location;
-using LocationType = RenteVik.Cytoquant.Domain.Enums.LocationType;
 using Plan = RenteVik.Cytoquant.Domain.Entities.Plans.Plan;
-using RenteVik.Cytoquant.Domain.Entities.ExportData;
-using RenteVik.DataManager.Shared.Domain.ValueObjects;
 
 namespace RenteVik.Cytoquant.UI.Core.Import.TestPlans
 {

@@ -37,7 +37,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Controls.EditTestPlan
                     return;
                 }
                 _testPlan = value;
-                RaisePropertyChanged(nameof(TestPlan));
+                OnPropertyChanged(nameof(TestPlan));
             }
         }
 

@@ -130,7 +130,7 @@ public class EditTestPlanViewModel : ViewModelBase, IEditTestPlanViewModel, ITra
         {
             await _mediator.Send(new NotificationRequest(
                 string.Format(Localize.GetValue("TestPlans_MoreTestPointsSelected_ErrorMessage"), MaxNumberOfTestPoint),
-                NotificationType.Warn, Localize.GetValue("TestPlans_MoreTestPointsSelected_ErrorMessageTitle")));
+                NotificationType.Warning, Localize.GetValue("TestPlans_MoreTestPointsSelected_ErrorMessageTitle")));
             return;
         }
 

@@ -1,0 +1,5 @@
+using RenteVik.DataManager.Shared.Interfaces;
+
+namespace RenteVik.Cytoquant.UI.ViewModels.Locations;
+
+public interface IEditLocationViewModel : ITransientDependency { }
