@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Text.Json;
+using System.Text.Json.Serialization;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Persistence.Services;
 
@@ -13,6 +14,9 @@ public static class GridViewExtensions
 {
     private static readonly ConditionalWeakTable<RadGridView, StrongBox<double>> ScrollPositions = new();
 
+    /// <summary>Filter values are typed as object: each is stored with its type, so it comes back as that type.</summary>
+    private static readonly JsonSerializerOptions Options = new() { Converters = { new TypedObjectConverter() } };
+
     /// <summary>
     /// Each custom property of the registered provider, as JSON under its name; empty when no
     /// provider is registered.
@@ -25,8 +29,8 @@ public static class GridViewExtensions
 
         var state = provider.GetCustomProperties().ToDictionary(
             info => info.Name,
-            info => JsonSerializer.SerializeToElement(provider.ProvideValue(info, gridView), info.PropertyType));
-        return JsonSerializer.SerializeToUtf8Bytes(state);
+            info => JsonSerializer.SerializeToElement(provider.ProvideValue(info, gridView), info.PropertyType, Options));
+        return JsonSerializer.SerializeToUtf8Bytes(state, Options);
     }
 
     /// <summary>
@@ -43,7 +47,7 @@ public static class GridViewExtensions
         foreach (var info in provider.GetCustomProperties())
         {
             if (values.TryGetValue(info.Name, out var value))
-                provider.RestoreValue(info, gridView, value.Deserialize(info.PropertyType)!);
+                provider.RestoreValue(info, gridView, value.Deserialize(info.PropertyType, Options)!);
         }
     }
 
@@ -98,5 +102,24 @@ public static class GridViewExtensions
         foreach (var name in path.Split('.'))
             item = item?.GetType().GetProperty(name)?.GetValue(item);
         return item;
+    }
+
+    /// <summary>An object as [type name, value].</summary>
+    private sealed class TypedObjectConverter : JsonConverter<object>
+    {
+        public override object? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+        {
+            var pair = JsonElement.ParseValue(ref reader);
+            var type = Type.GetType(pair[0].GetString()!);
+            return type == null ? null : pair[1].Deserialize(type, options);
+        }
+
+        public override void Write(Utf8JsonWriter writer, object value, JsonSerializerOptions options)
+        {
+            writer.WriteStartArray();
+            writer.WriteStringValue(value.GetType().AssemblyQualifiedName);
+            JsonSerializer.Serialize(writer, value, value.GetType(), options);
+            writer.WriteEndArray();
+        }
     }
 }
