@@ -13,6 +13,7 @@ using System.Net;
 using System.Net.Http;
 using System.Windows;
 using RenteVik.Dalvevex.Application.Messages;
+using RenteVik.Dalvevex.Infrastructure;
 using RenteVik.Dalvevex.Infrastructure.ApiCommunicattion;
 using RenteVik.Dalvevex.UI.Core;
 using RenteVik.Dalvevex.UI.Core.Helpers;
@@ -35,6 +36,18 @@ public static class ServiceExtensions
         return HttpPolicyExtensions.HandleTransientHttpError()
             .OrResult(msg => msg.StatusCode == HttpStatusCode.NotFound)
             .WaitAndRetryAsync(RetryCount, _ => TimeSpan.FromMilliseconds(SleepDuration));
+    }
+
+    /// <summary>
+    /// Registers the Dalvevex UI first, then its infrastructure, then its application, into the same
+    /// collection (the Launcher calls this).
+    /// </summary>
+    public static IServiceCollection AddDalvevex(this IServiceCollection serviceCollection, IConfiguration configuration)
+    {
+        serviceCollection.AddDalvevexUi(configuration);
+        serviceCollection.AddDalvevexInfrastructure();
+        serviceCollection.AddDalvevexApplication();
+        return serviceCollection;
     }
 
     public static IServiceCollection AddDalvevexUi(this IServiceCollection serviceCollection, IConfiguration configuration)

@@ -9,6 +9,9 @@ namespace RenteVik.DataManager.Shared.Helpers
     /// </summary>
     public static class FilePathUtilities
     {
+        /// <summary>The root of the drive the program runs from, where the folder dialogs start.</summary>
+        public static string GetMainRootPath() => Path.GetPathRoot(AppContext.BaseDirectory) ?? string.Empty;
+
         /// <summary>
         /// Builds a file path using specified SpecialFolder and AssemblyCompany and AssemblyTitle.
         /// Creates the directory if it doesn't already exist.

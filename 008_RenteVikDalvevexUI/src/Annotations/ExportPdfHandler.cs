@@ -5,9 +5,10 @@ using System.Linq;
 using System.Xml.Serialization;
 using MediatR;
 using Microsoft.Extensions.Logging;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using RenteVik.Dalvevex.UI.Core.Export.Extensions;
 using RenteVik.Dalvevex.Domain;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.UI.Core.Converters;
@@ -251,7 +252,7 @@ public partial class ExportTestReportHandler : IRequestHandler<ExportPdfRequest,
         }
 
         row = table.AddRow();
-        row.Shading.Color = Color.FromRgb(225, 225, 225);
+        row.Shading.Color = new Color(225, 225, 225);
         row.HeadingFormat = true;
         row.Format.Font.Bold = true;
 
@@ -294,7 +295,7 @@ public partial class ExportTestReportHandler : IRequestHandler<ExportPdfRequest,
 
         // The result table gets one column per non-empty value among Result1 to Result3. The
         // column count and the header numbering below both follow this array's length.
-        var resultsArray = new object[] { testReport?.Result1, testReport?.Result2, testReport?.Result3 }.GetNonEmptyValues().ToArray();
+        var resultsArray = EntityExtensions.GetNonEmptyValues(testReport?.Result1, testReport?.Result2, testReport?.Result3).ToArray();
         var resultColumnCount = resultsArray.Length;
 
         if (testReport?.TestStatus != TestStatus.Fail && resultColumnCount > 0)
@@ -320,7 +321,7 @@ public partial class ExportTestReportHandler : IRequestHandler<ExportPdfRequest,
         }
 
         row = table.AddRow();
-        row.Shading.Color = Color.FromRgb(225, 225, 225);
+        row.Shading.Color = new Color(225, 225, 225);
         row.HeadingFormat = true;
         row.Format.Font.Bold = true;
 
@@ -342,7 +343,7 @@ public partial class ExportTestReportHandler : IRequestHandler<ExportPdfRequest,
         section.AddParagraph();
         section.AddParagraph();
 
-        var image1 = testReport?.ReportImage ?? Array.Empty<byte>();
+        var image1 = testReport?.ReportImage?.ReportImage ?? Array.Empty<byte>();
         if (image1.Length > 0)
         {
             // MigraDoc accepts an image source string that starts with "base64:" followed by the
@@ -369,7 +370,7 @@ public partial class ExportTestReportHandler : IRequestHandler<ExportPdfRequest,
 
             paragraph = section.AddParagraph();
             paragraph.Style = "CellTextStyle";
-            paragraph.Format.Font.Color = Color.FromRgb(232, 40, 59);
+            paragraph.Format.Font.Color = new Color(232, 40, 59);
             paragraph.Format.Alignment = ParagraphAlignment.Center;
             paragraph.AddText(Localize.GetValue("ImageNotAvailable"));
         }

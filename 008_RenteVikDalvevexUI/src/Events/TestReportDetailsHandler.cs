@@ -2,7 +2,6 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using RenteVik.Dalvevex.Application.Interfaces;
 using RenteVik.Dalvevex.UI.Core.Helpers;
-using RenteVik.Dalvevex.UI.Features.TestResults;
 using RenteVik.Dalvevex.UI.Views;
 
 namespace RenteVik.Dalvevex.UI.Events;

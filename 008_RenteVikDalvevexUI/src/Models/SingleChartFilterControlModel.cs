@@ -1,9 +1,7 @@
 using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
-using RenteVik.Dalvevex.Application.Configuration;
 using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Application.Services;
-using RenteVik.Dalvevex.Domain.Constants;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.Dalvevex.UI.Core.Export.Helpers;

@@ -12,7 +12,6 @@ using RenteVik.Dalvevex.UI.ViewModels.Charts;
 using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.UI.Views.Charts;
 using RenteVik.DataManager.Shared.Core.Helpers;
-using RenteVik.DataManager.Shared.Domain.Enums;
 using RenteVik.DataManager.Shared.Interfaces;
 using RenteVik.DataManager.Shared.Services;
 using RenteVik.DataManager.Shared.Services.DialogService;
@@ -392,7 +391,7 @@ public class DashboardViewModel : ViewModelBase, IDashboardViewModel, ISingleton
     async Task ExecuteExportConfigurationAsync(IReadOnlyList<Graph> graphs)
     {
         await _mediator.Send(new BusyRequest(
-            run: async (token) =>
+            async (token) =>
                 {
                     if (await _export.ExportConfigurationAsync(graphs, ExportPath!))
                     {
@@ -405,7 +404,7 @@ public class DashboardViewModel : ViewModelBase, IDashboardViewModel, ISingleton
                                                            Localize.GetValue("ErrorMessage_ExportDashboardConfigurationTitle"));
                     }
                 },
-            busyIndicatorMessage: string.Format(Localize.GetValue("BusyIndicator_ExportingTo"), " .JSON")));
+            busyContent: string.Format(Localize.GetValue("BusyIndicator_ExportingTo"), " .JSON")));
     }
 
     async Task ExecuteImportConfigurationAsync(string importPath)
@@ -473,7 +472,7 @@ public class DashboardViewModel : ViewModelBase, IDashboardViewModel, ISingleton
 
     async Task ExecuteExportToPdfAsync(DashboardExportData[] charts)
     {
-        await _mediator.Send(new BusyRequest(run: async (token) =>
+        await _mediator.Send(new BusyRequest(async (token) =>
         {
             if (await _export.DashboardToPdfAsync(charts, ExportPath!))
             {
@@ -485,7 +484,7 @@ public class DashboardViewModel : ViewModelBase, IDashboardViewModel, ISingleton
                 _logManager.ShowErrorDialog(Smart.Format(Localize.GetValue("ErrorMessage_DashboardPdfExportIncomplete"), _logManager.LogsDirectoryPath),
                                                    Localize.GetValue("ErrorMessage_SaveDashboardPdfTitle"));
             }
-        }, busyIndicatorMessage: string.Format(Localize.GetValue("BusyIndicator_ExportingTo"), " .PDF")));
+        }, busyContent: string.Format(Localize.GetValue("BusyIndicator_ExportingTo"), " .PDF")));
     }
 
     DashboardExportData[] GetChartsData()
@@ -591,14 +590,14 @@ public class DashboardViewModel : ViewModelBase, IDashboardViewModel, ISingleton
 
     async Task ExecuteExportToCsvAsync(GraphExportComponents graphComponents)
     {
-        await _mediator.Send(new BusyRequest(run: async (token) =>
+        await _mediator.Send(new BusyRequest(async (token) =>
         {
             if (_export.GraphToCsv(graphComponents, ExportPath!))
             {
                 await _mediator.Send(new NotificationRequest(Localize.GetValue("SuccessNotification_CSVGraphExport")), token);
             }
 
-        }, busyIndicatorMessage: string.Format(Localize.GetValue("BusyIndicator_ExportingTo"), " .CSV")));
+        }, busyContent: string.Format(Localize.GetValue("BusyIndicator_ExportingTo"), " .CSV")));
     }
 
     async Task ReloadCharts()

@@ -284,7 +284,7 @@ namespace RenteVik.Dalvevex.UI.ViewModels
             // ppm", with the numbers formatted in the current culture.
             QuantificationRange = test.IsLocked ? "" : $"{low} - {high} {test.ResultUnit}";
             // The control receives the computed range and the raw result text, in edit mode.
-            Thresholds = new AcceptanceThresholdsControlViewModel(test, string.Empty,  range, Results, isEditMode: true);
+            Thresholds = new AcceptanceThresholdsControlViewModel(test, string.Empty,  range, Results, isTestResultIndicatorVisible: true);
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Windows;
 using System.Windows.Interop;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.MaterialControls;
-using Telerik.Windows.Controls.TabControl;
 using Telerik.Windows.Media.Imaging;
 using ViewNavigation = RenteVik.Dalvevex.UI.Core.ViewNavigation.IViewNavigation;
 using ViewNavigationFactory = RenteVik.Dalvevex.UI.Core.ViewNavigation.IViewNavigationFactory;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using RenteVik.Dalvevex.UI.Core;
 using RenteVik.Dalvevex.UI.Core.ViewNavigation;
 using RenteVik.DataManager.Shared.Interfaces;
 
@@ -8,7 +9,7 @@ namespace RenteVik.Dalvevex.UI.Views
     /// <summary>
     /// Main shell window. Navigation switches its content.
     /// </summary>
-    public interface IDalvevexMainWindow : ISingletonDependency
+    public interface IDalvevexMainWindow : IViewContent, ISingletonDependency
     {
         void Show();
 

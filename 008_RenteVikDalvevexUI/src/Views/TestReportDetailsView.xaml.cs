@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using RenteVik.Dalvevex.UI.Extensions;
 using RenteVik.Dalvevex.UI.ViewModels;
 using RenteVik.Dalvevex.Domain;
 using RenteVik.DataManager.Shared.Core.Extensions;

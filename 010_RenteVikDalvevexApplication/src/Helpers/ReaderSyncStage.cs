@@ -12,5 +12,7 @@ public enum ReaderSyncStage
     ImageDownload,
     Saving,
     Done,
-    AwaitingArchivedLoad
+    AwaitingArchivedLoad,
+    // used by the Dalvevex UI (008)
+    Unknown,
 }

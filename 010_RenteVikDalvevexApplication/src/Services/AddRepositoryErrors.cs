@@ -12,5 +12,18 @@ public enum AddRepositoryErrors
     AlreadyRepositoryError,
     InitializationError,
     PathDoesNotExist,
-    RepositoryNameIsRequired
+    RepositoryNameIsRequired,
+    // the names 008's repository and backup dialogs switch on
+    NullOrEmpty,
+    PasswordProtected,
+    CouldNotCreateRepository,
+    AlreadyAdded,
+    NoInitialization,
+    NoRepository,
+    NameRequired,
+    NoFailure,
+    BackupNotNotEmpty,
+    BackupAlreadyExists,
+    BackupNotExist,
+    BackupWrongPassword,
 }

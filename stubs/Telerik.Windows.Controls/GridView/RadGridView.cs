@@ -56,6 +56,13 @@ public class RadGridView : Control
     {
     }
 
+    /// <summary>Brings a row and column into view and then calls back (the stand-in draws none, so it succeeds at once).</summary>
+    public void ScrollIndexIntoViewAsync(int index, GridViewColumn column, Action<FrameworkElement>? scrollFinishedCallback, Action? scrollFailedCallback)
+        => scrollFinishedCallback?.Invoke(this);
+
+    /// <summary>Clears the selection.</summary>
+    public void UnselectAll() => SelectedItems.Clear();
+
     /// <summary>Removes every filter descriptor and clears each column's filter.</summary>
     public void ClearFilters()
     {
@@ -145,6 +152,9 @@ public class GridViewBoundColumnBase : GridViewColumn
     public System.Windows.Data.Binding? DataMemberBinding { get; set; }
 
     public string? FilterMemberPath { get; set; }
+
+    /// <summary>How a distinct value is shown in the column's filter list; by default as itself.</summary>
+    protected virtual Func<object, object> FilteringDisplayFunc => value => value;
 
     /// <summary>The type of the bound member; unless set, read from the grid's item type along the binding path.</summary>
     public Type? DataType

@@ -10,7 +10,7 @@ public class LocalizeTests
         Assert.Equal("OK", SharedLocalize.GetValue("General_Ok"));
         Assert.Equal("Files", Localize.GetValue<string>("FileDialog_Files", "Resources", "RenteVik.DataManager.Shared"));
         // the one-argument form searches every loaded RenteVik assembly
-        Assert.Equal("Bad parameter.", Localize.GetValue("ErrorMessage_BadParameter"));
+        Assert.Equal("Add PIN", Localize.GetValue("OperatorsViews_AddPin"));
         Assert.Contains("Please review the logs located at {0}.", SharedLocalize.GetValue("ErrorMessage_UnhandledErrorMessage"));
     }
 

@@ -21,4 +21,14 @@ public class Graph : IdBase<Guid>
     public DateTime StartTime { get; set; }
     public DateTime EndTime { get; set; }
     public bool ShowSelectionFilter { get; set; }
+
+    /// <summary>A copy with its own lists (the dashboard duplicates a chart from it).</summary>
+    public Graph Clone()
+    {
+        var copy = (Graph)MemberwiseClone();
+        copy.TestNames = [.. TestNames];
+        copy.Commodities = [.. Commodities];
+        copy.ReaderLocations = [.. ReaderLocations];
+        return copy;
+    }
 }

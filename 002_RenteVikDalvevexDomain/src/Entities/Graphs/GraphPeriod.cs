@@ -17,4 +17,6 @@ public enum GraphPeriod
     LastQuarter,
     LastYear,
     SinceTheBeginning,
+    // used by the Dalvevex UI (008)
+    Last30Days,
 }

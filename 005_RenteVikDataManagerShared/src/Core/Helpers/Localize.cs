@@ -43,6 +43,13 @@ public static class Localize
     /// The value of key in one dictionary of one assembly, named as WPFLocalizeExtension names them
     /// ("RenteVik.Dalvevex.UI", "Resources"). A missing key gives the key when T is string.
     /// </summary>
+    /// <summary>
+    /// A commodity or method name in the UI language, from the Dalvevex UI's CommodityMethodResources
+    /// (keyed by the name itself); a name with no entry stays as it is.
+    /// </summary>
+    public static string GetCommodityMethodValue(string name)
+        => string.IsNullOrEmpty(name) ? name : GetValue<string>(name, "CommodityMethodResources", "RenteVik.Dalvevex.UI");
+
     public static T GetValue<T>(string key, string dictionary, string assemblyName)
     {
         var assembly = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == assemblyName)

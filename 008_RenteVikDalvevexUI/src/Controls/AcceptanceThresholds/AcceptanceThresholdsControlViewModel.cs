@@ -7,6 +7,7 @@ using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.UI.Controls.AcceptanceThresholds.ThresholdStrategy;
 using RenteVik.Dalvevex.UI.Core.Converters;
 using Telerik.Windows.Controls;
+using Range = RenteVik.Dalvevex.UI.Controls.AcceptanceThresholds.ThresholdStrategy.Range;
 
 namespace RenteVik.Dalvevex.UI.Controls.AcceptanceThresholds;
 

@@ -32,8 +32,8 @@ public class InterpretationGridViewDataColumn : GridViewDataColumn
         string displayObject = testInterpretation switch
         {
             Accepted => Localize.GetValue("Accepted"),
-            Warning => Localize.GetValue("Warning"),
-            Rejected => Localize.GetValue("Rejected"),
+            AcceptedWarning => Localize.GetValue("Warning"),
+            NotAccepted => Localize.GetValue("Rejected"),
             _ => " "
         };
 

@@ -6,10 +6,7 @@ using Microsoft.EntityFrameworkCore;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.UI.Controls.Filters;
 using RenteVik.Dalvevex.UI.Core.Export.Helpers;
-using RenteVik.Dalvevex.UI.Core.Pdf;
-using RenteVik.Dalvevex.UI.Enums;
 using RenteVik.Dalvevex.UI.Events;
-using RenteVik.Dalvevex.UI.Helpers;
 using RenteVik.Dalvevex.UI.Models;
 using RenteVik.Dalvevex.UI.Models.Charts;
 using RenteVik.Dalvevex.UI.ViewModels;
@@ -267,7 +264,7 @@ namespace RenteVik.Dalvevex.UI.Controls.Graphs
                 var noneObj = new DonutValue{
                     Name = "None", Details = "",
                     Value = 1,
-                    Color = ((System.Windows.Media.Color)Application.Current.FindResource("GradientGray")).ToString(),
+                    Color = ((System.Windows.Media.Color)System.Windows.Application.Current.FindResource("GradientGray")).ToString(),
                     PercentageValue = 100,
                     DetailsVisibility = Visibility.Collapsed};
                 

@@ -27,7 +27,7 @@ public sealed class LimsExportMap : ClassMap<TestReport>
         {
             switch (setting.Name)
             {
-                case LimsExportName.SampleName:
+                case LimsExportName.SampleId:
                     // With useExistingMap set, a repeated setting name reuses the same member map
                     // and moves that column instead of adding a second one. Index(index, -1)
                     // places it at a single index.
@@ -46,7 +46,7 @@ public sealed class LimsExportMap : ClassMap<TestReport>
                     Map(m => m.Result3, true).Name("Result 3").Index(index, -1);
 
                     break;
-                case LimsExportName.DateCreated:
+                case LimsExportName.MeasurementDate:
                     Map(m => m.DateCreated, true).Name("Measurement date").Index(index, -1);
 
                     break;
@@ -54,15 +54,15 @@ public sealed class LimsExportMap : ClassMap<TestReport>
                     Map(m => m.Commodity, true).Name("Commodity / Method").Index(index, -1);
 
                     break;
-                case LimsExportName.TestType:
+                case LimsExportName.TestName:
                     Map(m => m.TestType, true).Name("Test").Index(index, -1);
 
                     break;
-                case LimsExportName.TestMode:
+                case LimsExportName.Analyte:
                     Map(m => m.TestMode, true).Name("Analyte").Index(index, -1);
 
                     break;
-                case LimsExportName.QuantificationRanges:
+                case LimsExportName.QuantificationRange:
                     Map(m => m.QuantificationRanges, true).Name("QuantificationRange").Index(index, -1);
 
                     break;
@@ -80,27 +80,27 @@ public sealed class LimsExportMap : ClassMap<TestReport>
                     Map(m => m.Test3, true).Name("Acceptance thresholds 3").Index(index, -1).Convert(args => args.Value.Test3.GetThresholdString());
 
                     break;
-                case LimsExportName.Interpretation1:
+                case LimsExportName.Acceptance1:
                     Map(m => m.Interpretation1, true).Name("Acceptance 1").Index(index, -1);
 
                     break;
-                case LimsExportName.Interpretation2:
+                case LimsExportName.Acceptance2:
                     Map(m => m.Interpretation2, true).Name("Acceptance 2").Index(index, -1);
 
                     break;
-                case LimsExportName.Interpretation3:
+                case LimsExportName.Acceptance3:
                     Map(m => m.Interpretation3, true).Name("Acceptance 3").Index(index, -1);
 
                     break;
-                case LimsExportName.OperatorName:
+                case LimsExportName.Operator:
                     Map(m => m.OperatorName, true).Name("Operator").Index(index, -1);
 
                     break;
-                case LimsExportName.LotNumber:
+                case LimsExportName.LotId:
                     Map(m => m.LotNumber, true).Name("Lot ID").Index(index, -1);
 
                     break;
-                case LimsExportName.StripLot:
+                case LimsExportName.StripId:
                     Map(m => m.StripLot, true).Name("Strip ID").Index(index, -1);
 
                     break;
@@ -114,7 +114,7 @@ public sealed class LimsExportMap : ClassMap<TestReport>
                     Map(m => m.Reader.Name, true).Name("Reader name").Index(index, -1);
 
                     break;
-                case LimsExportName.ReaderSerialNumber:
+                case LimsExportName.ReaderSerial:
                     Map(m => m.ReaderSerialNumber, true).Name("Reader serial number").Index(index, -1);
 
                     break;
@@ -122,7 +122,7 @@ public sealed class LimsExportMap : ClassMap<TestReport>
                     Map(m => m.ReaderLocation, true).Name("Reader location").Index(index, -1);
 
                     break;
-                case LimsExportName.ReaderFirmwareVersion:
+                case LimsExportName.FirmwareVersion:
                     Map(m => m.ReaderFirmwareVersion, true).Name("Firmware version").Index(index, -1);
 
                     break;

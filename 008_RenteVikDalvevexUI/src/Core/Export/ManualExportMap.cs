@@ -4,7 +4,6 @@ using CsvHelper;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Application.Extensions;
 using RenteVik.DataManager.Shared.Core.Helpers;
-using RenteVik.DataManager.Shared.Domain.Extensions;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 
 namespace RenteVik.Dalvevex.UI.Core.Export

@@ -1,4 +1,4 @@
-using PdfSharp.Fonts;
+using PdfSharpCore.Fonts;
 using RenteVik.DataManager.Shared.Core.Export;
 using RenteVik.DataManager.Shared.Interfaces;
 
@@ -10,6 +10,9 @@ namespace RenteVik.Dalvevex.UI.Core.Export
     /// </summary>
     public class PdfFontResolver : IPdfFontResolver, IFontResolver, ISingletonDependency
     {
+        /// <summary>The family PdfSharp falls back to when a document names none.</summary>
+        public string DefaultFontName => "DejaVuSansCondensed";
+
         // Return the font data for the fonts.
         public byte[] GetFont(string faceName)
         {

@@ -14,7 +14,7 @@ public static class AcceptanceThresholHelper
         {
             TestMode.Mtx => Localize.GetValue("TestMode_MTX"),
             TestMode.Gmo => Localize.GetValue("TestMode_GMO"),
-            TestMode.Both => Localize.GetValue("TestMode_ALL"),
+            TestMode.All => Localize.GetValue("TestMode_ALL"),
             _ => throw new NotImplementedException(),
         };
     }

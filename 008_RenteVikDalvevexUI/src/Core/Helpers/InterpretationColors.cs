@@ -8,7 +8,7 @@ public static class InterpretationColors
 {
 
     /// <summary>
-    /// Resolved once, on first use of the class. Application.Current and its resources must exist
+    /// Resolved once, on first use of the class. System.Windows.Application.Current and its resources must exist
     /// by then, and later resource changes are not picked up.
     /// </summary>
     public static SolidColorBrush ForegroundGreen { get; } = GetColorBrush("GradientGreen");
@@ -22,7 +22,7 @@ public static class InterpretationColors
     {
         // A Color resource is wrapped in a new brush. A missing key or any other type yields a
         // transparent brush instead of throwing.
-        var resource = Application.Current.Resources[solidColorBrush];
+        var resource = System.Windows.Application.Current.Resources[solidColorBrush];
 
         Color colorFromResource;
 
@@ -30,7 +30,7 @@ public static class InterpretationColors
             colorFromResource = (Color)resource;
         else
         {
-            if (Application.Current.Resources[solidColorBrush] is not SolidColorBrush solidColorBrushResource)
+            if (System.Windows.Application.Current.Resources[solidColorBrush] is not SolidColorBrush solidColorBrushResource)
             {
                 return new SolidColorBrush(Colors.Transparent);
             }

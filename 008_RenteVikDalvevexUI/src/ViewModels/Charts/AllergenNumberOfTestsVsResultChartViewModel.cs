@@ -9,7 +9,6 @@ using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.Dalvevex.UI.Core.Constants;
 using RenteVik.Dalvevex.UI.Models;
-using RenteVik.Dalvevex.UI.Shared.Charts;
 using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 using RenteVik.DataManager.Shared.Interfaces;

@@ -1,6 +1,5 @@
 using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
-using RenteVik.Dalvevex.UI.Shared.Charts;
 using RenteVik.DataManager.Shared.Interfaces;
 
 namespace RenteVik.Dalvevex.UI.ViewModels.Charts;

@@ -296,11 +296,11 @@ public class GeneralAnalyticsAcceptanceChartViewModel : GraphViewModelBase, IGra
                             {
                                 count.AcceptedResults++;
                             }
-                            else if (interpretation == TestInterpretation.AcceptedWithWarning)
+                            else if (interpretation == TestInterpretation.AcceptedWarning)
                             {
                                 count.AcceptedWithWarningResults++;
                             }
-                            else if (interpretation == TestInterpretation.Rejected)
+                            else if (interpretation == TestInterpretation.NotAccepted)
                             {
                                 count.RejectedResults++;
                             }

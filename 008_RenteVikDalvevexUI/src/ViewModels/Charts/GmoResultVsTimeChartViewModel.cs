@@ -4,7 +4,6 @@ using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
-using RenteVik.Dalvevex.UI.Messenging;
 using RenteVik.Dalvevex.UI.Models;
 using RenteVik.DataManager.Shared.Interfaces;
 using Telerik.Windows.Data;

@@ -292,10 +292,10 @@ namespace RenteVik.Dalvevex.UI.ViewModels.Charts
                             case TestInterpretation.Accepted:
                                 count.AcceptedResults++;
                                 break;
-                            case TestInterpretation.AcceptedWithWarning:
+                            case TestInterpretation.AcceptedWarning:
                                 count.AcceptedWithWarningResults++;
                                 break;
-                            case TestInterpretation.Rejected:
+                            case TestInterpretation.NotAccepted:
                                 count.RejectedResults++;
                                 break;
                         }

@@ -752,7 +752,7 @@ public class HomeViewContainerViewModel : ViewModelBase, IHomeViewContainerViewM
             // text can vary its wording with the number.
             var successCount = await _testReportExport.ToPdfAsync(SelectedItems, ExportPath!, exportAsGroup);
             var resultMessage = Smart.Format(CultureInfo.CurrentCulture, Localize.GetValue("Notification_PDFExport"), successCount);
-            await _mediator.Send(new NotificationRequest(resultMessage, NotificationType.Notification), c);
+            await _mediator.Send(new NotificationRequest(resultMessage, NotificationType.Success), c);
         }, string.Format(Localize.GetValue("BusyIndicator_ExportingTo"), " .PDF")));
 
         CanExecuteCommand = true;
@@ -779,7 +779,7 @@ public class HomeViewContainerViewModel : ViewModelBase, IHomeViewContainerViewM
             // without a message.
             if (_csvExport.ToCsv(SelectedItems.Select(x => x.TestReport), ExportPath!, _limsViewModel.ExportSettings, true))
             {
-                await _mediator.Send(new NotificationRequest(Localize.GetValue("SuccessNotification_CSVExport"), NotificationType.Notification), _);
+                await _mediator.Send(new NotificationRequest(Localize.GetValue("SuccessNotification_CSVExport"), NotificationType.Success), _);
             }
         },
         string.Format(Localize.GetValue("BusyIndicator_ExportingTo"), " .CSV")));

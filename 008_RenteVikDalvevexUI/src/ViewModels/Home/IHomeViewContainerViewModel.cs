@@ -16,23 +16,6 @@ namespace RenteVik.Dalvevex.UI.ViewModels.Home
 
         RadObservableCollection<TestReportViewModel> TestReportViewModels { get; }
 
-        /// <summary>
-        /// ConcurrentBag allows reports to be added from several threads. It is unordered.
-        /// </summary>
-        ConcurrentBag<TestReport> NewTestReports { get; }
-
         IReadOnlyCollection<TestReportViewModel> SelectedItems { get; }
-        
-        /// <summary>
-        /// Reports waiting for the grid, separate from NewTestReports.
-        /// </summary>
-        ConcurrentBag<TestReport> PendingTestReportsForGirdView { get; }
-
-        void UpdatePendingTestReportsButton(bool hideButton);
-
-        /// <summary>
-        /// isManualSync separates user-triggered syncs from automatic ones.
-        /// </summary>
-        Task SaveNewTestReports(bool isManualSync, bool showMissingImagesReport = true);
     }
 }

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using MediatR;
-using RenteVik.Dalvevex.Application.Events;
 using RenteVik.Dalvevex.Application.Handlers.TestImportExport;
 using RenteVik.Dalvevex.Application.Messages;
 using RenteVik.Dalvevex.Application.Services;
@@ -19,7 +18,6 @@ using RenteVik.DataManager.Shared.Services.DialogService;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
 using System.Windows;
-using RenteVik.Dalvevex.Application.Options;
 using RenteVik.DataManager.Shared.UserFeedback;
 using RenteVik.DataManager.Shared.Core.Extensions;
 

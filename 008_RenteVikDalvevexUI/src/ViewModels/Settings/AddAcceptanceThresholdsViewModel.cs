@@ -6,7 +6,6 @@ using System.Windows;
 using CommunityToolkit.Mvvm.Input;
 using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.Domain.Entities;
-using RenteVik.Dalvevex.Infrastructure.Managers;
 using RenteVik.Dalvevex.UI.Controls.AcceptanceThresholds;
 using RenteVik.Dalvevex.UI.Controls.AcceptanceThresholds.ThresholdStrategy;
 using RenteVik.Dalvevex.UI.Models;
@@ -15,6 +14,7 @@ using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 using RenteVik.DataManager.Shared.Interfaces;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
+using Range = RenteVik.Dalvevex.UI.Controls.AcceptanceThresholds.ThresholdStrategy.Range;
 
 namespace RenteVik.Dalvevex.UI.ViewModels.Settings;
 
@@ -393,12 +393,12 @@ public class AddAcceptanceThresholdsViewModel : ErrorViewModelBase, IAddAcceptan
         {
             new()
             {
-                TestMode = TestMode.MTX,
+                TestMode = TestMode.Mtx,
                 Name = Localize.GetValue("TestMode_MTX"),
             },
             new()
             {
-                TestMode = TestMode.GMO,
+                TestMode = TestMode.Gmo,
                 Name = Localize.GetValue("TestMode_GMO"),
             },
             new()
@@ -454,7 +454,7 @@ public class AddAcceptanceThresholdsViewModel : ErrorViewModelBase, IAddAcceptan
         // Matches on the untranslated commodity. First throws InvalidOperationException when Tests
         // holds no such test. The later steps edit and save the object returned by Clone, not the
         // element held in Tests.
-        SelectedTest = Tests
+        SelectedTest = (Test)Tests
             .First(x => x.TestMode == SelectedAnalyteType.TestMode &&
                         x.Name == SelectedTestType.Name &&
                         x.Commodity == originalCommodity)

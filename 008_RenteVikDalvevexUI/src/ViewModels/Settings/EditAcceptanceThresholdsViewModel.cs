@@ -14,7 +14,7 @@ using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 using RenteVik.DataManager.Shared.Interfaces;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Primitives;
+using ThresholdStrategy = RenteVik.Dalvevex.UI.Controls.AcceptanceThresholds.ThresholdStrategy;
 
 namespace RenteVik.Dalvevex.UI.ViewModels.Settings;
 

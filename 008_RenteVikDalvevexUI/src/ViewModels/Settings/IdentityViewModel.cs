@@ -10,11 +10,11 @@ using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Reader;
 using RenteVik.Dalvevex.Infrastructure.Services;
+using RenteVik.Dalvevex.Infrastructure.ReaderCommunication.Helpers;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Interfaces;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Primitives;
 
 namespace RenteVik.Dalvevex.UI.ViewModels.Settings;
 

@@ -6,7 +6,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using RenteVik.Dalvevex.Application.Messages;
 using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Interfaces;
-using RenteVik.DataManager.Shared.Interfaces.Base;
 using Telerik.Windows.Controls;
 using WPFLocalizeExtension.Engine;
 using Localize = RenteVik.DataManager.Shared.Core.Helpers.Localize;

@@ -8,7 +8,6 @@ using RenteVik.Dalvevex.Domain.Entities.Lims;
 using RenteVik.Dalvevex.UI.ViewModels.Home;
 using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Interfaces;
-using RenteVik.DataManager.Shared.Interfaces.Base;
 using System;
 using Telerik.Windows.Controls;
 using Localize = RenteVik.DataManager.Shared.Core.Helpers.Localize;

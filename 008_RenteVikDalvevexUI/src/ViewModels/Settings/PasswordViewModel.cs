@@ -7,6 +7,7 @@ using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Application.Messages;
 using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.Infrastructure.Services;
+using RenteVik.Dalvevex.Infrastructure.ReaderCommunication.Helpers;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;

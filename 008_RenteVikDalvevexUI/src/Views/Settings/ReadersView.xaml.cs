@@ -105,7 +105,7 @@ public partial class ReadersView : UserControl, IReadersView, ISingletonDependen
 
     public void SaveGridViewState()
     {
-        GridViewState = ReadersGridView.ToByteArray(false);
+        GridViewState = ReadersGridView.ToByteArray();
     }
 
     private void DisableEnableReaderButton_Click(object sender, RoutedEventArgs e)

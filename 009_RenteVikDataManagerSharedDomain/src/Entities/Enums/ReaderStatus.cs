@@ -26,4 +26,11 @@ public enum ReaderStatus
   Offline,
   NotConnected,
   Missing,
+  // used by the Dalvevex UI (008)
+  Ok,
+  Locked,
+  NewlyDetected,
+  GracePeriod,
+  FailedToConnect,
+  FileSystemError,
 }

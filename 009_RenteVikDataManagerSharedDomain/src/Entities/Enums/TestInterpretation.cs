@@ -8,4 +8,8 @@ public enum TestInterpretation
   Accepted,
   AcceptedWarning,
   NotAccepted,
+  // used by the Dalvevex UI (008)
+  Positive,
+  Negative,
+  NoValue,
 }

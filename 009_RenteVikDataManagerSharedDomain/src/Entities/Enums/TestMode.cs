@@ -18,4 +18,17 @@ public enum TestMode
   CM = 0x08,
   OET = 0x09,
   RefMeasurement3 = 0x0A,
+  // used by the Dalvevex UI (008)
+  Allergen,
+  Allergens,
+  VirtualTest,
+  PlateCalibration,
+  Method,
+  Test,
+  Analyte,
+  Normal,
+  CurveType,
+  StabilityTest,
+  Satellite,
+  Echo,
 }

@@ -41,7 +41,7 @@ public class DashboardExport : IDashboardExport, ISingletonDependency
         Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         // The font resolver is a process-wide static, so the last assignment applies to every
         // PdfSharp document.
-        PdfSharp.Fonts.GlobalFontSettings.FontResolver = pdfFontResolver;
+        PdfSharpCore.Fonts.GlobalFontSettings.FontResolver = pdfFontResolver;
         _mediator = mediator;
         _logManager = logManager;
 

@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using RenteVik.Dalvevex.UI.Core.Export.PdfDrawing;
 
 namespace RenteVik.Dalvevex.UI.Core.Export.Extensions;

@@ -1,4 +1,4 @@
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 using RenteVik.Dalvevex.UI.Core.Export.Constants;
 using RenteVik.Dalvevex.UI.Core.Helpers;
 

@@ -1,7 +1,7 @@
 using System.Globalization;
 using System.Windows;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Pdf;
 using RenteVik.Dalvevex.UI.Controls.AcceptanceThresholds;
 using RenteVik.Dalvevex.UI.Core.Converters;
 using RenteVik.Dalvevex.UI.Core.Export.Constants;

@@ -1,11 +1,11 @@
 using System.Reflection;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
 using RenteVik.Dalvevex.UI.Core.Export.Constants;
 using RenteVik.Dalvevex.UI.Core.Export.Helpers;
 using RenteVik.DataManager.Shared.Core.Helpers;
-using Table = MigraDoc.DocumentObjectModel.Tables.Table;
+using Table = MigraDocCore.DocumentObjectModel.Tables.Table;
 
 namespace RenteVik.Dalvevex.UI.Core.Export.Extensions;
 

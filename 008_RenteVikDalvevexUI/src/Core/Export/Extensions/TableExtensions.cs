@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using RenteVik.Dalvevex.UI.Core.Export.Constants;
 using RenteVik.Dalvevex.UI.Core.Export.Helpers;
 using RenteVik.DataManager.Shared.Core.Helpers;
@@ -23,7 +23,7 @@ public static class TableExtensions
     /// <param name="tableWidth">
     /// The total width of the table, used to calculate the width of each column.
     /// </param>
-    public static void AddSummaryColumns(this MigraDoc.DocumentObjectModel.Tables.Table table, float tableWidth)
+    public static void AddSummaryColumns(this MigraDocCore.DocumentObjectModel.Tables.Table table, float tableWidth)
     {
         // The shares sum to 1.00 and their order must match the header and row cells 0 to 5. For
         // example, a 500-wide table gets 75, 75, 100, 110, 70 and 70. The fifth column (Result) is
@@ -40,10 +40,11 @@ public static class TableExtensions
     /// Label and value layout for AddDataRow: a shaded 30% label column and a white 70% value
     /// column.
     /// </summary>
-    public static void AddTwoDataColumns(this MigraDoc.DocumentObjectModel.Tables.Table table, float tableWidth)
+    public static MigraDocCore.DocumentObjectModel.Tables.Table AddTwoDataColumns(this MigraDocCore.DocumentObjectModel.Tables.Table table, float tableWidth)
     {
         AddDataColumn(table, tableWidth * 0.3, PdfColors.LightGrayColor, ParagraphAlignment.Left);
         AddDataColumn(table, tableWidth * 0.7, PdfColors.White, ParagraphAlignment.Left);
+        return table;
     }
 
     /// <summary>
@@ -52,7 +53,7 @@ public static class TableExtensions
     /// <param name="table">The table to which the column will be added.</param>
     /// <param name="columnWidth">The width of the column to be added.</param>
     /// <param name="isBold">Indicates whether the column text should be bold. Defaults to false.</param>
-    public static void AddSummaryColumn(this MigraDoc.DocumentObjectModel.Tables.Table table, double columnWidth, bool isBold = false)
+    public static void AddSummaryColumn(this MigraDocCore.DocumentObjectModel.Tables.Table table, double columnWidth, bool isBold = false)
     {
         var column = table.AddColumn(columnWidth);
 
@@ -68,7 +69,7 @@ public static class TableExtensions
     /// <param name="columnWidth">The width of the column to be added.</param>
     /// <param name="backgroundColor">The background color of the column cells.</param>
     /// <param name="alignment">The text alignment within the column cells.</param>
-    public static void AddDataColumn(this MigraDoc.DocumentObjectModel.Tables.Table table, double columnWidth, Color backgroundColor,
+    public static void AddDataColumn(this MigraDocCore.DocumentObjectModel.Tables.Table table, double columnWidth, Color backgroundColor,
         ParagraphAlignment alignment)
     {
         var column = table.AddColumn(columnWidth);
@@ -86,7 +87,7 @@ public static class TableExtensions
     /// Result, and Acceptance. Each column header is bold, has a specific background color,
     /// and is styled with vertical alignment and padding.
     /// </remarks>
-    public static void AddSummaryHeader(this MigraDoc.DocumentObjectModel.Tables.Table table)
+    public static void AddSummaryHeader(this MigraDocCore.DocumentObjectModel.Tables.Table table)
     {
         // Create a header row.
         var row = table.AddRow();
@@ -121,7 +122,7 @@ public static class TableExtensions
     /// <param name="commodity">The commodity to be displayed in the fourth cell.</param>
     /// <param name="result">The result to be displayed in the fifth cell.</param>
     /// <param name="interpretation">The optional interpretation of the result, displayed in the sixth cell with specific background coloring.</param>
-    public static void AddSummaryRow(this MigraDoc.DocumentObjectModel.Tables.Table table, float tableWidth, string sampleId, bool isArchived,
+    public static void AddSummaryRow(this MigraDocCore.DocumentObjectModel.Tables.Table table, float tableWidth, string sampleId, bool isArchived,
         string testName, int testColor, string date, string commodity, string result, TestInterpretation? interpretation)
     {
         // Print summary rows.
@@ -177,7 +178,7 @@ public static class TableExtensions
     /// <param name="table">The table to which the row is to be added.</param>
     /// <param name="label">The label for the first cell in the row.</param>
     /// <param name="dataString">The data string for the second cell in the row.</param>
-    public static void AddDataRow(this MigraDoc.DocumentObjectModel.Tables.Table table, string label, string dataString)
+    public static MigraDocCore.DocumentObjectModel.Tables.Table AddDataRow(this MigraDocCore.DocumentObjectModel.Tables.Table table, string label, string dataString)
     {
         // Add row in a table.
         var row = table.AddRow();
@@ -193,6 +194,7 @@ public static class TableExtensions
         row.Cells[1].AddParagraph(dataString);
         row.Cells[1].VerticalAlignment = VerticalAlignment.Center;
         row.Cells[1].Format.Font.Bold = false;
+        return table;
     }
 
     /// <summary>
@@ -201,7 +203,7 @@ public static class TableExtensions
     /// <param name="table">The table to which the columns will be added.</param>
     /// <param name="mainChartWidth">The width of the main chart column.</param>
     /// <param name="donutChartWidth">The width of the donut chart column.</param>
-    public static void AddChartColumns(this MigraDoc.DocumentObjectModel.Tables.Table table, double mainChartWidth, double donutChartWidth)
+    public static void AddChartColumns(this MigraDocCore.DocumentObjectModel.Tables.Table table, double mainChartWidth, double donutChartWidth)
     {
         table.AddColumn(mainChartWidth);
         
@@ -219,7 +221,7 @@ public static class TableExtensions
     /// <param name="table">The table to which the columns will be added.</param>
     /// <param name="numberOfColumns">The number of legend columns to add.</param>
     /// <param name="tableWidth">The total width of the table.</param>
-    public static void AddLegendColumns(this MigraDoc.DocumentObjectModel.Tables.Table table, int numberOfColumns, float tableWidth, bool hasValue = false)
+    public static void AddLegendColumns(this MigraDocCore.DocumentObjectModel.Tables.Table table, int numberOfColumns, float tableWidth, bool hasValue = false)
     {
         // Each legend item has a 20-wide marker column, one text column (or a text and value
         // pair), and a 10-wide spacer except after the last item. For example, 500 wide with 3

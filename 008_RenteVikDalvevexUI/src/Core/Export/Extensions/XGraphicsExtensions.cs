@@ -1,4 +1,4 @@
-using PdfSharp.Drawing;
+using PdfSharpCore.Drawing;
 using RenteVik.Dalvevex.UI.Core.Export.Constants;
 using RenteVik.Dalvevex.UI.Core.Export.PdfDrawing;
 using RenteVik.Dalvevex.UI.Core.Helpers;
@@ -54,7 +54,7 @@ public static class XGraphicsExtensions
     /// <param name="y">The y-coordinate of the marker position.</param>
     /// <param name="label">The label text to be drawn near the marker.</param>
     /// <param name="isResult">A boolean indicating whether the marker is a test result or a threshold.</param>
-    public static void DrawMarker(this XGraphics gfx, double x, double y, string label, bool isResult)
+    public static void DrawMarker(this XGraphics gfx, double x, double y, string label, bool isResult = false)
     {
         // Draw label.
         gfx.DrawString(label, isResult ? FontConstants.TestResultFont : FontConstants.ThresholdFont, XBrushes.Black,

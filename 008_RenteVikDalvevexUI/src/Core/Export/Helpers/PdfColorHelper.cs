@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using RenteVik.Dalvevex.UI.Core.Export.Constants;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 
@@ -16,8 +16,8 @@ public static class PdfColorHelper
         return interpretation switch
         {
             TestInterpretation.Accepted => isForeground ? PdfColors.AcceptedForegroundColor : PdfColors.AcceptedBackgroundColor,
-            TestInterpretation.Warning => isForeground ? PdfColors.WarningForegroundColor : PdfColors.WarningBackgroundColor,
-            TestInterpretation.Rejected => isForeground ? PdfColors.RejectedForegroundColor : PdfColors.RejectedBackgroundColor,
+            TestInterpretation.AcceptedWarning => isForeground ? PdfColors.WarningForegroundColor : PdfColors.WarningBackgroundColor,
+            TestInterpretation.NotAccepted => isForeground ? PdfColors.RejectedForegroundColor : PdfColors.RejectedBackgroundColor,
             _ => Colors.Transparent
         };
     }

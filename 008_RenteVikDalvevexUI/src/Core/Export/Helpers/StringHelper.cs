@@ -9,7 +9,7 @@ public static class StringHelper
     /// <summary>
     /// Blank or whitespace values print as "-", so table cells never look empty.
     /// </summary>
-    public static string GetDataStringWithNullCheck(string value)
+    public static string GetDataStringWithNullCheck(this string value)
     {
         return !value.IsNullOrWhiteSpace() ? value : EmptyStringLabel;
     }

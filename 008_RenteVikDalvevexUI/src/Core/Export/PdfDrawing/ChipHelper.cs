@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.Drawing.Imaging;
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 using RenteVik.Dalvevex.UI.Core.Helpers;
 using SmartFormat.Extensions;
-using Color = MigraDoc.DocumentObjectModel.Color;
+using Color = MigraDocCore.DocumentObjectModel.Color;
 using Environment = System.Environment;
 using Font = System.Drawing.Font;
 using SolidBrush = System.Drawing.SolidBrush;

@@ -1,5 +1,5 @@
 using System.Drawing;
-using PdfSharp.Drawing;
+using PdfSharpCore.Drawing;
 using RenteVik.Dalvevex.UI.Core.Export.Constants;
 
 namespace RenteVik.Dalvevex.UI.Core.Export.PdfDrawing
@@ -34,7 +34,8 @@ namespace RenteVik.Dalvevex.UI.Core.Export.PdfDrawing
             var stream = new System.IO.MemoryStream();
             bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
 
-            return XImage.FromStream(stream);
+            stream.Position = 0;
+            return XImage.FromStream(() => stream);
         }
     }
 }

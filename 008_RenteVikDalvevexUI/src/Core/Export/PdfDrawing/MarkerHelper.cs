@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel.Tables;
-using PdfSharp.Drawing;
+using MigraDocCore.DocumentObjectModel.Tables;
+using PdfSharpCore.Drawing;
 using RenteVik.Dalvevex.UI.Core.Helpers;
 
 namespace RenteVik.Dalvevex.UI.Core.Export.PdfDrawing

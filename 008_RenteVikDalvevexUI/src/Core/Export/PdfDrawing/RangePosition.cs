@@ -1,4 +1,4 @@
-using PdfSharp.Drawing;
+using PdfSharpCore.Drawing;
 
 namespace RenteVik.Dalvevex.UI.Core.Export.PdfDrawing
 {

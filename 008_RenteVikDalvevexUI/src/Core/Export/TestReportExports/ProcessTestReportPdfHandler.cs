@@ -5,12 +5,12 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using MediatR;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using Microsoft.Extensions.Logging;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using RenteVik.Dalvevex.Application.Extensions;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.UI.Core.Export.Constants;
@@ -225,7 +225,7 @@ public class ProcessTestReportPdfHandler : IRequestHandler<ProcessPdfRequest, bo
 			TestInterpretation value = testReportViewModel.AcceptanceThresholdsTests[multiTraitIndex].Interpretation.GetValueOrDefault(TestInterpretation.NoValue);
 			// The chip bitmap is 250 by 96 and is scaled to 25 points high with its aspect locked,
 			// which makes it about 65 points wide.
-			Image image = textFrame2.AddImage(ChipHelper.CreateChipImage(InterpretationLocalizationHelper.ConvertToString(value), 250, 96, PdfColorHelper.GetInterpretationColor(value), PdfColorHelper.GetInterpretationColor(value, isFillColor: true)));
+			Image image = textFrame2.AddImage(ChipHelper.CreateChipImage(InterpretationLocalizationHelper.ConvertToString(value), 250, 96, PdfColorHelper.GetInterpretationColor(value, false), PdfColorHelper.GetInterpretationColor(value, isForeground: true)));
 			image.LockAspectRatio = true;
 			image.Height = 25.0;
 		}

@@ -19,7 +19,7 @@ public class TestReportDto {
     private readonly List<LimsExportSetting> Settings;
     [XmlElement("Sample_ID")]
     public string SampleName { get; set; }
-    public bool ShouldSerializeSampleName() => IsSelected(LimsExportName.SampleName);
+    public bool ShouldSerializeSampleName() => IsSelected(LimsExportName.SampleId);
     [XmlElement("Result_1")]
     public string Result1 { get; set; }
     public bool ShouldSerializeResult1() => IsSelected(LimsExportName.Result1);
@@ -31,24 +31,24 @@ public class TestReportDto {
     public bool ShouldSerializeResult3() => IsSelected(LimsExportName.Result3);
     [XmlElement("Measurement_date")]
     public string DateCreated { get; set; }
-    public bool ShouldSerializeDateCreated() => IsSelected(LimsExportName.DateCreated);
+    public bool ShouldSerializeDateCreated() => IsSelected(LimsExportName.MeasurementDate);
     [XmlElement("Commodity")]
     public string Commodity { get; set; }
     /// <summary>
-    /// Both Commodity and Method share the CommodityMethod setting. The constructor sets the one
+    /// Both Commodity and Method share the Commodity setting. The constructor sets the one
     /// not matching TestMode to an empty string, not null, so this check does not drop it. When
     /// selected, both elements are written and the unused one is empty.
     /// </summary>
-    public bool ShouldSerializeCommodity() => IsSelected(LimsExportName.CommodityMethod) && Commodity != null;
+    public bool ShouldSerializeCommodity() => IsSelected(LimsExportName.Commodity) && Commodity != null;
     [XmlElement("Method")]
     public string Method { get; set; }
-    public bool ShouldSerializeMethod() => IsSelected(LimsExportName.CommodityMethod) && Method != null;
+    public bool ShouldSerializeMethod() => IsSelected(LimsExportName.Commodity) && Method != null;
     [XmlElement("Test")]
     public string TestType { get; set; }
-    public bool ShouldSerializeTestType() => IsSelected(LimsExportName.TestType);
+    public bool ShouldSerializeTestType() => IsSelected(LimsExportName.TestName);
     [XmlElement("Analyte")]
     public string TestMode { get; set; }
-    public bool ShouldSerializeTestMode() => IsSelected(LimsExportName.TestMode);
+    public bool ShouldSerializeTestMode() => IsSelected(LimsExportName.Analyte);
     [XmlElement("Quantification_range")]
     public string QuantificationRange { get; set; }
     public bool ShouldSerializeQuantificationRange() => IsSelected(LimsExportName.QuantificationRange);
@@ -72,7 +72,7 @@ public class TestReportDto {
     public bool ShouldSerializeAcceptance3() => IsSelected(LimsExportName.Acceptance3);
     [XmlElement("Operator")]
     public string OperatorName { get; set; }
-    public bool ShouldSerializeOperatorName() => IsSelected(LimsExportName.OperatorName);
+    public bool ShouldSerializeOperatorName() => IsSelected(LimsExportName.Operator);
     [XmlElement("Lot_ID")]
     public string LotId { get; set; }
     public bool ShouldSerializeLotId() => IsSelected(LimsExportName.LotId);
@@ -87,13 +87,13 @@ public class TestReportDto {
     public bool ShouldSerializeReaderName() => IsSelected(LimsExportName.ReaderName);
     [XmlElement("Reader_serial_number")]
     public string ReaderSerialNumber { get; set; }
-    public bool ShouldSerializeReaderSerialNumber() => IsSelected(LimsExportName.ReaderSerialNumber);
+    public bool ShouldSerializeReaderSerialNumber() => IsSelected(LimsExportName.ReaderSerial);
     [XmlElement("Reader_location")]
     public string ReaderLocation { get; set; }
     public bool ShouldSerializeReaderLocation() => IsSelected(LimsExportName.ReaderLocation);
     [XmlElement("Firmware_version")]
     public string ReaderFirmwareVersion { get; set; }
-    public bool ShouldSerializeReaderFirmwareVersion() => IsSelected(LimsExportName.ReaderFirmwareVersion);
+    public bool ShouldSerializeReaderFirmwareVersion() => IsSelected(LimsExportName.FirmwareVersion);
 
     /// <summary>
     /// The peak-area and quotient properties have no XmlElement name, so their elements take the

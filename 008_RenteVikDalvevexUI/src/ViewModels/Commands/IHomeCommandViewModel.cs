@@ -1,0 +1,4 @@
+namespace RenteVik.Dalvevex.UI.ViewModels.Commands;
+
+/// <summary>The header's home button.</summary>
+public interface IHomeCommandViewModel { }

@@ -1,0 +1,90 @@
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
+using RenteVik.Dalvevex.Domain.Entities.Graphs;
+using RenteVik.Dalvevex.Domain.Entities.Lims;
+using RenteVik.Dalvevex.UI.Core.Export;
+using RenteVik.Dalvevex.UI.Core.Export.DashboardExports;
+using RenteVik.Dalvevex.UI.Core.Export.TestReportExports;
+using RenteVik.Dalvevex.UI.ViewModels.Home;
+using RenteVik.Dalvevex.UI.ViewModels.Settings;
+using RenteVik.DataManager.Shared.Services;
+using RenteVik.Tests.Dalvevex;
+
+namespace RenteVik.Tests.DalvevexUi;
+
+/// <summary>
+/// The Dalvevex screens' export jobs (008 Core/Export) over the back end as the Launcher joins it. The
+/// exporters are built as the container builds them: registering the 008 assembly itself needs the
+/// WPF runtime, which the tests lack.
+/// </summary>
+[Collection("Dalvevex")]
+public class DalvevexExportTests
+{
+    [Fact]
+    public async Task Automatic_lims_export_writes_the_results_list_to_the_lims_csv()
+    {
+        using var app = new DalvevexApp();
+        await app.SeedAsync("1001", ("Aflatoxin", "12", false), ("Ochratoxin", "3", true));
+        var manager = await app.StartReportManagerAsync();
+        var lims = new LimsSettings { ExportPath = Path.Combine(app.Folder, "lims"), IsExportAutomatic = true, IsCSV = true };
+        Directory.CreateDirectory(lims.ExportPath);
+
+        var export = new TestReportExport(new PdfFontResolver(), app.Mediator, new NullLogManager(), lims, manager);
+        Assert.True(await export.ExportToLIMSAsync());
+
+        var lines = File.ReadAllLines(Path.Combine(lims.ExportPath, "LIMS_Export.csv"));
+        Assert.Single(lines, l => l.Contains("Aflatoxin"));
+        Assert.DoesNotContain(lines, l => l.Contains("Ochratoxin"));
+        Assert.True(lims.IsLimsAvailable);
+    }
+
+    [Fact]
+    public async Task Dashboard_configuration_exports_and_imports_its_graphs()
+    {
+        using var app = new DalvevexApp();
+        var export = new DashboardExport(new PdfFontResolver(), app.Mediator, new NullLogManager());
+        var file = Path.Combine(app.Folder, "dashboard.json");
+        var graph = new Graph
+        {
+            Name = "Aflatoxin in corn", GraphType = GraphType.MycotoxinResultVsTime, GraphSubType = GraphSubType.MycotoxinResultVsTime,
+            TestNames = ["Aflatoxin"], Commodities = ["Corn"], AreAllLocationsSelected = true, Period = GraphPeriod.LastMonth
+        };
+
+        Assert.True(await export.ExportConfigurationAsync([graph], file));
+        var imported = Assert.Single(await export.ImportConfigurationAsync(file));
+
+        Assert.Equal(graph.Name, imported.Name);
+        Assert.Equal(GraphType.MycotoxinResultVsTime, imported.GraphType);
+        Assert.Equal(["Aflatoxin"], imported.TestNames);
+        Assert.Equal(["Corn"], imported.Commodities);
+        Assert.True(imported.AreAllLocationsSelected);
+        Assert.Equal(GraphPeriod.LastMonth, imported.Period);
+    }
+
+    /// <summary>The LIMS settings the exporter reads (the settings screen's view model needs the WPF runtime).</summary>
+    private sealed class LimsSettings : ILimsViewModel
+    {
+        public string ExportPath { get; set; } = string.Empty;
+        public List<LimsExportSetting> ExportSettings { get; set; } = LimsExportSetting.GetDefaultExportSettings(false);
+        public bool IsExportAutomatic { get; set; }
+        public bool IsXML { get; set; }
+        public bool IsCSV { get; set; }
+        public bool? IsLimsAvailable { get; set; }
+        public HomeViewContainerViewModel HomeViewModel { get; set; } = null!;
+        public string ValidateExportPath() => Directory.Exists(ExportPath) ? null! : "path";
+        public void SetLimsAvailability(bool pathValid) => IsLimsAvailable = pathValid;
+    }
+
+    /// <summary>Logs nowhere; an error dialog fails the test.</summary>
+    private sealed class NullLogManager : ILogManager
+    {
+        public string LogsDirectoryName => "logs";
+        public string LogsFileExtension => ".log";
+        public string LogsDirectoryPath => "logs";
+        public ILogger CreateLogger<T>() => NullLogger<T>.Instance;
+        public void ShowErrorDialog() => throw new InvalidOperationException();
+        public void ShowErrorDialog(string message) => throw new InvalidOperationException(message);
+        public void ShowErrorDialog(string message, string title) => throw new InvalidOperationException(message);
+        public void ShowBadParameterErrorDialog() => throw new InvalidOperationException();
+    }
+}
