@@ -49,6 +49,8 @@ public partial class App
 
     public App()
     {
+        // The database factories read appsettings.json from the current folder, before BuildHost sets it.
+        Environment.CurrentDirectory = ExecutingAssembly.Directory;
         var splashScreenResourceName = GetSplashScreenImage();
         _threadMethod = new ThreadMethod();
         _splashScreenThread = RenteVikSplashScreen.GetThread(_threadMethod, splashScreenResourceName);
@@ -155,7 +157,10 @@ public partial class App
         }
         else
         {
-            _splashScreenThread.Abort();
+            // Thread.Abort is not supported on .NET: wait for the splash window its thread is still making, then close it.
+            SpinWait.SpinUntil(() => _threadMethod.Result is not null || !_splashScreenThread.IsAlive);
+            if (_threadMethod.Result is not null)
+                await RenteVikSplashScreen.CloseAsync(_threadMethod.Result);
         }
     }
 

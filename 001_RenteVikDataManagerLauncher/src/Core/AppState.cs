@@ -16,7 +16,6 @@ using RenteVik.DataManager.Shared.Helpers;
 using RenteVik.DataManager.Shared.Interfaces;
 using RenteVik.DataManager.Shared.Services.DialogService;
 using DialogService = RenteVik.DataManager.Shared.Services.DialogService.DialogService;
-using VersionViewModel = RenteVik.Cytoquant.UI.ViewModels.Measurements.VersionViewModel;
 
 namespace RenteVik.DataManager.Launcher.Core;
 

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Input;
+using RenteVik.DataManager.Launcher.ViewModels;
 using RenteVik.DataManager.Shared.Interfaces;
 
 namespace RenteVik.DataManager.Launcher.Views;
@@ -7,9 +8,10 @@ namespace RenteVik.DataManager.Launcher.Views;
 public partial class Launcher : ILauncher,
     ISingletonDependency
 {
-    public Launcher()
+    public Launcher(ILauncherViewModel viewModel)
     {
         InitializeComponent();
+        DataContext = viewModel;
         // Pressing the left button anywhere on the window drags it, which is safe because DragMove
         // needs that button held down.
         MouseLeftButtonDown += MainWindow_MouseLeftButtonDown;
@@ -23,5 +25,11 @@ public partial class Launcher : ILauncher,
     private void OnCloseButtonClick(object sender, RoutedEventArgs e)
     {
         Close();
+    }
+
+    public void SetBusy(bool isBusy, string busyContent)
+    {
+        busyIndicator.IsBusy = isBusy;
+        busyIndicator.BusyContent = busyContent;
     }
 }
