@@ -1,6 +1,7 @@
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging.Abstractions;
+using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Helpers;
 using CytoquantDataContextFactory = RenteVik.Cytoquant.Infrastructure.Context.DataContextFactory;
 using DalvevexDataContextFactory = RenteVik.Dalvevex.Infrastructure.Context.DataContextFactory;
@@ -46,6 +47,20 @@ public class LauncherStartTests
             Environment.CurrentDirectory = previousFolder;
             DeleteFiles(files);
         }
+    }
+
+    /// <summary>
+    /// The "already running" dialog reads its texts through Localize, the language view models hand the
+    /// Telerik texts to Telerik through 005's TelerikResources: both from the Launcher's embedded sets.
+    /// </summary>
+    [Fact]
+    public void The_start_s_texts_are_embedded_under_the_names_they_are_read_by()
+    {
+        Assert.Equal("{0} already running", Localize.GetValue<string>("AppRunningDialog_Title", "Resources", "RenteVik.DataManager.Launcher"));
+
+        Assert.Equal(RenteVik.DataManager.Shared.Properties.TelerikResources.ResourceManager.BaseName,
+            RenteVik.DataManager.Launcher.Properties.TelerikResources.ResourceManager.BaseName);
+        Assert.Equal("General", RenteVik.DataManager.Launcher.Properties.TelerikResources.DiagramRibbon_General);
     }
 
     private static string DataSource(DbContext context)
