@@ -13,17 +13,7 @@ public enum AddRepositoryErrors
     InitializationError,
     PathDoesNotExist,
     RepositoryNameIsRequired,
-    // the names 008's repository and backup dialogs switch on
-    NullOrEmpty,
-    PasswordProtected,
-    CouldNotCreateRepository,
-    AlreadyAdded,
-    NoInitialization,
-    NoRepository,
-    NameRequired,
+    // names 008's repository dialog and backup switch on that nothing returns
     NoFailure,
     BackupNotNotEmpty,
-    BackupAlreadyExists,
-    BackupNotExist,
-    BackupWrongPassword,
 }

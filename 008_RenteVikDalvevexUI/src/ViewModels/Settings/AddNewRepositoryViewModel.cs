@@ -126,7 +126,7 @@ public class AddNewRepositoryViewModel : ViewModelBase, IAddNewRepositoryViewMod
 
             // A folder with no repository yet is not reported as an error. It opens the naming
             // step instead, where Add creates the repository.
-            if (error == AddRepositoryErrors.NoInitialization)
+            if (error == AddRepositoryErrors.NotARepositoryError)
             {
                 IsSecondStepVisible = true;
                 Message = _initializationMessage;
@@ -186,25 +186,25 @@ public class AddNewRepositoryViewModel : ViewModelBase, IAddNewRepositoryViewMod
     {
         switch (repositoryError)
         {
-            case AddRepositoryErrors.NullOrEmpty:
+            case AddRepositoryErrors.PathNullError:
                 await _mediator.Send(new ModalErrorDialogRequest(Properties.Resources.ErrorMessage_RepositoryNotDefinedMessage, Properties.Resources.ErrorMessage_RepositoryNotDefinedTitle, Properties.Resources.General_Ok));
                 break;
-            case AddRepositoryErrors.PasswordProtected:
+            case AddRepositoryErrors.PasswordError:
                 await _mediator.Send(new ModalErrorDialogRequest(Properties.Resources.ErrorMessage_RepositoryPasswordProtectedMessage, Properties.Resources.ErrorMessage_RepositoryPasswordProtectedTitle, Properties.Resources.General_Ok));
                 break;
-            case AddRepositoryErrors.CouldNotCreateRepository:
+            case AddRepositoryErrors.PathError:
                 await _mediator.Send(new ModalErrorDialogRequest(Properties.Resources.ErrorMessage_PathNullMessage, Properties.Resources.ErrorMessage_PathNullTitle, Properties.Resources.General_Ok));
                 break;
-            case AddRepositoryErrors.AlreadyAdded:
+            case AddRepositoryErrors.AlreadyRepositoryError:
                 await _mediator.Send(new ModalErrorDialogRequest(Properties.Resources.ErrorMessage_AlreadyRepositoryMessage, Properties.Resources.ErrorMessage_AlreadyRepositoryTitle, Properties.Resources.General_Ok));
                 break;
-            case AddRepositoryErrors.NoInitialization:
+            case AddRepositoryErrors.NotARepositoryError:
                 await _mediator.Send(new ModalErrorDialogRequest(Properties.Resources.ErrorMessage_InitializationMessage, Properties.Resources.ErrorMessage_InitializationTitle, Properties.Resources.General_Ok));
                 break;
-            case AddRepositoryErrors.NoRepository:
+            case AddRepositoryErrors.PathDoesNotExist:
                 await _mediator.Send(new ModalErrorDialogRequest(Properties.Resources.ErrorMessage_PathDoesNotExistMessage, Properties.Resources.ErrorMessage_PathDoesNotExistTitle, Properties.Resources.General_Ok));
                 break;
-            case AddRepositoryErrors.NameRequired:
+            case AddRepositoryErrors.RepositoryNameIsRequired:
                 await _mediator.Send(new ModalErrorDialogRequest(Properties.Resources.ErrorMessage_RepositoryNameIsRequiredMessage, Properties.Resources.ErrorMessage_RepositoryNameIsRequiredTitle, Properties.Resources.General_Ok));
                 break;
             case AddRepositoryErrors.NoFailure:

@@ -60,7 +60,7 @@ public class BackupViewModel : IBackupViewModel, ISingletonDependency
             {
                 AddRepositoryErrors.PathDoesNotExist => Resources.ErrorMessage_PathDoesNotExistMessage,
                 AddRepositoryErrors.BackupNotNotEmpty => Resources.ErrorMessage_PathDoesNotExistMessage,
-                AddRepositoryErrors.BackupAlreadyExists => Resources.ErrorMessage_BackupAlreadyExists,
+                AddRepositoryErrors.AlreadyRepositoryError => Resources.ErrorMessage_BackupAlreadyExists,
                 _ => Resources.ErrorMessage_BackupUnknown
             };
 
@@ -87,8 +87,8 @@ public class BackupViewModel : IBackupViewModel, ISingletonDependency
             {
                 AddRepositoryErrors.PathDoesNotExist => Resources.ErrorMessage_PathDoesNotExistMessage,
                 AddRepositoryErrors.BackupNotNotEmpty => Resources.ErrorMessage_PathDoesNotExistMessage,
-                AddRepositoryErrors.BackupNotExist => Resources.ErrorMessage_BackupNotExist,
-                AddRepositoryErrors.BackupWrongPassword => Resources.ErrorMessage_BackupPassword,
+                AddRepositoryErrors.NotARepositoryError => Resources.ErrorMessage_BackupNotExist,
+                AddRepositoryErrors.PasswordError => Resources.ErrorMessage_BackupPassword,
                 _ => Resources.ErrorMessage_BackupUnknown
             };
 
