@@ -298,7 +298,7 @@ public partial class ExportTestReportHandler : IRequestHandler<ExportPdfRequest,
         var resultsArray = EntityExtensions.GetNonEmptyValues(testReport?.Result1, testReport?.Result2, testReport?.Result3).ToArray();
         var resultColumnCount = resultsArray.Length;
 
-        if (testReport?.TestStatus != TestStatus.Fail && resultColumnCount > 0)
+        if (testReport?.TestStatus != TestStatus.Error && resultColumnCount > 0)
         {
             // When the test did not fail and at least one result exists, the first result cell
             // shows the status text (the enum name, not the localized form) instead of the stored

@@ -253,7 +253,7 @@ public partial class ResultFilterControl : IFilteringControl, ICustomFilterContr
         }
 
         // An unchecked box leaves its leaf unset, so the OR narrows to the checked status only.
-        _isValidFilter.Value = ShowValidResults ? TestStatus.Valid : OperatorValueFilterDescriptorBase.UnsetValue;
+        _isValidFilter.Value = ShowValidResults ? TestStatus.Finished : OperatorValueFilterDescriptorBase.UnsetValue;
         _isInvalidFilter.Value = ShowInvalidResults ? TestStatus.Invalid : OperatorValueFilterDescriptorBase.UnsetValue;
 
         SetFromToFiltersAndInputs();

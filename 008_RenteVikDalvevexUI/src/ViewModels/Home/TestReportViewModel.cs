@@ -206,12 +206,12 @@ public class TestReportViewModel : ViewModelBase
     /// </summary>
     private double? CleanAndOffsetOutOfRangeResult(string testResult)
     {
-        if (TestReport.TestStatus == TestStatus.Failed)
+        if (TestReport.TestStatus == TestStatus.Error)
         {
             return -1;
         }
 
-        if (TestReport.TestStatus != TestStatus.Success || string.IsNullOrWhiteSpace(testResult))
+        if (TestReport.TestStatus != TestStatus.Finished || string.IsNullOrWhiteSpace(testResult))
         {
             return null;
         }

@@ -275,7 +275,7 @@ public class AVProReaderViewModel : ViewModelBase, IAVProReaderViewModel, ISingl
         // Sync requires both the reader's own permission and Online status.
         CanSync = Reader.IsSyncAllowed && Reader.Status == ReaderStatus.Online;
         CanCancelSync = Reader.IsSyncing;
-        CanEnterPassword = Reader.Status == ReaderStatus.Locked;
+        CanEnterPassword = Reader.Status == ReaderStatus.PasswordRequired;
         CanEnableDisable = !Reader.IsSyncing && !Reader.IsVirtual;
         // Identity editing is open for newly detected or online readers only.
         CanEdit = Reader.Status == ReaderStatus.NewlyDetected || Reader.Status == ReaderStatus.Online;

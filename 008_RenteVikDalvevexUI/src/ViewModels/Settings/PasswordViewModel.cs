@@ -123,7 +123,7 @@ public class PasswordViewModel : ErrorViewModelBase, IPasswordViewModel, ITransi
 		    // Check the reader status (including trying to connect)
 		    ReaderStatus = _readerSftpServices.CheckReaderPassword(Reader, passwordBox.Password);
 		    // Add errors to the validation, if any
-		    SetHasErrors(ReaderStatus != ReaderStatus.Ok);
+		    SetHasErrors(ReaderStatus != ReaderStatus.Online);
 	    });
 
 	    // If the password is successful, save it to the encrypted reader
@@ -158,13 +158,13 @@ public class PasswordViewModel : ErrorViewModelBase, IPasswordViewModel, ITransi
     }
     
     /// <summary>
-    /// Maps the status to localized messages. FailedToConnect with an empty password reports a
-    /// missing password rather than a wrong one. Ok and any other status produce no error.
+    /// Maps the status to localized messages. PasswordRequired with an empty password reports a
+    /// missing password rather than a wrong one. Online and any other status produce no error.
     /// </summary>
     public string[] ValidateReaderStatus() => ReaderStatus switch
     {
-        ReaderStatus.FailedToConnect => [string.IsNullOrEmpty(MaskedPassword) ? "Password_Validation_CantBeEmpty".GetValue() : "Password_Validation_IncorrectPassword".GetValue()],
-        ReaderStatus.FileSystemError => ["Password_Validation_CantConnectToReader".GetValue()],
+        ReaderStatus.PasswordRequired => [string.IsNullOrEmpty(MaskedPassword) ? "Password_Validation_CantBeEmpty".GetValue() : "Password_Validation_IncorrectPassword".GetValue()],
+        ReaderStatus.NotConnected => ["Password_Validation_CantConnectToReader".GetValue()],
         ReaderStatus.Disabled => ["Password_Validation_ReaderIsDisabled".GetValue()],
         _ => []
     };

@@ -27,10 +27,6 @@ public enum ReaderStatus
   NotConnected,
   Missing,
   // used by the Dalvevex UI (008)
-  Ok,
-  Locked,
   NewlyDetected,
   GracePeriod,
-  FailedToConnect,
-  FileSystemError,
 }

@@ -17,9 +17,4 @@ public enum TestStatus
   LotNotFound,
   Completed,
   Timeout,
-  // used by the Dalvevex UI (008)
-  Valid,
-  Fail,
-  Failed,
-  Success,
 }
