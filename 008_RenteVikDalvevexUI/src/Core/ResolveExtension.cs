@@ -1,24 +1,16 @@
-using System.Windows.Markup;
-using Microsoft.Extensions.DependencyInjection;
-
 namespace RenteVik.Dalvevex.UI.Core;
 
 /// <summary>
-/// XAML: <c>DataContext="{core:Resolve vm:IDashboardViewModel}"</c> gives a view its view model from the
-/// app's services (a class registered under no interface is built with its services), so the view's
-/// code can read its DataContext right after InitializeComponent.
+/// XAML: <c>DataContext="{core:Resolve vm:IDashboardViewModel}"</c>; the shared extension under this
+/// views' <c>core</c> prefix, which also holds <see cref="LoadedCommand"/>.
 /// </summary>
-[MarkupExtensionReturnType(typeof(object))]
-public class ResolveExtension : MarkupExtension
+public class ResolveExtension : DataManager.Shared.Core.ResolveExtension
 {
     public ResolveExtension()
     {
     }
 
-    public ResolveExtension(Type type) => Type = type;
-
-    public Type Type { get; set; } = null!;
-
-    public override object ProvideValue(IServiceProvider serviceProvider)
-        => ActivatorUtilities.GetServiceOrCreateInstance(App.Services, Type);
+    public ResolveExtension(Type type) : base(type)
+    {
+    }
 }
