@@ -10,16 +10,7 @@ public class Tracker
     private readonly Dictionary<Type, ITrackingConfiguration> _configurations = [];
     private readonly ConditionalWeakTable<object, object> _tracked = new();
 
-    public Tracker() : this(new JsonFileStore())
-    {
-    }
-
-    public Tracker(JsonFileStore store)
-    {
-        Store = store;
-    }
-
-    public JsonFileStore Store { get; }
+    public JsonFileStore Store { get; } = new();
 
     /// <summary>The configuration of T; it also serves every type derived from T that has none of its own.</summary>
     public TrackingConfiguration<T> Configure<T>()

@@ -7,16 +7,7 @@ namespace Jot.Storage;
 public class JsonFileStore
 {
     /// <summary>The per-user application data folder of the running program (company and product of the entry assembly).</summary>
-    public JsonFileStore() : this(DefaultFolder())
-    {
-    }
-
-    public JsonFileStore(string folderPath)
-    {
-        FolderPath = folderPath;
-    }
-
-    public string FolderPath { get; }
+    public string FolderPath { get; } = DefaultFolder();
 
     /// <summary>The values stored under id, by key; strings, numbers and booleans come back as such, anything else as a JsonElement.</summary>
     public IDictionary<string, object> GetData(string id)

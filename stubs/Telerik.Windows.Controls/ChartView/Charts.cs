@@ -44,18 +44,14 @@ namespace Telerik.Windows.Controls.ChartView
 
     public abstract class DataPointBinding
     {
-        /// <summary>The value this binding reads from a data item.</summary>
-        public abstract object? GetValue(object item);
     }
 
-    /// <summary>Reads a data point's value from the item's property of this name.</summary>
+    /// <summary>Names the item's property a data point's value comes from.</summary>
     public class PropertyNameDataPointBinding : DataPointBinding
     {
         public PropertyNameDataPointBinding(string propertyName) => PropertyName = propertyName;
 
         public string PropertyName { get; set; }
-
-        public override object? GetValue(object item) => item.GetType().GetProperty(PropertyName)?.GetValue(item);
     }
 }
 

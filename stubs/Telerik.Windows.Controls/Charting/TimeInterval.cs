@@ -4,12 +4,7 @@ namespace Telerik.Charting;
 public enum TimeInterval
 {
     Year,
-    Quarter,
     Month,
     Week,
     Day,
-    Hour,
-    Minute,
-    Second,
-    Millisecond,
 }

@@ -41,8 +41,6 @@ public class QueryableCollectionView : ICollection, INotifyCollectionChanged, IN
 
     public Type? ItemType { get; }
 
-    public IEnumerable SourceCollection => _source;
-
     public FilterDescriptorCollection FilterDescriptors { get; }
 
     public SortDescriptorCollection SortDescriptors { get; }

@@ -1,7 +1,6 @@
 // Stand-in for Telerik UI for WPF's grid parts (Telerik.Windows.Controls.GridView): rows, cells, the custom
 // filtering-control contract, column sorting and the distinct-value items of the column filter.
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using Telerik.Windows.Data;
 
@@ -38,24 +37,7 @@ public class ColumnSortDescriptor : ISortDescriptor
 
 public class DistinctValueViewModel : INotifyPropertyChanged
 {
-    private bool _isActive;
-
-    public object? RawValue { get; set; }
-
     public string? ConvertedValue { get; set; }
 
-    public bool IsActive
-    {
-        get => _isActive;
-        set
-        {
-            _isActive = value;
-            OnPropertyChanged();
-        }
-    }
-
     public event PropertyChangedEventHandler? PropertyChanged;
-
-    private void OnPropertyChanged([CallerMemberName] string? name = null)
-        => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
 }
