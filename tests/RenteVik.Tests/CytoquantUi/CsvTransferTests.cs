@@ -9,6 +9,7 @@ using RenteVik.Cytoquant.Domain.Entities.Measurements;
 using RenteVik.Cytoquant.UI.Core.Export;
 using RenteVik.Cytoquant.UI.Core.Import.Measurements;
 using RenteVik.DataManager.Shared.Services;
+using RenteVik.Tests;
 using RenteVik.Tests.Cytoquant;
 
 namespace RenteVik.Tests.CytoquantUi;
@@ -77,18 +78,5 @@ public class CsvTransferTests
         Assert.Equal(3, lines.Length);
         Assert.StartsWith("\"Daily\",\"01.01.0001 00:00\",\"Door\",\"Hall\"", lines[2]);
         Directory.Delete(Path.GetDirectoryName(file)!, true);
-    }
-
-    /// <summary>Logs nowhere; an error dialog fails the test.</summary>
-    private sealed class NullLogManager : ILogManager
-    {
-        public string LogsDirectoryName => "logs";
-        public string LogsFileExtension => ".log";
-        public string LogsDirectoryPath => "logs";
-        public ILogger CreateLogger<T>() => NullLogger<T>.Instance;
-        public void ShowErrorDialog() => throw new InvalidOperationException();
-        public void ShowErrorDialog(string message) => throw new InvalidOperationException(message);
-        public void ShowErrorDialog(string message, string title) => throw new InvalidOperationException(message);
-        public void ShowBadParameterErrorDialog() => throw new InvalidOperationException();
     }
 }

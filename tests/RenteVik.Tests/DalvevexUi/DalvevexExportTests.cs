@@ -8,6 +8,7 @@ using RenteVik.Dalvevex.UI.Core.Export.TestReportExports;
 using RenteVik.Dalvevex.UI.ViewModels.Home;
 using RenteVik.Dalvevex.UI.ViewModels.Settings;
 using RenteVik.DataManager.Shared.Services;
+using RenteVik.Tests;
 using RenteVik.Tests.Dalvevex;
 
 namespace RenteVik.Tests.DalvevexUi;
@@ -73,18 +74,5 @@ public class DalvevexExportTests
         public HomeViewContainerViewModel HomeViewModel { get; set; } = null!;
         public string ValidateExportPath() => Directory.Exists(ExportPath) ? null! : "path";
         public void SetLimsAvailability(bool pathValid) => IsLimsAvailable = pathValid;
-    }
-
-    /// <summary>Logs nowhere; an error dialog fails the test.</summary>
-    private sealed class NullLogManager : ILogManager
-    {
-        public string LogsDirectoryName => "logs";
-        public string LogsFileExtension => ".log";
-        public string LogsDirectoryPath => "logs";
-        public ILogger CreateLogger<T>() => NullLogger<T>.Instance;
-        public void ShowErrorDialog() => throw new InvalidOperationException();
-        public void ShowErrorDialog(string message) => throw new InvalidOperationException(message);
-        public void ShowErrorDialog(string message, string title) => throw new InvalidOperationException(message);
-        public void ShowBadParameterErrorDialog() => throw new InvalidOperationException();
     }
 }
