@@ -29,7 +29,6 @@ public static class ServiceExtensions
 
     public static IServiceCollection AutoRegisterInterfaceImplementations(this IServiceCollection services, Assembly assembly)
     {
-        services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(c => c.Name != nameof(IdBase)).IgnoreThisInterface<IEntity<Guid>>().AsPublicImplementedInterfaces();
         services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(type => type.IsAssignableTo(typeof(ITransientDependency))).AsPublicImplementedInterfaces();
         services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(type => type.IsAssignableTo(typeof(ISingletonDependency))).AsPublicImplementedInterfaces(ServiceLifetime.Singleton);
         services.RegisterAssemblyPublicNonGenericClasses(assembly).Where(type => type.IsAssignableTo(typeof(IScopedDependency))).AsPublicImplementedInterfaces(ServiceLifetime.Scoped);

@@ -8,7 +8,7 @@ using RenteVik.DataManager.Shared.Interfaces;
 
 namespace RenteVik.Cytoquant.Infrastructure.Context;
 
-public class DataContext : DbContext, IDataContext, IScopedDependency
+public class DataContext : DbContext, IDataContext, ITransientDependency
 {
     /// <summary>
     /// Static, so one gate is shared by every DataContext instance in the process, not just this

@@ -23,15 +23,15 @@ public class CytoquantRuleTests
     [InlineData("Carl", "123", "Model.Pin")]
     [InlineData("Carl", "12a4", "Model.Pin")]
     [InlineData("Anna", "", "Model.Name")]
-    public async Task An_operator_with_an_empty_name_a_bad_pin_or_a_taken_name_is_refused(string name, string pin, string field)
+    public async Task An_operator_with_an_empty_name_a_bad_pin_or_a_taken_name_is_refused_once(string name, string pin, string field)
     {
         using var app = new CytoquantApp();
         await app.Mediator.Send(new SaveOperatorRequest(Operator("Anna", "1234")));
 
         var response = await app.Mediator.Send(new SaveOperatorRequest(Operator(name, pin)));
 
-        Assert.True(response.HasFailures);
-        Assert.Contains(response.Failures!, f => f.PropertyName == field);
+        // each validator runs once, so each refusal is reported once
+        Assert.Single(response.Failures!, f => f.PropertyName == field);
         Assert.Equal("Anna", Assert.Single((await app.Mediator.Send(new ListUsersRequest())).Data!).Name);
     }
 
