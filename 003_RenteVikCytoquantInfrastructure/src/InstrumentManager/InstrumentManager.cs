@@ -213,6 +213,8 @@ public class InstrumentManager : ISingletonDependency, IInstrumentManager
             device.LastDownload = DateTime.Now;
             // Copies the stored value so the view model and the database hold the same timestamp.
             connectedDevice.LastDownload = device.LastDownload;
+            // Its results are downloaded, so the device is connected and free for its operations.
+            connectedDevice.BackgroundStatus = DeviceState.Free;
             
             await _context.SaveChangesAsync();
         }
@@ -472,11 +474,11 @@ public class InstrumentManager : ISingletonDependency, IInstrumentManager
         await _semaphore.WaitAsync();
         var instrument =  _context.Instruments.First(d => d.Id == device.Id);
         instrument.LastPassword = DateTime.Now;
+        // Stored, as the local password is, so the next change is checked against this one.
+        instrument.Password = password;
         _context.SaveChanges();
         device.LastPassword = DateTime.Now;
 
-        // The password is set only on the view model. The database stores the LastPassword time
-        // but not the password.
         device.Password = password;
         _semaphore.Release();
         return true;

@@ -17,7 +17,8 @@ public sealed class CytoquantApp : IDisposable
 {
     private readonly string _folder = Directory.CreateTempSubdirectory("cytoquant").FullName;
 
-    public CytoquantApp()
+    /// <param name="replace">registrations that replace the program's own (after them, so they win)</param>
+    public CytoquantApp(Action<IServiceCollection>? replace = null)
     {
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string?>
@@ -26,11 +27,12 @@ public sealed class CytoquantApp : IDisposable
             })
             .Build();
 
-        Services = new ServiceCollection()
+        var services = new ServiceCollection()
             .AddSingleton<IConfiguration>(configuration)
             .AddCytoquantInfrastructure()
-            .AddCytoquantApplication()
-            .BuildServiceProvider();
+            .AddCytoquantApplication();
+        replace?.Invoke(services);
+        Services = services.BuildServiceProvider();
 
         Services.GetRequiredService<DataContext>().Migrate();
     }

@@ -79,9 +79,9 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Instruments
             _device = device;
             _manager = manager;
 
-            // Commands built with CanPerformOperations are re-evaluated only when RecheckControls
-            // or CanSync raises NotifyCanExecuteChanged, so a status change made elsewhere leaves
-            // the buttons stale until then.
+            // Commands built with CanPerformOperations are re-evaluated when RecheckControls or
+            // CanSync raises NotifyCanExecuteChanged; RecheckControls also runs on every status
+            // change (see the end of the constructor).
             SyncCommand = new AsyncRelayCommand(SyncInstrument, CanPerformOperations);
             CancelCommand = new RelayCommand(CancelDownload, CanPerformOperations);
             UpdateCommand = new RelayCommand(UpdateInstrument, CanPerformOperations);
@@ -105,6 +105,13 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Instruments
             // A new instance is never Free, so every guarded command starts disabled until the
             // status is changed.
             Status = IsDisabled ? DeviceState.Disabled : DeviceState.NotAvailable;
+
+            // The manager changes the status from background work (a device it synced is Free).
+            PropertyChanged += (_, e) =>
+            {
+                if (e.PropertyName == nameof(Status))
+                    this.InvokeOnUIThread(RecheckControls);
+            };
         }
 
         #endregion
