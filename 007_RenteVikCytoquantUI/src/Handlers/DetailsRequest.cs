@@ -1,4 +1,5 @@
 using MediatR;
+using Microsoft.Extensions.DependencyInjection;
 using RenteVik.Cytoquant.UI.Views;
 
 namespace RenteVik.Cytoquant.UI.Handlers;
@@ -6,11 +7,15 @@ namespace RenteVik.Cytoquant.UI.Handlers;
 /// <summary>Shows the locations popup under the given title; modal or beside the main window.</summary>
 public record DetailsRequest(ILocationsPopupView View, string Title, bool IsModal) : IRequest;
 
-public class DetailsHandler(ICytoquantMainWindow mainWindow) : IRequestHandler<DetailsRequest>
+/// <summary>Each opening gets a new popup view with the locations set on the caller's view (a view
+/// that stood in a closed window can't be put in another).</summary>
+public class DetailsHandler(ICytoquantMainWindow mainWindow, IServiceProvider services) : IRequestHandler<DetailsRequest>
 {
     public Task Handle(DetailsRequest request, CancellationToken cancellationToken)
     {
-        WindowHost.Show(request.View, request.Title, mainWindow, request.IsModal);
+        var view = services.GetRequiredService<ILocationsPopupView>();
+        view.SetLocations(request.View.ViewModel.Locations);
+        WindowHost.Show(view, request.Title, mainWindow, request.IsModal);
         return Task.CompletedTask;
     }
 }

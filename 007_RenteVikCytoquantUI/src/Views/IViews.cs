@@ -3,6 +3,7 @@ using RenteVik.Cytoquant.Application.Models.Instruments;
 using RenteVik.Cytoquant.Domain.Entities.Plans;
 using RenteVik.Cytoquant.UI.Core;
 using RenteVik.Cytoquant.UI.Core.ViewNavigation;
+using RenteVik.Cytoquant.UI.ViewModels.Controls;
 using RenteVik.Cytoquant.UI.ViewModels.Instruments;
 using RenteVik.DataManager.Shared.Interfaces;
 using RenteVik.DataManager.Shared.Services.ActiveWindow;
@@ -51,6 +52,8 @@ public interface IAboutView { }
 /// <summary>The popup that lists a plan's locations.</summary>
 public interface ILocationsPopupView
 {
+    ILocationsPopupViewModel ViewModel { get; }
+
     void SetLocations(ICollection<Location> locations);
 }
 
