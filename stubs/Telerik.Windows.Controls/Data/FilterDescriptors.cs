@@ -1,6 +1,7 @@
 // Stand-in for Telerik UI for WPF's filter descriptors (Telerik.Windows.Data): predicates on a row's member.
-// A descriptor whose Value is UnsetValue is switched off and lets every row through.
+// A descriptor whose Value is UnsetValue is switched off and lets every row through; a change of Value is announced.
 using System.Collections;
+using System.ComponentModel;
 using System.Globalization;
 
 namespace Telerik.Windows.Data;
@@ -31,14 +32,27 @@ public interface IFilterDescriptor
     bool SatisfiesFilter(object dataItem);
 }
 
-public abstract class OperatorValueFilterDescriptorBase : IFilterDescriptor
+public abstract class OperatorValueFilterDescriptorBase : IFilterDescriptor, INotifyPropertyChanged
 {
     /// <summary>The value that switches a descriptor off.</summary>
     public static readonly object UnsetValue = new();
 
+    private object? _value = UnsetValue;
+
+    public event PropertyChangedEventHandler? PropertyChanged;
+
     public FilterOperator Operator { get; set; }
 
-    public object? Value { get; set; } = UnsetValue;
+    /// <summary>The value compared with; a view holding the descriptor filters again when it changes.</summary>
+    public object? Value
+    {
+        get => _value;
+        set
+        {
+            _value = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+        }
+    }
 
     public bool IsCaseSensitive { get; set; } = true;
 

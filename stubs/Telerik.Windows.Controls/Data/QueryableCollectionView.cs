@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for WPF's QueryableCollectionView: a live view of a source collection, filtered by
-// its FilterDescriptors and ordered by its SortDescriptors, re-evaluated whenever the source or a descriptor changes.
+// its FilterDescriptors and ordered by its SortDescriptors, re-evaluated whenever the source, a descriptor collection
+// or a filter descriptor's Value changes.
 using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -21,6 +22,7 @@ public class SortDescriptorCollection : RadObservableCollection<ISortDescriptor>
 public class QueryableCollectionView : ICollection, INotifyCollectionChanged, INotifyPropertyChanged
 {
     private readonly IEnumerable _source;
+    private readonly HashSet<INotifyPropertyChanged> _watchedFilters = [];
 
     public QueryableCollectionView(IEnumerable sourceCollection, Type itemType)
         : this(sourceCollection, new FilterDescriptorCollection(), new SortDescriptorCollection())
@@ -33,7 +35,12 @@ public class QueryableCollectionView : ICollection, INotifyCollectionChanged, IN
         _source = sourceCollection ?? Array.Empty<object>();
         FilterDescriptors = filters;
         SortDescriptors = sorts;
-        filters.CollectionChanged += (_, _) => Refresh();
+        WatchFilters();
+        filters.CollectionChanged += (_, _) =>
+        {
+            WatchFilters();
+            Refresh();
+        };
         sorts.CollectionChanged += (_, _) => Refresh();
         if (_source is INotifyCollectionChanged observable)
             observable.CollectionChanged += (_, _) => Refresh();
@@ -68,6 +75,15 @@ public class QueryableCollectionView : ICollection, INotifyCollectionChanged, IN
     public IEnumerator GetEnumerator() => View().GetEnumerator();
 
     public void CopyTo(Array array, int index) => ((ICollection)View()).CopyTo(array, index);
+
+    private void WatchFilters()
+    {
+        foreach (var filter in FilterDescriptors.OfType<INotifyPropertyChanged>())
+        {
+            if (_watchedFilters.Add(filter))
+                filter.PropertyChanged += (_, _) => Refresh();
+        }
+    }
 
     private List<object> View()
     {

@@ -1,21 +1,29 @@
-// Stand-in for Telerik UI for WPF's grid parts (Telerik.Windows.Controls.GridView): rows, cells, the custom
-// filtering-control contract, column sorting and the distinct-value items of the column filter.
+// Stand-in for Telerik UI for WPF's grid parts (Telerik.Windows.Controls.GridView): rows (the DataGrid's rows),
+// cells, the row-activation event data, the custom filtering-control contract, column sorting and the
+// distinct-value items of the column filter.
 using System.ComponentModel;
 using System.Windows.Controls;
 using Telerik.Windows.Data;
 
 namespace Telerik.Windows.Controls.GridView;
 
-public class GridViewRow : Control
+/// <summary>A drawn row; its Item is the row's item and IsSelected its selection.</summary>
+public class GridViewRow : DataGridRow
 {
-    public bool IsSelected { get; set; }
-
-    public bool IsInEditMode { get; set; }
+    public bool IsInEditMode => IsEditing;
 }
 
+/// <summary>The content of a drawn cell; its DataContext is the row's item.</summary>
 public class GridViewCell : ContentControl
 {
     public GridViewColumn? Column { get; set; }
+}
+
+public class RowEventArgs : EventArgs
+{
+    public RowEventArgs(GridViewRow row) => Row = row;
+
+    public GridViewRow Row { get; }
 }
 
 /// <summary>A custom column filter: the grid calls Prepare with the column when its filter opens.</summary>
