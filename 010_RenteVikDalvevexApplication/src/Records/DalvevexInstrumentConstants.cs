@@ -3,6 +3,10 @@ namespace RenteVik.Dalvevex.Application.Records;
 public record DalvevexInstrumentConstants
 {
 	public const int Port = 12000;
+	/// <summary>
+	/// The text a reader answers on Port when it is broadcast; no file of the program named it.
+	/// </summary>
+	public const string DiscoveryKey = "<discovery-key>";
 
 	/// <summary>
 	/// These are remote paths with forward slashes. Some end in a slash and some do not, so check

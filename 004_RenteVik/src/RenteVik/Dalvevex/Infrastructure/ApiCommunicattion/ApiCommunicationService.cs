@@ -5,7 +5,7 @@ using Microsoft.Extensions.Logging;
 using RenteVik.Dalvevex.Application.Handlers.AVProReaders;
 using RenteVik.Dalvevex.Application.Messages;
 using RenteVik.Dalvevex.Domain.Entities;
-using RenteVik.Dalvevex.Infrastructure.ReaderCommunication.DataTransfer;
+using RenteVik.Dalvevex.Application.Services.ReaderCommunication;
 using RenteVik.DataManager.Shared.Core.Version;
 using RenteVik.DataManager.Shared.Helpers;
 using System;

@@ -19,6 +19,8 @@ public interface IReaderSftpServices : ISingletonDependency
     string DownloadDatabaseFromReader(AVProReader avProReader);
 
     void DownloadReportImage(TestReport report);
+    ReaderIdentityBundle? DownloadIdentityBundleFromReader(AVProReader avProReader);
+    DateTime? DownloadLastQCFromReader(AVProReader avProReader);
     /// <summary>
     /// Reports the outcome as a ReaderStatus value rather than as a bool.
     /// </summary>
