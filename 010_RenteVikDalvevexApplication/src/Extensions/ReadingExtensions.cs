@@ -25,17 +25,17 @@ public static class ReadingExtensions
         };
 
         TestStatus testStatus = testReport.TestStatus;
-        // Only Pass and LotNotFound get result fields; other statuses keep the base report
+        // Only Finished and Error get result fields; other statuses keep the base report
         // unchanged.
         switch (testStatus)
         {
-            case TestStatus.Pass:
+            case TestStatus.Finished:
                 SetTestResults(reading, testReport);
                 break;
 
-            case TestStatus.LotNotFound:
+            case TestStatus.Error:
                 SetTestResults(reading, testReport);
-                // LotNotFound still fills ranges, peaks and quotients, but Result1 shows the
+                // Error still fills ranges, peaks and quotients, but Result1 shows the
                 // status name instead of the concentration.
                 testReport.Result1 = testReport.TestStatus.ToString();
                 break;

@@ -168,16 +168,17 @@ public partial class ReaderSyncService : ISingletonDependency, IReaderSyncServic
     private bool TryDownloadImage(TestReport testReport)
     {
         // A null report also fails this pattern and returns false.
-        if (testReport is not { TestStatus: TestStatus.Completed or TestStatus.Timeout })
+        if (testReport is not { TestStatus: TestStatus.Finished or TestStatus.Error })
             return false;
 
         _readerCommunicationService.DownloadReportImage(testReport);
-        var imageFolderPath = Path.Combine(FilePathUtilities.ConstructAppDataPath(true), "TestReportImages");
-        // Timed-out tests still get their image saved, but only a saved Completed test reports
+        // The shared folder, where the reader's images are downloaded to.
+        var imageFolderPath = Path.Combine(FilePathUtilities.ConstructAppDataPath(perUser: false), "TestReportImages");
+        // Failed tests still get their image saved, but only a saved Finished test reports
         // true.
         if (_imageService.TrySaveReportImage(imageFolderPath, testReport))
         {
-            if (testReport.TestStatus == TestStatus.Completed)
+            if (testReport.TestStatus == TestStatus.Finished)
                 return true;
         }
 
