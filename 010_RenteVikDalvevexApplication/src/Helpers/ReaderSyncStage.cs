@@ -12,7 +12,5 @@ public enum ReaderSyncStage
     ImageDownload,
     Saving,
     Done,
-    AwaitingArchivedLoad,
-    // used by the Dalvevex UI (008)
-    Unknown,
+    AwaitingArchivedLoad
 }

@@ -203,7 +203,7 @@ public class AVProReaderViewModel : ViewModelBase, IAVProReaderViewModel, ISingl
     }
     
     /// <summary>
-    /// Starts true so the first recalculation can allow uploads as soon as the reader is Online.
+    /// Starts true so the first recalculation can allow uploads as soon as the reader is Verified.
     /// </summary>
     private bool _canUploadFirmware = true;
     public bool CanUploadFirmware
@@ -272,16 +272,16 @@ public class AVProReaderViewModel : ViewModelBase, IAVProReaderViewModel, ISingl
 
     public void RecalculateVariables()
     {
-        // Sync requires both the reader's own permission and Online status.
-        CanSync = Reader.IsSyncAllowed && Reader.Status == ReaderStatus.Online;
+        // Sync requires both the reader's own permission and Verified status (found by the last scan).
+        CanSync = Reader.IsSyncAllowed && Reader.Status == ReaderStatus.Verified;
         CanCancelSync = Reader.IsSyncing;
         CanEnterPassword = Reader.Status == ReaderStatus.PasswordRequired;
         CanEnableDisable = !Reader.IsSyncing && !Reader.IsVirtual;
-        // Identity editing is open for newly detected or online readers only.
-        CanEdit = Reader.Status == ReaderStatus.NewlyDetected || Reader.Status == ReaderStatus.Online;
+        // Identity editing is open for newly detected or verified readers only.
+        CanEdit = Reader.Status == ReaderStatus.NewlyDetected || Reader.Status == ReaderStatus.Verified;
         // This is recomputed only here, so it follows CanUploadFirmware only after a
-        // recalculation. Upload needs the reader Online with no sync stage in progress.
-        CanCurrentlyUploadFirmware = CanUploadFirmware && Reader.Status == ReaderStatus.Online && Reader.Stage == ReaderSyncStage.Unknown;
+        // recalculation. Upload needs the reader Verified with no sync stage in progress.
+        CanCurrentlyUploadFirmware = CanUploadFirmware && Reader.Status == ReaderStatus.Verified && Reader.Stage == ReaderSyncStage.Inactive;
         IsSyncing = Reader.IsSyncing;
         // The sync button is hidden while a sync runs and while the reader is locked.
         IsSyncVisible = !Reader.IsSyncing && !CanEnterPassword;
@@ -395,8 +395,8 @@ public class AVProReaderViewModel : ViewModelBase, IAVProReaderViewModel, ISingl
 
     public async Task SyncReaderAsync()
     {
-        // Sync silently does nothing unless the reader is Online.
-        if (Reader.Status != ReaderStatus.Online) return;
+        // Sync silently does nothing unless the reader is Verified.
+        if (Reader.Status != ReaderStatus.Verified) return;
         try
         {
             await _syncService.SyncSingleReader(Reader.Reader.Id);

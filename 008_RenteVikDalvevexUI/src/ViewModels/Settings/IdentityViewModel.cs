@@ -224,6 +224,8 @@ public class IdentityViewModel : ViewModelBase, IIdentityViewModel, INotifyDataE
         {
             // The database is written only after the device accepted the bundle.
             await SaveReaderIdentity(Name, Location);
+            // The reader took its identity, so it can be synced again.
+            ReaderStatus = DataManager.Shared.Domain.Entities.Enums.ReaderStatus.Verified;
             var window = box.ParentOfType<RadWindow>();
             Reader.SetStatus(ReaderStatus);
             window.DialogResult = true;
