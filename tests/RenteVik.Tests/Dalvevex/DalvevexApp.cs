@@ -23,7 +23,8 @@ public sealed class DalvevexApp : IDisposable
 {
     private readonly string _folder = Directory.CreateTempSubdirectory("dalvevex").FullName;
 
-    public DalvevexApp()
+    /// <param name="register">What the Launcher's other registrations would add and a test needs.</param>
+    public DalvevexApp(Action<IServiceCollection>? register = null)
     {
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string?>
@@ -32,11 +33,12 @@ public sealed class DalvevexApp : IDisposable
             })
             .Build();
 
-        Services = new ServiceCollection()
+        var services = new ServiceCollection()
             .AddSingleton<IConfiguration>(configuration)
             .AddDalvevexInfrastructure()
-            .AddDalvevexApplication()
-            .BuildServiceProvider();
+            .AddDalvevexApplication();
+        register?.Invoke(services);
+        Services = services.BuildServiceProvider();
 
         Services.GetRequiredService<DataContext>().Migrate(NullLogger.Instance);
     }

@@ -63,7 +63,7 @@ public class DalvevexExportTests
     }
 
     /// <summary>The LIMS settings the exporter reads (the settings screen's view model needs the WPF runtime).</summary>
-    private sealed class LimsSettings : ILimsViewModel
+    internal sealed class LimsSettings : ILimsViewModel
     {
         public string ExportPath { get; set; } = string.Empty;
         public List<LimsExportSetting> ExportSettings { get; set; } = LimsExportSetting.GetDefaultExportSettings(false);
