@@ -73,6 +73,7 @@ namespace RenteVik.Cytoquant.UI.Views {
             }
             InstrumentsGridView.AdjustColumnsWidth();
             InstrumentsGridView?.SelectedItems.Clear();
+            ((InstrumentsViewModel)DataContext).LocationsGridViewLoadedCommand.Execute(null);
 
             // Column handlers are attached on Loaded and removed on Unloaded so reloading does not
             // stack them.
@@ -84,6 +85,7 @@ namespace RenteVik.Cytoquant.UI.Views {
         }
 
         private void InstrumentsGridView_Unloaded(object sender, RoutedEventArgs e) {
+            ((InstrumentsViewModel)DataContext).LocationsGridViewUnloadedCommand.Execute(null);
             RemoveColumnsHandler();
 
             ScrollViewer viewer = InstrumentsGridView.GetScrollViewer();
@@ -91,6 +93,10 @@ namespace RenteVik.Cytoquant.UI.Views {
 
             // Layout is captured on unload so the restore on the next Loaded has current data.
             GridViewState = InstrumentsGridView.ToByteArray();
+        }
+
+        private void InstrumentsGridView_CellEditEnded(object sender, GridViewCellEditEndedEventArgs e) {
+            ((InstrumentsViewModel)DataContext).EditEndedCommand.Execute(e);
         }
 
         private void InstrumentsGridView_ScrollChanged(object sender, ScrollChangedEventArgs e) {
