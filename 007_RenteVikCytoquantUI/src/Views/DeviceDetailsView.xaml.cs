@@ -6,6 +6,7 @@ using RenteVik.Cytoquant.Application.Interfaces;
 using RenteVik.Cytoquant.UI.ViewModels.Instruments;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
+using Telerik.Windows.Controls;
 
 namespace RenteVik.Cytoquant.UI.Views;
 
@@ -69,6 +70,21 @@ public partial class DeviceDetailsView : UserControl, IDeviceDetailsView, IState
             ((DeviceDetailsViewModel) DataContext).RestoreName();
             ((DeviceDetailsViewModel) DataContext).IsEditingName = false;
         }
+    }
+
+    // The plans and operators chosen in the local grids are the ones the uploads send.
+    private void LocalPlans_SelectionChanged(object sender, SelectionChangeEventArgs e)
+        => Select(((DeviceDetailsViewModel) DataContext).SelectedPlans, e);
+
+    private void LocalUsers_SelectionChanged(object sender, SelectionChangeEventArgs e)
+        => Select(((DeviceDetailsViewModel) DataContext).SelectedUsers, e);
+
+    private static void Select<T>(ICollection<T> selected, SelectionChangeEventArgs e)
+    {
+        foreach (var item in e.RemovedItems.OfType<T>())
+            selected.Remove(item);
+        foreach (var item in e.AddedItems.OfType<T>())
+            selected.Add(item);
     }
 
     private void DevicePlans_Loaded(object sender, RoutedEventArgs e)
