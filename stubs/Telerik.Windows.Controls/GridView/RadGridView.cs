@@ -50,11 +50,6 @@ public class RadGridView : Control
         _dataGrid.MouseDoubleClick += OnGridMouseDoubleClick;
         _dataGrid.BeginningEdit += OnGridBeginningEdit;
         _dataGrid.Sorting += OnGridSorting;
-        _dataGrid.ColumnReordered += (_, _) =>
-        {
-            foreach (var host in _dataGrid.Columns.OfType<DataGridColumnHost>())
-                host.Column.DisplayIndex = host.DisplayIndex;
-        };
         AddVisualChild(_dataGrid);
         AddLogicalChild(_dataGrid);
 
@@ -199,8 +194,9 @@ public class RadGridView : Control
     /// <summary>One DataGrid column for each column, in display order.</summary>
     private void CreateDataGridColumns()
     {
+        var columns = Columns.OrderBy(c => c.DisplayIndex).ToList();
         _dataGrid.Columns.Clear();
-        foreach (var column in Columns.OrderBy(c => c.DisplayIndex))
+        foreach (var column in columns)
             _dataGrid.Columns.Add(column.DrawnColumn);
     }
 
@@ -255,10 +251,12 @@ public class RadGridView : Control
             _dataGrid.SelectedItem = item;
     }
 
+    /// <summary>A double click on a row, outside its select column, activates it.</summary>
     private void OnGridMouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
     {
         var source = e.OriginalSource as DependencyObject;
-        if ((source as GridViewRow ?? source.ParentOfType<GridViewRow>()) is { } row)
+        if (source.ParentOfType<GridViewCell>()?.Column is not GridViewSelectColumn
+            && (source as GridViewRow ?? source.ParentOfType<GridViewRow>()) is { } row)
             RowActivated?.Invoke(this, new RowEventArgs(row));
     }
 
@@ -331,10 +329,10 @@ public class GridViewColumn : FrameworkContentElement, INotifyPropertyChanged
         set => _uniqueName = value;
     }
 
-    /// <summary>The column's place among the grid's columns; setting it moves the drawn column there.</summary>
+    /// <summary>The column's place among the grid's columns (the drawn column's, once drawn); setting it moves the drawn column there.</summary>
     public int DisplayIndex
     {
-        get => _displayIndex;
+        get => _dataGridColumn?.IsDrawn == true ? _dataGridColumn.DisplayIndex : _displayIndex;
         set
         {
             _displayIndex = value;

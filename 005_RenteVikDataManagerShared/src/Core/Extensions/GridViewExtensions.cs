@@ -51,7 +51,7 @@ public static class GridViewExtensions
         }
     }
 
-    /// <summary>The grid's scroll viewer; a grid that draws no rows scrolls nothing and gets a detached one.</summary>
+    /// <summary>The grid's scroll viewer (its DataGrid's); a grid not drawn yet gets a detached one.</summary>
     public static ScrollViewer GetScrollViewer(this RadGridView gridView)
         => gridView.FindChildByType<ScrollViewer>() ?? new ScrollViewer();
 
@@ -83,7 +83,7 @@ public static class GridViewExtensions
 
     /// <summary>
     /// Lets the columns share the grid's width again after a resize or a column shown or hidden;
-    /// the stand-in grid draws no columns, so it has nothing to size.
+    /// the stand-in grid's DataGrid sizes its columns to their content itself, so nothing is done here.
     /// </summary>
     public static void AdjustColumnsWidth(this RadGridView gridView)
     {
@@ -91,7 +91,7 @@ public static class GridViewExtensions
 
     /// <summary>
     /// The grid's own keyboard commands (cell navigation, edit on Enter) belong to the drawn grid;
-    /// the stand-in grid draws none, so nothing is added.
+    /// the stand-in grid's DataGrid has its own (arrows, F2, Enter), so nothing is added.
     /// </summary>
     public static void AddCustomKeyboardCommands(this RadGridView gridView)
     {
