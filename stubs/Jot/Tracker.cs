@@ -1,5 +1,6 @@
 // Stand-in for Jot's Tracker: remembers chosen properties of objects (windows, views, view models) between runs.
-// Track applies the stored values (or the configured defaults) and saves them again on the configured events.
+// Track applies the stored values (or the configured defaults) and saves them again on the configured events; an object
+// whose type has no configuration is taken and nothing of it is tracked.
 using System.Runtime.CompilerServices;
 using Jot.Storage;
 
@@ -24,6 +25,8 @@ public class Tracker
     public void Track(object target)
     {
         var configuration = Find(target);
+        if (configuration == null)
+            return;
         Apply(target);
         if (!_tracked.TryGetValue(target, out _))
         {
@@ -32,11 +35,11 @@ public class Tracker
         }
     }
 
-    public void Apply(object target) => Find(target).Apply(target, Store, defaultsOnly: false);
+    public void Apply(object target) => Find(target)?.Apply(target, Store, defaultsOnly: false);
 
-    public void ApplyDefaults(object target) => Find(target).Apply(target, Store, defaultsOnly: true);
+    public void ApplyDefaults(object target) => Find(target)?.Apply(target, Store, defaultsOnly: true);
 
-    public void Persist(object target) => Find(target).Persist(target, Store);
+    public void Persist(object target) => Find(target)?.Persist(target, Store);
 
     public void PersistAll()
     {
@@ -46,13 +49,14 @@ public class Tracker
 
     internal void StopTracking(object target) => _tracked.Remove(target);
 
-    private ITrackingConfiguration Find(object target)
+    /// <summary>The configuration of the target's type or its nearest base; none for a type nothing configures, whose objects are tracked for nothing.</summary>
+    private ITrackingConfiguration? Find(object target)
     {
         for (var type = target.GetType(); type != null; type = type.BaseType)
         {
             if (_configurations.TryGetValue(type, out var configuration))
                 return configuration;
         }
-        throw new InvalidOperationException($"No tracking configuration for {target.GetType().Name}.");
+        return null;
     }
 }
