@@ -91,7 +91,7 @@ public class DialogService : IDialogService, ISingletonDependency
         {
             // For example, ["csv","txt"] gives the pattern "*.csv;*.txt" and the label "CSV, TXT
             // Files".
-            var extList = string.Join(";", fileExtensions.Select(ext => $"*.{ext}"));
+            var extList = string.Join(";", fileExtensions.Select(ext => $"*.{ext.TrimStart('.')}"));
             dialog.Filters.Add(new CommonFileDialogFilter(
                 $"{string.Join(", ", fileExtensions.Select(ext => ext.ToUpper()))} {SharedLocalize.GetValue("FileDialog_Files")}",
                 extList));
