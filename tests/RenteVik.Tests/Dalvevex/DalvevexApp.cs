@@ -23,7 +23,8 @@ public sealed class DalvevexApp : IDisposable
 {
     private readonly string _folder = Directory.CreateTempSubdirectory("dalvevex").FullName;
 
-    public DalvevexApp()
+    /// <param name="configure">Registers what the program's other parts (005, 008) would give, before 004/010 register theirs.</param>
+    public DalvevexApp(Action<IServiceCollection>? configure = null)
     {
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string?>
@@ -32,8 +33,9 @@ public sealed class DalvevexApp : IDisposable
             })
             .Build();
 
-        Services = new ServiceCollection()
-            .AddSingleton<IConfiguration>(configuration)
+        var services = new ServiceCollection().AddSingleton<IConfiguration>(configuration);
+        configure?.Invoke(services);
+        Services = services
             .AddDalvevexInfrastructure()
             .AddDalvevexApplication()
             .BuildServiceProvider();
