@@ -23,8 +23,8 @@ public sealed class DalvevexApp : IDisposable
 {
     private readonly string _folder = Directory.CreateTempSubdirectory("dalvevex").FullName;
 
-    /// <param name="register">What the Launcher's other registrations would add and a test needs.</param>
-    public DalvevexApp(Action<IServiceCollection>? register = null)
+    /// <param name="configure">Registers what the program's other parts (005, 008) would give, before 004/010 register theirs.</param>
+    public DalvevexApp(Action<IServiceCollection>? configure = null)
     {
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string?>
@@ -33,12 +33,12 @@ public sealed class DalvevexApp : IDisposable
             })
             .Build();
 
-        var services = new ServiceCollection()
-            .AddSingleton<IConfiguration>(configuration)
+        var services = new ServiceCollection().AddSingleton<IConfiguration>(configuration);
+        configure?.Invoke(services);
+        Services = services
             .AddDalvevexInfrastructure()
-            .AddDalvevexApplication();
-        register?.Invoke(services);
-        Services = services.BuildServiceProvider();
+            .AddDalvevexApplication()
+            .BuildServiceProvider();
 
         Services.GetRequiredService<DataContext>().Migrate(NullLogger.Instance);
     }
