@@ -242,10 +242,14 @@ namespace RenteVik.Dalvevex.UI.Models
         protected ChartFilterControlModel(IReportManager reportManager, GraphType graphType)
         {
             _reportManager = reportManager;
-            // Picks the test mode that filters reports for this graph type. Comparison graphs
-            // filter on no mode, and an unlisted graph type throws.
+            // Picks the test mode that filters reports for this graph type. Comparison graphs and
+            // the dashboard's general analytics filter on no mode, and an unlisted graph type throws.
             SelectedTestMode = graphType switch
             {
+                GraphType.Mycotoxin => TestMode.Mtx,
+                GraphType.Gmo => TestMode.Gmo,
+                GraphType.Allergen or GraphType.AllergenResultVsTime => TestMode.All,
+                GraphType.Generic or GraphType.ResultAcceptance => null,
                 GraphType.Comparison => null,
                 GraphType.Stability => TestMode.StabilityTest,
                 GraphType.Satellite => TestMode.Satellite,

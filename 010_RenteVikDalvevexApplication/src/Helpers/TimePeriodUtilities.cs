@@ -33,15 +33,25 @@ public static class TimePeriodUtilities
 
         var localNow = DateTime.Now;
 
+        // The dashboard's periods (LastWeek, ...) cover the same span as the plain ones.
         switch (graphPeriod)
         {
+            case GraphPeriod.OneDay:
+                startTime = localNow;
+                break;
             case GraphPeriod.Week:
+            case GraphPeriod.LastWeek:
                 startTime = localNow.AddDays(-7);
                 break;
             case GraphPeriod.Month:
+            case GraphPeriod.LastMonth:
                 startTime = localNow.AddMonths(-1);
                 break;
+            case GraphPeriod.Last30Days:
+                startTime = localNow.AddDays(-30);
+                break;
             case GraphPeriod.Quarter:
+            case GraphPeriod.LastQuarter:
                 // Calculate the start of the current quarter
                 int startMonth = ((localNow.Month - 1) / 3) * 3 + 1;
                 // A quarter starts at its calendar quarter, not three months back. In August, (8 -
@@ -49,7 +59,11 @@ public static class TimePeriodUtilities
                 startTime = new DateTime(localNow.Year, startMonth, 1, 0, 0, 0, DateTimeKind.Local);
                 break;
             case GraphPeriod.Year:
+            case GraphPeriod.LastYear:
                 startTime = localNow.AddYears(-1);
+                break;
+            case GraphPeriod.SinceTheBeginning:
+                startTime = DateTime.MinValue;
                 break;
             // Custom, and any value not listed, keeps the given start.
             case GraphPeriod.Custom:
@@ -102,10 +116,11 @@ public static class TimePeriodUtilities
     {
         var timeInterval = graph.Period switch
         {
-            GraphPeriod.Week => TimeInterval.Day,
-            GraphPeriod.Month => TimeInterval.Week,
-            GraphPeriod.Quarter => TimeInterval.Week,
-            GraphPeriod.Year => TimeInterval.Month,
+            GraphPeriod.OneDay or GraphPeriod.Week or GraphPeriod.LastWeek => TimeInterval.Day,
+            GraphPeriod.Month or GraphPeriod.LastMonth or GraphPeriod.Last30Days => TimeInterval.Week,
+            GraphPeriod.Quarter or GraphPeriod.LastQuarter => TimeInterval.Week,
+            GraphPeriod.Year or GraphPeriod.LastYear => TimeInterval.Month,
+            GraphPeriod.SinceTheBeginning => TimeInterval.Year,
             GraphPeriod.Custom => GetTimeIntervalFromPeriod(graph),
             _ => throw new NotImplementedException()
         };

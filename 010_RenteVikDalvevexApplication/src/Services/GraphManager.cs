@@ -32,8 +32,9 @@ public class GraphManager : IGraphManager, ISingletonDependency
         IEnumerable<TestReport> reports = new List<TestReport>(reportsLst);
 
         // Each group of three sub types (good pass, failed, re-tests) shares one test-mode filter,
-        // and the commodity group keeps every mode. Any other sub type throws
-        // NotImplementedException.
+        // and the commodity group keeps every mode. The dashboard's chart kinds filter on their
+        // analyte's mode (mycotoxin, GMO, allergen), and its general analytics keep every mode.
+        // Any other sub type throws NotImplementedException.
         switch (graph.GraphSubType)
         {
             case GraphSubType.CommodityGoodPass:
@@ -62,6 +63,32 @@ public class GraphManager : IGraphManager, ISingletonDependency
             case GraphSubType.StatisticalAssessmentRETests:
 
                 reports = reports.Where(t => t.TestMode == DataManager.Shared.Domain.Entities.Enums.TestMode.OET);
+                break;
+
+            case GraphSubType.MycotoxinResultVsTime:
+            case GraphSubType.MycotoxinNumberOfTestsAndResultsVsTime:
+            case GraphSubType.MycotoxinNumberOfTestsVsTestType:
+
+                reports = reports.Where(t => t.TestMode == DataManager.Shared.Domain.Entities.Enums.TestMode.Mtx);
+                break;
+
+            case GraphSubType.GmoResultVsTime:
+            case GraphSubType.GmoNumberOfTestsAndResultsVsTime:
+            case GraphSubType.GmoNumberOfTestsVsTestType:
+
+                reports = reports.Where(t => t.TestMode == DataManager.Shared.Domain.Entities.Enums.TestMode.Gmo);
+                break;
+
+            case GraphSubType.QuantitativeAllergenReaderResultVsTime:
+            case GraphSubType.AllergenNumberOfTestVsTime:
+            case GraphSubType.AllergenNumberOfTestVsTestResult:
+
+                reports = reports.Where(t => t.TestMode == DataManager.Shared.Domain.Entities.Enums.TestMode.All);
+                break;
+
+            case GraphSubType.GenericTestTypes:
+            case GraphSubType.NumberOfTestsVsTestQuantitativeAllergenReader:
+            case GraphSubType.QuantitativeAllergenReaderAcceptanceRate:
                 break;
 
             default:

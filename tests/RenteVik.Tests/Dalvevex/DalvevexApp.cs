@@ -8,6 +8,7 @@ using RenteVik.Dalvevex.Application.Handlers.AVProReaders;
 using RenteVik.Dalvevex.Application.Handlers.TestReportsRestricted;
 using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.Domain.Entities;
+using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.Dalvevex.Infrastructure;
 using RenteVik.Dalvevex.Infrastructure.Context;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
@@ -83,6 +84,26 @@ public sealed class DalvevexApp : IDisposable
         ResultUnit = "PPB",
         IsArchived = archived
     };
+
+    /// <summary>
+    /// The dashboard's twelve chart kinds as their chart view models write them: graph type and sub type, the
+    /// chart view the dashboard loads each into, and the report mode its data keeps (null: every mode).
+    /// </summary>
+    public static readonly (GraphType Type, GraphSubType SubType, GraphType View, TestMode? Mode)[] ChartKinds =
+    [
+        (GraphType.Mycotoxin, GraphSubType.MycotoxinResultVsTime, GraphType.MycotoxinResultVsTime, TestMode.Mtx),
+        (GraphType.Mycotoxin, GraphSubType.MycotoxinNumberOfTestsAndResultsVsTime, GraphType.MycotoxinNumberOfTestsVsTime, TestMode.Mtx),
+        (GraphType.Mycotoxin, GraphSubType.MycotoxinNumberOfTestsVsTestType, GraphType.MycotoxinNumberOfTestsVsTest, TestMode.Mtx),
+        (GraphType.Gmo, GraphSubType.GmoResultVsTime, GraphType.GmoResultVsTime, TestMode.Gmo),
+        (GraphType.Gmo, GraphSubType.GmoNumberOfTestsAndResultsVsTime, GraphType.GmoNumberOfTestsVsTime, TestMode.Gmo),
+        (GraphType.Gmo, GraphSubType.GmoNumberOfTestsVsTestType, GraphType.GmoNumberOfTestsVsTest, TestMode.Gmo),
+        (GraphType.AllergenResultVsTime, GraphSubType.QuantitativeAllergenReaderResultVsTime, GraphType.AllergenResultVsTime, TestMode.All),
+        (GraphType.Allergen, GraphSubType.AllergenNumberOfTestVsTime, GraphType.AllergenNumberOfTestsVsTime, TestMode.All),
+        (GraphType.Allergen, GraphSubType.AllergenNumberOfTestVsTestResult, GraphType.AllergenNumberOfTestsVsResult, TestMode.All),
+        (GraphType.Generic, GraphSubType.GenericTestTypes, GraphType.GeneralAnalyticsNumberOfTestsVsTime, null),
+        (GraphType.ResultAcceptance, GraphSubType.NumberOfTestsVsTestQuantitativeAllergenReader, GraphType.GeneralAnalyticsNumberOfTestsVsTest, null),
+        (GraphType.ResultAcceptance, GraphSubType.QuantitativeAllergenReaderAcceptanceRate, GraphType.GeneralAnalyticsAcceptance, null)
+    ];
 
     /// <summary>Stores a reader and reports as a sync would, before the report manager starts.</summary>
     public async Task<AVProReader> SeedAsync(string serialNumber, params (string TestType, string Result, bool Archived)[] reports)

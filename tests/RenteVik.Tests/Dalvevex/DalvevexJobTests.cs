@@ -182,6 +182,31 @@ public class DalvevexJobTests
         Assert.Equal(("GMO per week", 0), (remaining.Name, remaining.Order));
     }
 
+    [Fact]
+    public async Task Each_dashboard_chart_kind_loads_the_reports_of_its_analyte()
+    {
+        using var app = new DalvevexApp();
+        await app.Mediator.Send(new SaveAVProReadersRequest([DalvevexApp.Reader("4004")]));
+        var reader = Assert.Single((await app.Mediator.Send(new ListAvProReadersRequest())).Data);
+        var allergen = DalvevexApp.Report(reader, "Peanut", "Cookies", "3");
+        allergen.TestMode = TestMode.All;
+        await app.Mediator.Send(new SaveTestReportsRequest([DalvevexApp.Report(reader, "Aflatoxin", "Corn", "12"), allergen], false));
+        await app.StartReportManagerAsync();
+        var graphs = app.Services.GetRequiredService<IGraphManager>();
+
+        foreach (var kind in DalvevexApp.ChartKinds)
+        {
+            var graph = new Graph
+            {
+                GraphType = kind.Type, GraphSubType = kind.SubType, Period = GraphPeriod.Custom,
+                StartTime = new DateTime(2024, 2, 1), EndTime = new DateTime(2024, 3, 31),
+                AreAllTestsSelected = true, AreAllCommoditiesSelected = true, AreAllLocationsSelected = true
+            };
+            string[] expected = kind.Mode switch { TestMode.Mtx => ["Aflatoxin"], TestMode.All => ["Peanut"], null => ["Aflatoxin", "Peanut"], _ => [] };
+            Assert.Equal(expected, graphs.GetFilteredReports(graph).Select(r => r.TestType).Order());
+        }
+    }
+
     private static Graph Graph(string name) => new()
     {
         Name = name,

@@ -2,8 +2,11 @@ using RenteVik.Dalvevex.Application.Extensions;
 using RenteVik.Dalvevex.Application.Handlers.Settings;
 using RenteVik.Dalvevex.Application.Handlers.TestImportExport;
 using RenteVik.Dalvevex.Application.Handlers.Tests;
+using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Domain.Entities;
+using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
+using Telerik.Charting;
 
 namespace RenteVik.Tests.Dalvevex;
 
@@ -70,6 +73,31 @@ public class DalvevexRuleTests
         var lockedTest = Assert.Single(locked.LinkReportToTests([]));
         Assert.Equal((true, (double?)100), (lockedTest.IsLocked, lockedTest.UpperThreshold));
         Assert.Empty(lockedTest.Ranges);
+    }
+
+    [Theory]
+    [InlineData(GraphPeriod.OneDay, TimeInterval.Day, 0, 0)]
+    [InlineData(GraphPeriod.Week, TimeInterval.Day, 7, 7)]
+    [InlineData(GraphPeriod.LastWeek, TimeInterval.Day, 7, 7)]
+    [InlineData(GraphPeriod.Month, TimeInterval.Week, 28, 31)]
+    [InlineData(GraphPeriod.LastMonth, TimeInterval.Week, 28, 31)]
+    [InlineData(GraphPeriod.Last30Days, TimeInterval.Week, 30, 30)]
+    [InlineData(GraphPeriod.Quarter, TimeInterval.Week, 0, 91)]
+    [InlineData(GraphPeriod.LastQuarter, TimeInterval.Week, 0, 91)]
+    [InlineData(GraphPeriod.Year, TimeInterval.Month, 365, 366)]
+    [InlineData(GraphPeriod.LastYear, TimeInterval.Month, 365, 366)]
+    [InlineData(GraphPeriod.SinceTheBeginning, TimeInterval.Year, 700000, int.MaxValue)]
+    [InlineData(GraphPeriod.Custom, TimeInterval.Day, 10, 10)]
+    public void Each_dashboard_period_gives_its_span_and_time_interval(GraphPeriod period, TimeInterval interval, int minDays, int maxDays)
+    {
+        // a custom period keeps the graph's own dates; the others end today
+        var graph = new Graph { Period = period, StartTime = DateTime.Today.AddDays(-10), EndTime = DateTime.Now };
+
+        var (start, end) = TimePeriodUtilities.GetTimePeriod(graph);
+
+        Assert.Equal(interval, TimePeriodUtilities.GetTimeInterval(graph));
+        Assert.Equal(DateTime.Today, end.Date);
+        Assert.InRange((end.Date - start.Date).Days, minDays, maxDays);
     }
 
     [Fact]

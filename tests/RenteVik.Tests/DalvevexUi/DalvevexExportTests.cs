@@ -5,8 +5,10 @@ using RenteVik.Dalvevex.Domain.Entities.Lims;
 using RenteVik.Dalvevex.UI.Core.Export;
 using RenteVik.Dalvevex.UI.Core.Export.DashboardExports;
 using RenteVik.Dalvevex.UI.Core.Export.TestReportExports;
+using RenteVik.Dalvevex.UI.Core.Helpers;
 using RenteVik.Dalvevex.UI.ViewModels.Home;
 using RenteVik.Dalvevex.UI.ViewModels.Settings;
+using RenteVik.Dalvevex.UI.Views.Charts;
 using RenteVik.DataManager.Shared.Services;
 using RenteVik.Tests;
 using RenteVik.Tests.Dalvevex;
@@ -40,26 +42,27 @@ public class DalvevexExportTests
     }
 
     [Fact]
-    public async Task Dashboard_configuration_exports_and_imports_its_graphs()
+    public async Task Dashboard_configuration_of_every_chart_kind_exports_and_imports_back_into_its_chart_view()
     {
         using var app = new DalvevexApp();
         var export = new DashboardExport(new PdfFontResolver(), app.Mediator, new NullLogManager());
         var file = Path.Combine(app.Folder, "dashboard.json");
-        var graph = new Graph
+        var graphs = DalvevexApp.ChartKinds.Select(kind => new Graph
         {
-            Name = "Aflatoxin in corn", GraphType = GraphType.MycotoxinResultVsTime, GraphSubType = GraphSubType.MycotoxinResultVsTime,
+            Name = kind.SubType.ToString(), GraphType = kind.Type, GraphSubType = kind.SubType,
             TestNames = ["Aflatoxin"], Commodities = ["Corn"], AreAllLocationsSelected = true, Period = GraphPeriod.LastMonth
-        };
+        }).ToList();
 
-        Assert.True(await export.ExportConfigurationAsync([graph], file));
-        var imported = Assert.Single(await export.ImportConfigurationAsync(file));
+        Assert.True(await export.ExportConfigurationAsync(graphs, file));
+        var imported = await export.ImportConfigurationAsync(file);
 
-        Assert.Equal(graph.Name, imported.Name);
-        Assert.Equal(GraphType.MycotoxinResultVsTime, imported.GraphType);
-        Assert.Equal(["Aflatoxin"], imported.TestNames);
-        Assert.Equal(["Corn"], imported.Commodities);
-        Assert.True(imported.AreAllLocationsSelected);
-        Assert.Equal(GraphPeriod.LastMonth, imported.Period);
+        Assert.Equal(graphs.Select(g => (g.Name, g.GraphType, g.GraphSubType, g.Period)),
+            imported.Select(g => (g.Name, g.GraphType, g.GraphSubType, g.Period)));
+        Assert.All(imported, g => Assert.Equal(("Aflatoxin", "Corn", true), (Assert.Single(g.TestNames), Assert.Single(g.Commodities), g.AreAllLocationsSelected)));
+        // the dashboard builds each imported graph's chart view as I{GraphType}ChartView of the type its sub type maps to
+        var views = imported.Select(g => DashboardGraph.GetGraphTypeFromGraphSubType(g.GraphSubType)).ToList();
+        Assert.Equal(DalvevexApp.ChartKinds.Select(kind => kind.View), views);
+        Assert.All(views, view => Assert.NotNull(typeof(IDashboardChart).Assembly.GetType($"RenteVik.Dalvevex.UI.Views.Charts.I{view}ChartView")));
     }
 
     /// <summary>The LIMS settings the exporter reads (the settings screen's view model needs the WPF runtime).</summary>

@@ -157,8 +157,9 @@ namespace RenteVik.Dalvevex.UI.Core.Helpers
             };
 
         /// <summary>
-        /// Maps each of the twelve subtypes to the GraphType of the same name. A subtype added to
-        /// the enum throws here until it gets a case.
+        /// Maps a stored subtype to the GraphType of its chart view: the twelve subtypes of the same
+        /// name, and the subtypes the chart view models write. A subtype added to the enum throws
+        /// here until it gets a case.
         /// </summary>
         public static GraphType GetGraphTypeFromGraphSubType(GraphSubType graphSubType) =>
             graphSubType switch
@@ -175,6 +176,16 @@ namespace RenteVik.Dalvevex.UI.Core.Helpers
                 GraphSubType.GmoNumberOfTestsVsTime => GraphType.GmoNumberOfTestsVsTime,
                 GraphSubType.GmoResultVsTime => GraphType.GmoResultVsTime,
                 GraphSubType.GmoNumberOfTestsVsTest => GraphType.GmoNumberOfTestsVsTest,
+                GraphSubType.GenericTestTypes => GraphType.GeneralAnalyticsNumberOfTestsVsTime,
+                GraphSubType.NumberOfTestsVsTestQuantitativeAllergenReader => GraphType.GeneralAnalyticsNumberOfTestsVsTest,
+                GraphSubType.QuantitativeAllergenReaderAcceptanceRate => GraphType.GeneralAnalyticsAcceptance,
+                GraphSubType.MycotoxinNumberOfTestsAndResultsVsTime => GraphType.MycotoxinNumberOfTestsVsTime,
+                GraphSubType.MycotoxinNumberOfTestsVsTestType => GraphType.MycotoxinNumberOfTestsVsTest,
+                GraphSubType.AllergenNumberOfTestVsTime => GraphType.AllergenNumberOfTestsVsTime,
+                GraphSubType.QuantitativeAllergenReaderResultVsTime => GraphType.AllergenResultVsTime,
+                GraphSubType.AllergenNumberOfTestVsTestResult => GraphType.AllergenNumberOfTestsVsResult,
+                GraphSubType.GmoNumberOfTestsAndResultsVsTime => GraphType.GmoNumberOfTestsVsTime,
+                GraphSubType.GmoNumberOfTestsVsTestType => GraphType.GmoNumberOfTestsVsTest,
                 _ => throw new NotImplementedException()
             };
     }
