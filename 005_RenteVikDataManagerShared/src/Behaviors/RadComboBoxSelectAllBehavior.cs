@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows;
+using System.Windows.Data;
 using Microsoft.Xaml.Behaviors;
 using RenteVik.DataManager.Shared.Interfaces;
 using Telerik.Windows.Controls;
@@ -42,6 +43,17 @@ public class RadComboBoxSelectAllBehavior : Behavior<RadComboBox>
     public static void SetSelectedItemsSource(DependencyObject obj, IList value)
     {
         obj.SetValue(SelectedItemsSourceProperty, value);
+    }
+
+    /// <summary>
+    /// Attaches a behavior from code: the combo box's selection, its select-all check box and the list
+    /// at <paramref name="selectedItemsPath"/> of the combo box's DataContext are kept in step.
+    /// </summary>
+    public static void AttachTo(RadComboBox comboBox, CheckBox selectAllCheckBox, string selectedItemsPath)
+    {
+        var behavior = new RadComboBoxSelectAllBehavior { SelectAllCheckBox = selectAllCheckBox };
+        behavior.Attach(comboBox);
+        BindingOperations.SetBinding(behavior, SelectedItemsSourceProperty, new Binding("DataContext." + selectedItemsPath) { Source = comboBox });
     }
 
     protected override void OnAttached()

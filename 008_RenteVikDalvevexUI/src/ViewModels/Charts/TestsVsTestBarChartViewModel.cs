@@ -203,8 +203,20 @@ public abstract class TestsVsTestBarChartViewModel : GraphViewModelBase, IGraphW
         await this.GraphManager.RemoveGraph(this.Graph);
     }
 
+    /// <summary>
+    /// Writes a header row, then one row per bar in the chart's order: the test and its number of results.
+    /// </summary>
     public override void WriteGraphDataToCsv(CsvWriter csvWriter)
     {
+        csvWriter.WriteField(Localize.GetValue("HomeViewContainer_TestTypeColumnName"));
+        csvWriter.WriteField(TimeLineSeriesModel.VerticalAxisTitle);
+        csvWriter.NextRecord();
+        foreach (var data in this.NumberOfTestsVsTestModel.Data)
+        {
+            csvWriter.WriteField(data.TestName);
+            csvWriter.WriteField(data.NumberOfTestResults);
+            csvWriter.NextRecord();
+        }
     }
 
     protected override async Task Save()
