@@ -6,7 +6,6 @@ using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
-using Telerik.Charting;
 
 namespace RenteVik.Tests.Dalvevex;
 
@@ -76,26 +75,27 @@ public class DalvevexRuleTests
     }
 
     [Theory]
-    [InlineData(GraphPeriod.OneDay, TimeInterval.Day, 0, 0)]
-    [InlineData(GraphPeriod.Week, TimeInterval.Day, 7, 7)]
-    [InlineData(GraphPeriod.LastWeek, TimeInterval.Day, 7, 7)]
-    [InlineData(GraphPeriod.Month, TimeInterval.Week, 28, 31)]
-    [InlineData(GraphPeriod.LastMonth, TimeInterval.Week, 28, 31)]
-    [InlineData(GraphPeriod.Last30Days, TimeInterval.Week, 30, 30)]
-    [InlineData(GraphPeriod.Quarter, TimeInterval.Week, 0, 91)]
-    [InlineData(GraphPeriod.LastQuarter, TimeInterval.Week, 0, 91)]
-    [InlineData(GraphPeriod.Year, TimeInterval.Month, 365, 366)]
-    [InlineData(GraphPeriod.LastYear, TimeInterval.Month, 365, 366)]
-    [InlineData(GraphPeriod.SinceTheBeginning, TimeInterval.Year, 700000, int.MaxValue)]
-    [InlineData(GraphPeriod.Custom, TimeInterval.Day, 10, 10)]
-    public void Each_dashboard_period_gives_its_span_and_time_interval(GraphPeriod period, TimeInterval interval, int minDays, int maxDays)
+    [InlineData(GraphPeriod.OneDay, "Day", 0, 0)]
+    [InlineData(GraphPeriod.Week, "Day", 7, 7)]
+    [InlineData(GraphPeriod.LastWeek, "Day", 7, 7)]
+    [InlineData(GraphPeriod.Month, "Week", 28, 31)]
+    [InlineData(GraphPeriod.LastMonth, "Week", 28, 31)]
+    [InlineData(GraphPeriod.Last30Days, "Week", 30, 30)]
+    [InlineData(GraphPeriod.Quarter, "Week", 0, 91)]
+    [InlineData(GraphPeriod.LastQuarter, "Week", 0, 91)]
+    [InlineData(GraphPeriod.Year, "Month", 365, 366)]
+    [InlineData(GraphPeriod.LastYear, "Month", 365, 366)]
+    [InlineData(GraphPeriod.SinceTheBeginning, "Year", 700000, int.MaxValue)]
+    [InlineData(GraphPeriod.Custom, "Day", 10, 10)]
+    public void Each_dashboard_period_gives_its_span_and_time_interval(GraphPeriod period, string interval, int minDays, int maxDays)
     {
         // a custom period keeps the graph's own dates; the others end today
         var graph = new Graph { Period = period, StartTime = DateTime.Today.AddDays(-10), EndTime = DateTime.Now };
 
         var (start, end) = TimePeriodUtilities.GetTimePeriod(graph);
 
-        Assert.Equal(interval, TimePeriodUtilities.GetTimeInterval(graph));
+        // (the interval by name: xunit drops a theory whose data holds the stand-in's TimeInterval)
+        Assert.Equal(interval, TimePeriodUtilities.GetTimeInterval(graph).ToString());
         Assert.Equal(DateTime.Today, end.Date);
         Assert.InRange((end.Date - start.Date).Days, minDays, maxDays);
     }
