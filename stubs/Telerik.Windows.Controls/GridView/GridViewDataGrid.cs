@@ -59,6 +59,9 @@ internal sealed class DataGridColumnHost : DataGridColumn
 
     public GridViewColumn Column { get; }
 
+    /// <summary>Whether a DataGrid holds the column (its owner is protected outside the column).</summary>
+    public bool IsDrawn => DataGridOwner != null;
+
     /// <summary>Moves the column to a display index the DataGrid holds.</summary>
     public void MoveTo(int index)
     {

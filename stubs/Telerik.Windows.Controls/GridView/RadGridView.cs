@@ -332,7 +332,7 @@ public class GridViewColumn : FrameworkContentElement, INotifyPropertyChanged
     /// <summary>The column's place among the grid's columns (the drawn column's, once drawn); setting it moves the drawn column there.</summary>
     public int DisplayIndex
     {
-        get => _dataGridColumn?.DataGridOwner != null ? _dataGridColumn.DisplayIndex : _displayIndex;
+        get => _dataGridColumn?.IsDrawn == true ? _dataGridColumn.DisplayIndex : _displayIndex;
         set
         {
             _displayIndex = value;
