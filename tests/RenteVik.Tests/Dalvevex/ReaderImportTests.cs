@@ -1,13 +1,18 @@
 using System.ComponentModel;
+using System.Reflection;
 using System.Security.Cryptography;
+using CommunityToolkit.Mvvm.Messaging;
 using MediatR;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using RenteVik.Dalvevex.Application.Export;
 using RenteVik.Dalvevex.Application.Handlers.TestReportsRestricted;
+using RenteVik.Dalvevex.Application.Messages;
 using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.Application.Services.ReaderCommunication;
+using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Reader;
 using RenteVik.Dalvevex.Infrastructure.ApiCommunicattion;
 using RenteVik.Dalvevex.Infrastructure.ReaderCommunication.Helpers;
@@ -45,12 +50,16 @@ public class ReaderImportTests
 {
     private const string SerialNumber = "12-345";
 
-    private static DalvevexApp ReaderApp() => new(services => services
-        .AddLogging()
-        .AddSingleton<IReadersScanningService, ReadersScanningService>()
-        .AddSingleton<ILogManager, NullLogManager>()
-        .AddSingleton<ICsvExport>(provider => new TestReportExport(new PdfFontResolver(), provider.GetRequiredService<IMediator>(),
-            new NullLogManager(), new DalvevexExportTests.LimsSettings(), provider.GetRequiredService<IReportManager>())));
+    private static DalvevexApp ReaderApp(Action<IServiceCollection>? register = null) => new(services =>
+    {
+        services
+            .AddLogging()
+            .AddSingleton<IReadersScanningService, ReadersScanningService>()
+            .AddSingleton<ILogManager, NullLogManager>()
+            .AddSingleton<ICsvExport>(provider => new TestReportExport(new PdfFontResolver(), provider.GetRequiredService<IMediator>(),
+                new NullLogManager(), new DalvevexExportTests.LimsSettings(), provider.GetRequiredService<IReportManager>()));
+        register?.Invoke(services);
+    });
 
     /// <summary>The results list after its archived load, which lets syncs start, and one scan.</summary>
     private static async Task<(IReportManager, IReaderSyncService)> StartAsync(DalvevexApp app)
@@ -162,19 +171,55 @@ public class ReaderImportTests
         Assert.Equal(File.ReadAllBytes(firmware), File.ReadAllBytes(arrived));
     }
 
-    [StandInReaderFact]
-    public async Task The_hosted_update_check_starts_with_the_reader_registrations()
+    /// <summary>
+    /// The hosted update check as 008 registers it, reading <paramref name="page"/> under the Launcher's
+    /// shipped ServiceBaseAddress (the stand-in update page), after a scan has stored the reader with the
+    /// firmware it announces; the program's version is the Launcher's, as its LanguageViewModel sets it.
+    /// </summary>
+    private async Task<OpenUpdateModalMessage> UpdateCheckAsync(string page)
     {
-        using var app = new DalvevexApp(services => services
-            .AddLogging()
-            .AddSingleton<IReadersScanningService, ReadersScanningService>()
+        var shipped = new ConfigurationBuilder().SetBasePath(AppContext.BaseDirectory).AddJsonFile("appsettings.json").Build();
+        var address = new Uri(new Uri(shipped.GetValue<string>("ServiceBaseAddress")!), page);
+        using var app = ReaderApp(services => services
             .AddSingleton<IVersionInfo, VersionInfo>()
             .AddHostedService<ApiCommunicationService>()
-            .AddHttpClient<IApiCommunicationClient, ApiCommunicationClient>(c => c.BaseAddress = new Uri("http://localhost/")));
+            .AddHttpClient<IApiCommunicationClient, ApiCommunicationClient>(c => c.BaseAddress = address));
+        await StartAsync(app);
+        app.Services.GetRequiredService<IVersionInfo>().Version = AssemblyName
+            .GetAssemblyName(Path.Combine(AppContext.BaseDirectory, "RenteVik.DataManager.Launcher.dll")).Version!.ToString(3);
 
-        var hosted = Assert.Single(app.Services.GetServices<IHostedService>());
-        await hosted.StartAsync(CancellationToken.None);
-        await hosted.StopAsync(CancellationToken.None);
+        var sent = new TaskCompletionSource<OpenUpdateModalMessage>(TaskCreationOptions.RunContinuationsAsynchronously);
+        var messenger = app.Services.GetRequiredService<IMessenger>();
+        messenger.Register<OpenUpdateModalMessage>(sent, (_, message) => sent.TrySetResult(message));
+        var check = Assert.Single(app.Services.GetServices<IHostedService>());
+        await check.StartAsync(CancellationToken.None);
+        try
+        {
+            return await sent.Task.WaitAsync(TimeSpan.FromSeconds(60));
+        }
+        finally
+        {
+            messenger.UnregisterAll(sent);
+            await check.StopAsync(CancellationToken.None);
+        }
+    }
+
+    [StandInReaderFact]
+    public async Task The_update_check_offers_the_newer_program_and_the_newer_firmware_for_the_reader()
+    {
+        var message = await UpdateCheckAsync("");
+
+        Assert.Equal(UpdateType.Both, message.UpdateType);
+        Assert.Equal([SerialNumber], message.SerialNumbers);
+    }
+
+    [StandInReaderFact]
+    public async Task The_update_check_offers_nothing_when_the_page_is_not_newer()
+    {
+        var message = await UpdateCheckAsync("not-newer/");
+
+        Assert.Equal(UpdateType.None, message.UpdateType);
+        Assert.Empty(message.SerialNumbers);
     }
 
     [Fact]
