@@ -290,7 +290,8 @@ namespace RenteVik.Dalvevex.UI.Core.Export.TestReportExports
                     }
                     else
                     {
-                        documentFilePathName = exportPath;
+                        // The dialog's path ends in ".pdf", which is added below.
+                        documentFilePathName = exportPath.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? exportPath[..^4] : exportPath;
                     }
 
                     // If the dictionary already has that key, 
