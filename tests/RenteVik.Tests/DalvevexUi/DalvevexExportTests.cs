@@ -1,9 +1,14 @@
+using System.Diagnostics;
+using System.Text;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.Dalvevex.Domain.Entities.Lims;
 using RenteVik.Dalvevex.UI.Core.Export;
 using RenteVik.Dalvevex.UI.Core.Export.DashboardExports;
+using RenteVik.Dalvevex.UI.Core.Export.Extensions;
 using RenteVik.Dalvevex.UI.Core.Export.TestReportExports;
 using RenteVik.Dalvevex.UI.ViewModels.Home;
 using RenteVik.Dalvevex.UI.ViewModels.Settings;
@@ -21,6 +26,9 @@ namespace RenteVik.Tests.DalvevexUi;
 [Collection("Dalvevex")]
 public class DalvevexExportTests
 {
+    /// <summary>The container's one resolver (a singleton): PdfSharpCore takes no other once a PDF was made.</summary>
+    private static readonly PdfFontResolver FontResolver = new();
+
     [Fact]
     public async Task Automatic_lims_export_writes_the_results_list_to_the_lims_csv()
     {
@@ -30,10 +38,13 @@ public class DalvevexExportTests
         var lims = new LimsSettings { ExportPath = Path.Combine(app.Folder, "lims"), IsExportAutomatic = true, IsCSV = true };
         Directory.CreateDirectory(lims.ExportPath);
 
-        var export = new TestReportExport(new PdfFontResolver(), app.Mediator, new NullLogManager(), lims, manager);
+        var export = new TestReportExport(FontResolver, app.Mediator, new NullLogManager(), lims, manager);
         Assert.True(await export.ExportToLIMSAsync());
 
         var lines = File.ReadAllLines(Path.Combine(lims.ExportPath, "LIMS_Export.csv"));
+        // the product line names the program and its version, as every part's assembly now carries them
+        var program = FileVersionInfo.GetVersionInfo(Path.Combine(AppContext.BaseDirectory, "RenteVik.DataManager.Launcher.dll"));
+        Assert.Equal($"{program.ProductName},{program.FileVersion}", lines[1]);
         Assert.Single(lines, l => l.Contains("Aflatoxin"));
         Assert.DoesNotContain(lines, l => l.Contains("Ochratoxin"));
         Assert.True(lims.IsLimsAvailable);
@@ -43,7 +54,7 @@ public class DalvevexExportTests
     public async Task Dashboard_configuration_exports_and_imports_its_graphs()
     {
         using var app = new DalvevexApp();
-        var export = new DashboardExport(new PdfFontResolver(), app.Mediator, new NullLogManager());
+        var export = new DashboardExport(FontResolver, app.Mediator, new NullLogManager());
         var file = Path.Combine(app.Folder, "dashboard.json");
         var graph = new Graph
         {
@@ -60,6 +71,47 @@ public class DalvevexExportTests
         Assert.Equal(["Corn"], imported.Commodities);
         Assert.True(imported.AreAllLocationsSelected);
         Assert.Equal(GraphPeriod.LastMonth, imported.Period);
+    }
+
+    /// <summary>
+    /// What of a report PDF runs here: its result pages need the WPF runtime (TestReportViewModel, the range
+    /// bar's view model) and System.Drawing (chips, range bars), so the frame every page gets is rendered:
+    /// the styles, footer and header logo, with the fonts the exporter installs.
+    /// </summary>
+    [Fact]
+    public void Report_pdf_pages_embed_the_shipped_fonts_and_header_logo()
+    {
+        using var app = new DalvevexApp();
+        // the exporter installs the font resolver, as the program's singleton does (the page frame reads
+        // neither the LIMS settings nor the report manager)
+        _ = new TestReportExport(FontResolver, app.Mediator, new NullLogManager(), new LimsSettings(), null!);
+        var file = Path.Combine(app.Folder, "report.pdf");
+        var previousFolder = Environment.CurrentDirectory;
+        // the start makes the program's folder current: the default logo's path is relative to it
+        Environment.CurrentDirectory = AppContext.BaseDirectory;
+        try
+        {
+            var document = new Document();
+            document.DefineStyles();
+            var section = document.AddPageSection();
+            section.AddFooter(file);
+            section.AddHeader("Test result summary");
+            section.AddParagraph("Aflatoxin 12 PPB");
+            // the family the styles take when the language is Chinese
+            section.AddParagraph("玉米").Format.Font.Name = "FireflySung";
+            var renderer = new PdfDocumentRenderer(unicode: true) { Document = document };
+            renderer.RenderDocument();
+            renderer.PdfDocument.Save(file);
+        }
+        finally
+        {
+            Environment.CurrentDirectory = previousFolder;
+        }
+
+        var pdf = Encoding.Latin1.GetString(File.ReadAllBytes(file));
+        Assert.Contains("DejaVu#20Sans#20Condensed", pdf);
+        Assert.Contains("AR#20PL#20SungtiL#20GB", pdf);
+        Assert.Contains("/Subtype /Image", pdf);
     }
 
     /// <summary>The LIMS settings the exporter reads (the settings screen's view model needs the WPF runtime).</summary>

@@ -37,8 +37,10 @@ namespace RenteVik.Dalvevex.UI.Core.Export
         public FontResolverInfo? ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
             // Lower-casing makes the family match case-insensitive, so "DejaVuSansCondensed" and
-            // "dejavusanscondensed" both hit the first case.
-            switch (familyName.ToLower())
+            // "dejavusanscondensed" both hit the first case. PdfSharpCore asks again by the family
+            // name a loaded font file gives itself ("DejaVu Sans Condensed"; "AR PL SungtiL GB" of
+            // the file shipped as FireflySung.ttf), so spaces are dropped and that name is a case too.
+            switch (familyName.Replace(" ", string.Empty).ToLower())
             {
                 case "dejavusanscondensed":
                     if (isBold)
@@ -53,6 +55,7 @@ namespace RenteVik.Dalvevex.UI.Core.Export
                     else
                         return new FontResolverInfo("DejaVuSansCondensed#");
                 case "fireflysung":
+                case "arplsungtilgb":
                     if (isBold)
                     {
                         if (isItalic)
