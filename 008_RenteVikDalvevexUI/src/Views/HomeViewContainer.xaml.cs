@@ -247,4 +247,19 @@ public partial class HomeViewContainer : UserControl, IHomeViewContainer, ISingl
     {
         TestReportsGridView.ClearFilters();
     }
+
+    private void TestReportsGridView_SelectionChanged(object? sender, SelectionChangeEventArgs e)
+    {
+        // The view model copies the grid's selection; the archive and export commands read it.
+        ViewModel.SelectionChangedCommand.Execute(TestReportsGridView);
+    }
+
+    private void TestReportsGridView_RowActivated(object? sender, RowEventArgs e)
+    {
+        // A double-clicked row opens its report's details.
+        if (e.Row.Item is TestReportViewModel testReport)
+        {
+            ViewModel.DetailsCommand.Execute(testReport);
+        }
+    }
 }

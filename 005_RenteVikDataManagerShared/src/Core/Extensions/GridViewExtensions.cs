@@ -68,13 +68,16 @@ public static class GridViewExtensions
     public static int GetIndexOfFirstVisibleRow(this RadGridView gridView)
         => (int)gridView.GetScrollViewer().VerticalOffset;
 
-    /// <summary>Hides each bound column whose value is empty in every row shown, and shows the others.</summary>
+    /// <summary>
+    /// Hides each bound column whose value is empty in every row shown, and shows the others; a column whose
+    /// visibility is bound (to a column setting) keeps it.
+    /// </summary>
     public static void AutoHideEmptyColumns(this RadGridView gridView)
     {
         foreach (var column in gridView.Columns.OfType<GridViewBoundColumnBase>())
         {
             var path = column.DataMemberBinding?.Path?.Path;
-            if (string.IsNullOrEmpty(path))
+            if (string.IsNullOrEmpty(path) || System.Windows.Data.BindingOperations.IsDataBound(column, GridViewColumn.IsVisibleProperty))
                 continue;
 
             column.IsVisible = gridView.Items.Cast<object>().Any(item => !string.IsNullOrEmpty(ValueOf(item, path)?.ToString()));
