@@ -2,7 +2,9 @@ using RenteVik.Dalvevex.Application.Extensions;
 using RenteVik.Dalvevex.Application.Handlers.Settings;
 using RenteVik.Dalvevex.Application.Handlers.TestImportExport;
 using RenteVik.Dalvevex.Application.Handlers.Tests;
+using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Domain.Entities;
+using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 
 namespace RenteVik.Tests.Dalvevex;
@@ -70,6 +72,32 @@ public class DalvevexRuleTests
         var lockedTest = Assert.Single(locked.LinkReportToTests([]));
         Assert.Equal((true, (double?)100), (lockedTest.IsLocked, lockedTest.UpperThreshold));
         Assert.Empty(lockedTest.Ranges);
+    }
+
+    [Theory]
+    [InlineData(GraphPeriod.OneDay, "Day", 0, 0)]
+    [InlineData(GraphPeriod.Week, "Day", 7, 7)]
+    [InlineData(GraphPeriod.LastWeek, "Day", 7, 7)]
+    [InlineData(GraphPeriod.Month, "Week", 28, 31)]
+    [InlineData(GraphPeriod.LastMonth, "Week", 28, 31)]
+    [InlineData(GraphPeriod.Last30Days, "Week", 30, 30)]
+    [InlineData(GraphPeriod.Quarter, "Week", 0, 91)]
+    [InlineData(GraphPeriod.LastQuarter, "Week", 0, 91)]
+    [InlineData(GraphPeriod.Year, "Month", 365, 366)]
+    [InlineData(GraphPeriod.LastYear, "Month", 365, 366)]
+    [InlineData(GraphPeriod.SinceTheBeginning, "Year", 700000, int.MaxValue)]
+    [InlineData(GraphPeriod.Custom, "Day", 10, 10)]
+    public void Each_dashboard_period_gives_its_span_and_time_interval(GraphPeriod period, string interval, int minDays, int maxDays)
+    {
+        // a custom period keeps the graph's own dates; the others end today
+        var graph = new Graph { Period = period, StartTime = DateTime.Today.AddDays(-10), EndTime = DateTime.Now };
+
+        var (start, end) = TimePeriodUtilities.GetTimePeriod(graph);
+
+        // (the interval by name: xunit drops a theory whose data holds the stand-in's TimeInterval)
+        Assert.Equal(interval, TimePeriodUtilities.GetTimeInterval(graph).ToString());
+        Assert.Equal(DateTime.Today, end.Date);
+        Assert.InRange((end.Date - start.Date).Days, minDays, maxDays);
     }
 
     [Fact]
