@@ -49,7 +49,7 @@ public class ReaderImportTests
         .AddLogging()
         .AddSingleton<IReadersScanningService, ReadersScanningService>()
         .AddSingleton<ILogManager, NullLogManager>()
-        .AddSingleton<ICsvExport>(provider => new TestReportExport(new PdfFontResolver(), provider.GetRequiredService<IMediator>(),
+        .AddSingleton<ICsvExport>(provider => new TestReportExport(DalvevexExportTests.FontResolver, provider.GetRequiredService<IMediator>(),
             new NullLogManager(), new DalvevexExportTests.LimsSettings(), provider.GetRequiredService<IReportManager>())));
 
     /// <summary>The results list after its archived load, which lets syncs start, and one scan.</summary>

@@ -29,7 +29,7 @@ namespace RenteVik.Tests.DalvevexUi;
 public class DalvevexExportTests
 {
     /// <summary>The container's one resolver (a singleton): PdfSharpCore takes no other once a PDF was made.</summary>
-    private static readonly PdfFontResolver FontResolver = new();
+    internal static readonly PdfFontResolver FontResolver = new();
 
     [Fact]
     public async Task Automatic_lims_export_writes_the_results_list_to_the_lims_csv()
