@@ -56,7 +56,7 @@ public class ReaderImportTests
             .AddLogging()
             .AddSingleton<IReadersScanningService, ReadersScanningService>()
             .AddSingleton<ILogManager, NullLogManager>()
-            .AddSingleton<ICsvExport>(provider => new TestReportExport(new PdfFontResolver(), provider.GetRequiredService<IMediator>(),
+            .AddSingleton<ICsvExport>(provider => new TestReportExport(DalvevexExportTests.FontResolver, provider.GetRequiredService<IMediator>(),
                 new NullLogManager(), new DalvevexExportTests.LimsSettings(), provider.GetRequiredService<IReportManager>()));
         register?.Invoke(services);
     });
