@@ -114,14 +114,17 @@ public class PasswordViewModel : ErrorViewModelBase, IPasswordViewModel, ITransi
 	    // Blocks repeated clicks until the check and save below have finished.
 	    CanConnectReader = false;
 	    
+	    // The box is a control, so its password is read here, on the UI thread.
+	    var password = passwordBox.Password;
+
 	    // Pass the password to the view model and validate the connection
 	    await Task.Run(() =>
 	    {
 		    // Runs on a worker thread so the dialog stays responsive while the reader is
 		    // contacted.
-		    MaskedPassword = passwordBox.Password;
+		    MaskedPassword = password;
 		    // Check the reader status (including trying to connect)
-		    ReaderStatus = _readerSftpServices.CheckReaderPassword(Reader, passwordBox.Password);
+		    ReaderStatus = _readerSftpServices.CheckReaderPassword(Reader, password);
 		    // Add errors to the validation, if any
 		    SetHasErrors(ReaderStatus != ReaderStatus.Online);
 	    });
@@ -129,7 +132,7 @@ public class PasswordViewModel : ErrorViewModelBase, IPasswordViewModel, ITransi
 	    // If the password is successful, save it to the encrypted reader
 	    if (!HasErrors)
 	    {
-		    await SaveReaderPassword(passwordBox.Password);
+		    await SaveReaderPassword(password);
 		    // Close the dialog on success only
 		    var window = passwordBox.ParentOfType<RadWindow>();
 		    window.DialogResult = true;
