@@ -142,6 +142,27 @@ public class DalvevexJobTests
     }
 
     [Fact]
+    public async Task A_readers_password_and_identity_from_their_dialogs_are_stored_by_serial_number_and_an_older_identity_is_skipped()
+    {
+        using var app = new DalvevexApp();
+        var manager = await app.StartReportManagerAsync();
+        await manager.CreateReaders([DalvevexApp.Reader("5005"), DalvevexApp.Reader("5006")], false);
+
+        // the password and identity dialogs hand in a new reader holding the serial number and what they set
+        await manager.UpdateReadersPassword([new AVProReader { SerialNumber = "5005", Password = "encrypted" }]);
+        var renamed = new DateTime(2024, 5, 1, 9, 0, 0);
+        await manager.UpdateReadersIdentityData([new AVProReader { SerialNumber = "5005", Name = "Line 2", Location = "Mill", LastIdentityReadDate = renamed }]);
+        await manager.UpdateReadersIdentityData([new AVProReader { SerialNumber = "5005", Name = "Old", Location = "Old", LastIdentityReadDate = renamed.AddDays(-1) }]);
+
+        var stored = (await app.Mediator.Send(new ListAvProReadersRequest())).Data;
+        var reader = stored.Single(r => r.SerialNumber == "5005");
+        Assert.Equal(("encrypted", "Line 2", "Mill", (DateTime?)renamed), (reader.Password, reader.Name, reader.Location, reader.LastIdentityReadDate));
+        Assert.Equal(("Reader 5006", (string?)null), (stored.Single(r => r.SerialNumber == "5006").Name, stored.Single(r => r.SerialNumber == "5006").Password));
+        // the readers screen lists the new name
+        Assert.Equal("Line 2", (await manager.GetReaders()).Single(r => r.SerialNumber == "5005").Name);
+    }
+
+    [Fact]
     public async Task Settings_are_listed_and_saved()
     {
         using var app = new DalvevexApp();
