@@ -30,10 +30,10 @@ public partial class ReadersView : UserControl, IReadersView, ISingletonDependen
         GridViewState = Array.Empty<byte>();
 
         // While Value is UnsetValue this filter hides nothing. HideDisabledRows switches it to
-        // true, which hides rows whose IsDisabled is true.
+        // true, which hides rows whose reader IsDisabled is true.
         _hideDisabledRowsFilter = new FilterDescriptor()
         {
-            Member = "IsDisabled",
+            Member = "Reader.IsDisabled",
             Operator = FilterOperator.IsNotEqualTo,
             Value = OperatorValueFilterDescriptorBase.UnsetValue,
             MemberType = typeof(bool)
