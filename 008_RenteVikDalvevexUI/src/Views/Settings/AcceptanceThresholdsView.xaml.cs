@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using System.Windows.Input;
 using Telerik.Windows.Controls;
 using RenteVik.DataManager.Shared.Interfaces;
 
@@ -11,5 +12,11 @@ public partial class AcceptanceThresholdsView : UserControl, IAcceptanceThreshol
         InitializeComponent();
         // Handed to the app state once, at construction of this singleton view.
         appState.Track(this);
+    }
+
+    private void ThresholdsGridView_SelectionChanged(object? sender, SelectionChangeEventArgs e)
+    {
+        if (sender is RadGridView { Tag: ICommand command } grid && command.CanExecute(grid.SelectedItem))
+            command.Execute(grid.SelectedItem);
     }
 }
