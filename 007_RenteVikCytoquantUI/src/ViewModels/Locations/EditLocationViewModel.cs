@@ -83,10 +83,9 @@ public class EditLocationViewModel : ErrorNotifyingBase<EditLocationViewModel>, 
         CellWarningCommand     = new DelegateCommand(_ => EnableCellWarning());
         ParticleWarningCommand = new DelegateCommand(_ => EnableParticleWarning());
 
-        // Loading runs on a thread-pool thread and is not awaited, so the constructor returns
-        // before the node list is filled. Nodes are added to the bound collection from that
-        // thread.
-        _ = Task.Run(async () => { await LoadLocationNodes(); }).ConfigureAwait(false);
+        // Not awaited, so the constructor returns before the node list is filled; the nodes are
+        // added on this (the UI) thread, which owns the bound collection.
+        _ = LoadLocationNodes();
     }
 
     private async Task LoadLocationNodes()

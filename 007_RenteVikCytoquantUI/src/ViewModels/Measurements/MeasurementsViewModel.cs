@@ -562,14 +562,15 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 		ExportToCSVCommand = new AsyncRelayCommand<object>(canExecute: CanSelectedBeExported, execute: _ => ExportToCSVAsync());
 
 		MeasurementResultViewModels = [];
-		// This is not awaited, so the constructor returns before the list is filled. The reload
-		// clears and fills the collection from a thread-pool thread.
-		Task.Run(async () => await ReloadMeasurements()).ConfigureAwait(false);
 		SelectedItems = [];
 
 		// Attach event handlers AFTER collections have been created
 		SelectedItems.CollectionChanged += SelectedItems_CollectionChanged;
 		MeasurementResultViewModels.CollectionChanged += MeasurementResultViewModels_CollectionChanged;
+
+		// This is not awaited, so the constructor returns before the list is filled. The reload
+		// clears and fills the collection on this (the UI) thread, which owns the bound list.
+		_ = ReloadMeasurements();
 
 		// Lastly, track this ViewModel so its configuration can be saved during app exit
 		_appState.Track(this);

@@ -147,7 +147,9 @@ public class EditTestPlanViewModel : ViewModelBase, IEditTestPlanViewModel, ITra
 
     private void ReloadTestPoints()
     {
-        var testPts = _dataContext.Locations.Include(l => l.LocationNode).ToList();
+        // Read without tracking: nulling the PlanLocations of tracked locations would delete the
+        // stored plan-location rows on the context's next save.
+        var testPts = _dataContext.Locations.Include(l => l.LocationNode).AsNoTracking().ToList();
         // Loaded points keep no PlanLocations, so NumberedLocation copies made from them carry
         // null there as well.
         testPts.ForEach(l => { l.PlanLocations = null; });
