@@ -10,7 +10,7 @@ using System.Text;
 namespace RenteVik.Cytoquant.UI.Core.Import.Operators;
 
 /// <summary>
-/// Reads operators from a CSV file written by the operators export (Name, PIN, Last Modified as
+/// Reads operators from a CSV file written by the operators export (Name, PIN, Modified as
 /// dd.MM.yyyy HH:mm) and saves them through the import helper, which asks before overwriting.
 /// </summary>
 public class Import : IImport, IScopedDependency

@@ -65,7 +65,8 @@ namespace RenteVik.Cytoquant.UI.Core.Import.TestPlans
 				using (StreamReader reader = new StreamReader(fs))
 				using (CsvReader csv = new CsvReader(reader, config, false))
 				{
-					csv.Context.RegisterClassMap<TestPlanViewModelImportMap>();
+					// Read with the map the test-plans export writes, so an exported file imports back.
+					csv.Context.RegisterClassMap<Export.TestPlanLocationViewModelMap>();
 					// Dates must be in dd.MM.yyyy HH:mm form, the same as ImportHelper.DateFormat.
 					// Any other form fails conversion and ends in the generic handler.
 					csv.Context.TypeConverterOptionsCache.AddOptions(
