@@ -21,11 +21,11 @@ public class TestPlansHandler(ICytoquantMainWindow mainWindow, IServiceProvider 
 
 public record ShowLimsCommand : IRequest;
 
-public class ShowLimsHandler(ICytoquantMainWindow mainWindow, ILimsView view) : IRequestHandler<ShowLimsCommand>
+public class ShowLimsHandler(ICytoquantMainWindow mainWindow, IServiceProvider services) : IRequestHandler<ShowLimsCommand>
 {
     public Task Handle(ShowLimsCommand request, CancellationToken cancellationToken)
     {
-        WindowHost.Show(view, Localize.GetValue("MainWindow_SettingsMenu_LimsButton"), mainWindow);
+        WindowHost.Show(services.GetRequiredService<ILimsView>(), Localize.GetValue("MainWindow_SettingsMenu_LimsButton"), mainWindow);
         return Task.CompletedTask;
     }
 }

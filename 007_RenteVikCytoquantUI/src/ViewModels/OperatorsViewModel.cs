@@ -165,6 +165,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels
             ImportCommand = new AsyncRelayCommand(ImportFromCSVAsync);
             ExportToCSVCommand = new AsyncRelayCommand(ExportToCSVAsync, CanSelectedBeExported);
             ReloadCommand = new RelayCommand(ReloadOperators);
+            OperatorsGridViewLoadedCommand = new RelayCommand(ReloadOperators);
             // The collection must exist before the handler below is attached.
             SelectedItems = [];
 
@@ -330,7 +331,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels
             // message itself.
             if (validationResponse == "Success")
             {
-                await _mediator.Send(new NotificationRequest(Localize.GetValue("Operators_SuccessNotification_CSVImport"), NotificationType.Success));
+                await _mediator.Send(new NotificationRequest(string.Format(Localize.GetValue("Operators_SuccessNotification_CSVImport"), ImportPath), NotificationType.Success));
             }
             else if (validationResponse == "Nothing Imported")
             {
@@ -353,7 +354,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels
             // Only the selected rows are exported. A false result produces no notification.
             if (_export.ToCsv(SelectedItems, ExportPath!))
             {
-                await _mediator.Send(new NotificationRequest(Localize.GetValue("Operators_SuccessNotification_CSVExport"), NotificationType.Success));
+                await _mediator.Send(new NotificationRequest(string.Format(Localize.GetValue("Operators_SuccessNotification_CSVExport"), ExportPath), NotificationType.Success));
             }
         }
         #endregion Async Helpers for This VM Only

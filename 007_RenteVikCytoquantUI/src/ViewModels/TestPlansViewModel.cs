@@ -126,6 +126,7 @@ public class TestPlansViewModel
         _logger = logManager.CreateLogger<TestPlansViewModel>();
 
         ReloadCommand = new RelayCommand(ReloadTestPlans);
+        TestPlansGridViewLoadedCommand = new RelayCommand(ReloadTestPlans);
         AddTestPlanCommand = new AsyncRelayCommand(AddTestPlan);
         EditCommand = new AsyncRelayCommand<TestPlanViewModel>(EditTestPlan);
         // Duplicate and delete share one can-execute predicate, so both are enabled or disabled
@@ -218,7 +219,8 @@ public class TestPlansViewModel
                         {
                             await _mediator.Send(
                                 new NotificationRequest(
-                                    Localize.GetValue("SuccessNotification_CSVPlanExport")
+                                    string.Format(Localize.GetValue("SuccessNotification_CSVPlanExport"),
+                                        testPlanLocationViewModels.Select(p => p.PlanName).Distinct().Count(), ExportPath)
                                 ),
                                 CancellationToken.None
                             );
@@ -374,7 +376,7 @@ public class TestPlansViewModel
         if (res == "Success")
         {
             await _mediator.Send(
-                new NotificationRequest(Localize.GetValue("TestPlans_SuccessNotification_CSVImport"))
+                new NotificationRequest(string.Format(Localize.GetValue("TestPlans_SuccessNotification_CSVImport"), ImportPath))
             );
         }
         else if (res == "Nothing Imported")

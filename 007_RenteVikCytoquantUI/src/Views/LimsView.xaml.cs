@@ -3,9 +3,10 @@ using RenteVik.DataManager.Shared.Services.DialogService;
 using System.Windows.Controls;
 
 namespace RenteVik.Cytoquant.UI.Views {
-    public partial class LimsView : UserControl, ILimsView, ISingletonDependency {
+    public partial class LimsView : UserControl, ILimsView, ITransientDependency {
         /// <summary>
-        /// Registered as a singleton, so one instance and its layout serve every place it is shown.
+        /// A new view for each window that shows it (a view stays the child of the first window
+        /// it was put into); the settings live in the shared view model.
         /// </summary>
         public LimsView(IDialogService dialogService) => InitializeComponent();
     }

@@ -74,6 +74,8 @@ namespace RenteVik.Cytoquant.UI.Views {
             }
             LocationsGridView.AdjustColumnsWidth();
             LocationsGridView?.SelectedItems.Clear();
+            // The list loads each time the screen opens.
+            ((ViewModels.Locations.LocationsViewModel)DataContext).LocationsGridViewLoadedCommand.Execute(null);
 
             // Hide/show empty columns while scrolling
             ScrollViewer viewer = LocationsGridView.GetScrollViewer();

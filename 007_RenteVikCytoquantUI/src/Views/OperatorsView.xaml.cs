@@ -1,4 +1,5 @@
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.ViewModels;
 using RenteVik.DataManager.Shared.Interfaces;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using System.Windows;
@@ -41,6 +42,8 @@ public partial class OperatorsView : UserControl, IOperatorsView, ITransientDepe
 
     private void OperatorsGridView_Loaded(object sender, RoutedEventArgs e)
     {
+        // The list loads each time the screen opens.
+        ((OperatorsViewModel)DataContext).OperatorsGridViewLoadedCommand.Execute(null);
         if (!_isGridViewRestored)
         {
             // Applies the layout saved by this instance. On the first load GridViewState is still

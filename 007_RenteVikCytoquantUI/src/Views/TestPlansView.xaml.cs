@@ -1,4 +1,5 @@
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.ViewModels;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
 using System.Windows;
@@ -34,6 +35,8 @@ public partial class TestPlansView : UserControl, ITestPlansView, ITransientDepe
 
     private void TestPlansGridView_Loaded(object sender, RoutedEventArgs e)
     {
+        // The list loads each time the screen opens.
+        ((TestPlansViewModel)DataContext).TestPlansGridViewLoadedCommand.Execute(null);
         if (!_isGridViewRestored)
         {
             // Restores the layout once per instance. Before any save, GridViewState is the empty

@@ -206,7 +206,7 @@ public class LocationsViewModel : ViewModelBase
 
     private void TestReportsGridViewLoaded()
     {
-
+        _ = ReloadLocations();
     }
 
     private void TestReportsGridViewUnloaded()

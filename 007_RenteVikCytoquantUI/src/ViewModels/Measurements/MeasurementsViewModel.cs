@@ -809,7 +809,7 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 					.ToArray(), ExportPath))
 			{
 				// Send a notification that the results were exported successfully
-				var successNotification = new NotificationRequest(Localize.GetValue("Measurements_SuccessNotification_CSVExport"), NotificationType.Success);
+				var successNotification = new NotificationRequest(string.Format(Localize.GetValue("Measurements_SuccessNotification_CSVExport"), ExportPath), NotificationType.Success);
 				// CancellationToken.None keeps the notification from being cancelled along with
 				// the busy operation.
 				await _mediator.Send(successNotification, CancellationToken.None);
@@ -869,7 +869,7 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 			if (result == "Success")
 			{
 				// Send a confirmation notification if there was a successful import
-				var successNotification = new NotificationRequest(Localize.GetValue("Measurements_SuccessNotification_CSVImport"),
+				var successNotification = new NotificationRequest(string.Format(Localize.GetValue("Measurements_SuccessNotification_CSVImport"), ImportPath),
 					NotificationType.Success);
 
 				await _mediator.Send(successNotification, CancellationToken.None);
