@@ -53,6 +53,9 @@ namespace RenteVik.Cytoquant.UI.Views {
             // Workaround to commit edit
             MouseDown += InstrumentsView_MouseDown;
 
+            // An edited cell goes to the view model, which saves the instrument's name.
+            InstrumentsGridView.CellEditEnded += (_, e) => ((InstrumentsViewModel)DataContext).EditEndedCommand.Execute(e);
+
             appState.Track(this);
         }
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.Core.Extensions;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
 
@@ -22,6 +23,10 @@ namespace RenteVik.Cytoquant.UI.Views {
             LocationsGridView.Unloaded += LocationsGridView_Unloaded;
 
             ((ViewModels.Locations.LocationsViewModel)DataContext).PropertyChanged += Filter;
+
+            // The rows selected reach the view model (duplicate and delete work on them).
+            var viewModel = (ViewModels.Locations.LocationsViewModel)DataContext;
+            LocationsGridView.BindSelection(viewModel.SelectedItems, viewModel.SelectionChangingCommand, viewModel.SelectionChangedCommand);
 
             appState.Track(this);
         }

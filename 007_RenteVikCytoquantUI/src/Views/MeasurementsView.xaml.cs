@@ -1,4 +1,6 @@
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.Core.Extensions;
+using RenteVik.Cytoquant.UI.ViewModels.Measurements;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
 using System.Windows;
@@ -52,6 +54,10 @@ public partial class MeasurementsView : UserControl, IMeasurementsView, ISinglet
         ShowArchivedCheckBox.Loaded += ShowArchivedCheckbox_CheckedUnchecked;
         MeasurementsGridView.Loaded += MeasurementsGridView_Loaded;
         MeasurementsGridView.Unloaded += MeasurementsGridView_Unloaded;
+
+        // The rows selected reach the view model (archive, unarchive and export work on them).
+        var viewModel = (MeasurementsViewModel)DataContext;
+        MeasurementsGridView.BindSelection(viewModel.SelectedItems, viewModel.SelectionChangingCommand, viewModel.SelectionChangedCommand);
     }
 
     private void AddDefaultColumnSortDescriptor()
@@ -134,6 +140,9 @@ public partial class MeasurementsView : UserControl, IMeasurementsView, ISinglet
     private void ClearAllFiltersButton_Click(object sender, RoutedEventArgs e)
     {
         MeasurementsGridView.ClearFilters();
+        // "Show archived" keeps its filter: the descriptor stays in the grid, only its Value changes.
+        if (!MeasurementsGridView.FilterDescriptors.Contains(_hideArchivedRowsFilter))
+            MeasurementsGridView.FilterDescriptors.Add(_hideArchivedRowsFilter);
     }
 
     private void MeasurementsGridView_Loaded(object sender, RoutedEventArgs e)

@@ -1,4 +1,5 @@
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.Core.Extensions;
 using RenteVik.Cytoquant.UI.ViewModels;
 using RenteVik.DataManager.Shared.Interfaces;
 using RenteVik.DataManager.Shared.Core.Extensions;
@@ -25,6 +26,10 @@ public partial class OperatorsView : UserControl, IOperatorsView, ITransientDepe
 
         OperatorsGridView.Loaded += OperatorsGridView_Loaded;
         OperatorsGridView.Unloaded += OperatorsGridView_Unloaded;
+
+        // The rows selected reach the view model (delete and export work on them).
+        var viewModel = (OperatorsViewModel)DataContext;
+        OperatorsGridView.BindSelection(viewModel.SelectedItems, viewModel.SelectionChangingCommand, viewModel.SelectionChangedCommand);
 
         appState.Track(this);
     }

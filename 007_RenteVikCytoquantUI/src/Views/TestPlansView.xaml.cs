@@ -1,4 +1,5 @@
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.Core.Extensions;
 using RenteVik.Cytoquant.UI.ViewModels;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
@@ -23,6 +24,10 @@ public partial class TestPlansView : UserControl, ITestPlansView, ITransientDepe
         InitializeComponent();
         TestPlansGridView.Loaded += TestPlansGridView_Loaded;
         TestPlansGridView.Unloaded += TestPlansGridView_Unloaded;
+
+        // The rows selected reach the view model (duplicate, delete and export work on them).
+        var viewModel = (TestPlansViewModel)DataContext;
+        TestPlansGridView.BindSelection(viewModel.SelectedItems, viewModel.SelectionChangingCommand, viewModel.SelectionChangedCommand);
 
         appState.Track(this);      
     }

@@ -1,4 +1,6 @@
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.Core.Extensions;
+using RenteVik.Cytoquant.UI.ViewModels.Controls.EditTestPlan;
 using RenteVik.DataManager.Shared.Interfaces;
 using System.Windows.Controls;
 
@@ -9,6 +11,10 @@ public partial class EditTestPlanView : UserControl, IEditTestPlanView, ITransie
     public EditTestPlanView()
     {
         InitializeComponent();
+
+        // The test points selected reach the view model (Next takes them to the reorder step).
+        var viewModel = (EditTestPlanViewModel)DataContext;
+        TestPointsGridView.BindSelection(viewModel.SelectedItems, viewModel.SelectionChangingCommand, viewModel.SelectionChangedCommand);
     }
 
     /// <summary>
