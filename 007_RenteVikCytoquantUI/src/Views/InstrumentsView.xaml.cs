@@ -53,6 +53,9 @@ namespace RenteVik.Cytoquant.UI.Views {
             // Workaround to commit edit
             MouseDown += InstrumentsView_MouseDown;
 
+            // An edited cell goes to the view model, which saves the instrument's name.
+            InstrumentsGridView.CellEditEnded += (_, e) => ((InstrumentsViewModel)DataContext).EditEndedCommand.Execute(e);
+
             appState.Track(this);
         }
 
@@ -93,10 +96,6 @@ namespace RenteVik.Cytoquant.UI.Views {
 
             // Layout is captured on unload so the restore on the next Loaded has current data.
             GridViewState = InstrumentsGridView.ToByteArray();
-        }
-
-        private void InstrumentsGridView_CellEditEnded(object sender, GridViewCellEditEndedEventArgs e) {
-            ((InstrumentsViewModel)DataContext).EditEndedCommand.Execute(e);
         }
 
         private void InstrumentsGridView_ScrollChanged(object sender, ScrollChangedEventArgs e) {

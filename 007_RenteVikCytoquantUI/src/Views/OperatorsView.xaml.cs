@@ -1,4 +1,6 @@
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.Core.Extensions;
+using RenteVik.Cytoquant.UI.ViewModels;
 using RenteVik.DataManager.Shared.Interfaces;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using System.Windows;
@@ -25,6 +27,10 @@ public partial class OperatorsView : UserControl, IOperatorsView, ITransientDepe
         OperatorsGridView.Loaded += OperatorsGridView_Loaded;
         OperatorsGridView.Unloaded += OperatorsGridView_Unloaded;
 
+        // The rows selected reach the view model (delete and export work on them).
+        var viewModel = (OperatorsViewModel)DataContext;
+        OperatorsGridView.BindSelection(viewModel.SelectedItems, viewModel.SelectionChangingCommand, viewModel.SelectionChangedCommand);
+
         appState.Track(this);
     }
 
@@ -41,6 +47,8 @@ public partial class OperatorsView : UserControl, IOperatorsView, ITransientDepe
 
     private void OperatorsGridView_Loaded(object sender, RoutedEventArgs e)
     {
+        // The list loads each time the screen opens.
+        ((OperatorsViewModel)DataContext).OperatorsGridViewLoadedCommand.Execute(null);
         if (!_isGridViewRestored)
         {
             // Applies the layout saved by this instance. On the first load GridViewState is still

@@ -1,4 +1,6 @@
 using RenteVik.Cytoquant.Application.Interfaces;
+using RenteVik.Cytoquant.UI.Core.Extensions;
+using RenteVik.Cytoquant.UI.ViewModels;
 using RenteVik.DataManager.Shared.Core.Extensions;
 using RenteVik.DataManager.Shared.Interfaces;
 using System.Windows;
@@ -23,6 +25,10 @@ public partial class TestPlansView : UserControl, ITestPlansView, ITransientDepe
         TestPlansGridView.Loaded += TestPlansGridView_Loaded;
         TestPlansGridView.Unloaded += TestPlansGridView_Unloaded;
 
+        // The rows selected reach the view model (duplicate, delete and export work on them).
+        var viewModel = (TestPlansViewModel)DataContext;
+        TestPlansGridView.BindSelection(viewModel.SelectedItems, viewModel.SelectionChangingCommand, viewModel.SelectionChangedCommand);
+
         appState.Track(this);      
     }
 
@@ -34,6 +40,8 @@ public partial class TestPlansView : UserControl, ITestPlansView, ITransientDepe
 
     private void TestPlansGridView_Loaded(object sender, RoutedEventArgs e)
     {
+        // The list loads each time the screen opens.
+        ((TestPlansViewModel)DataContext).TestPlansGridViewLoadedCommand.Execute(null);
         if (!_isGridViewRestored)
         {
             // Restores the layout once per instance. Before any save, GridViewState is the empty

@@ -142,6 +142,27 @@ public class DalvevexJobTests
     }
 
     [Fact]
+    public async Task A_readers_password_and_identity_from_their_dialogs_are_stored_by_serial_number_and_an_older_identity_is_skipped()
+    {
+        using var app = new DalvevexApp();
+        var manager = await app.StartReportManagerAsync();
+        await manager.CreateReaders([DalvevexApp.Reader("5005"), DalvevexApp.Reader("5006")], false);
+
+        // the password and identity dialogs hand in a new reader holding the serial number and what they set
+        await manager.UpdateReadersPassword([new AVProReader { SerialNumber = "5005", Password = "encrypted" }]);
+        var renamed = new DateTime(2024, 5, 1, 9, 0, 0);
+        await manager.UpdateReadersIdentityData([new AVProReader { SerialNumber = "5005", Name = "Line 2", Location = "Mill", LastIdentityReadDate = renamed }]);
+        await manager.UpdateReadersIdentityData([new AVProReader { SerialNumber = "5005", Name = "Old", Location = "Old", LastIdentityReadDate = renamed.AddDays(-1) }]);
+
+        var stored = (await app.Mediator.Send(new ListAvProReadersRequest())).Data;
+        var reader = stored.Single(r => r.SerialNumber == "5005");
+        Assert.Equal(("encrypted", "Line 2", "Mill", (DateTime?)renamed), (reader.Password, reader.Name, reader.Location, reader.LastIdentityReadDate));
+        Assert.Equal(("Reader 5006", (string?)null), (stored.Single(r => r.SerialNumber == "5006").Name, stored.Single(r => r.SerialNumber == "5006").Password));
+        // the readers screen lists the new name
+        Assert.Equal("Line 2", (await manager.GetReaders()).Single(r => r.SerialNumber == "5005").Name);
+    }
+
+    [Fact]
     public async Task Settings_are_listed_and_saved()
     {
         using var app = new DalvevexApp();
@@ -180,6 +201,31 @@ public class DalvevexJobTests
         await graphs.RemoveGraph(listed[0]);
         var remaining = Assert.Single(await graphs.GetGraphs());
         Assert.Equal(("GMO per week", 0), (remaining.Name, remaining.Order));
+    }
+
+    [Fact]
+    public async Task Each_dashboard_chart_kind_loads_the_reports_of_its_analyte()
+    {
+        using var app = new DalvevexApp();
+        await app.Mediator.Send(new SaveAVProReadersRequest([DalvevexApp.Reader("4004")]));
+        var reader = Assert.Single((await app.Mediator.Send(new ListAvProReadersRequest())).Data);
+        var allergen = DalvevexApp.Report(reader, "Peanut", "Cookies", "3");
+        allergen.TestMode = TestMode.All;
+        await app.Mediator.Send(new SaveTestReportsRequest([DalvevexApp.Report(reader, "Aflatoxin", "Corn", "12"), allergen], false));
+        await app.StartReportManagerAsync();
+        var graphs = app.Services.GetRequiredService<IGraphManager>();
+
+        foreach (var kind in DalvevexApp.ChartKinds)
+        {
+            var graph = new Graph
+            {
+                GraphType = kind.Type, GraphSubType = kind.SubType, Period = GraphPeriod.Custom,
+                StartTime = new DateTime(2024, 2, 1), EndTime = new DateTime(2024, 3, 31),
+                AreAllTestsSelected = true, AreAllCommoditiesSelected = true, AreAllLocationsSelected = true
+            };
+            string[] expected = kind.Mode switch { TestMode.Mtx => ["Aflatoxin"], TestMode.All => ["Peanut"], null => ["Aflatoxin", "Peanut"], _ => [] };
+            Assert.Equal(expected, graphs.GetFilteredReports(graph).Select(r => r.TestType).Order());
+        }
     }
 
     private static Graph Graph(string name) => new()

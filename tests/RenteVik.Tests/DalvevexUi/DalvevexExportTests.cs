@@ -1,12 +1,19 @@
+using System.Diagnostics;
+using System.Text;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.Dalvevex.Domain.Entities.Lims;
 using RenteVik.Dalvevex.UI.Core.Export;
 using RenteVik.Dalvevex.UI.Core.Export.DashboardExports;
+using RenteVik.Dalvevex.UI.Core.Export.Extensions;
 using RenteVik.Dalvevex.UI.Core.Export.TestReportExports;
+using RenteVik.Dalvevex.UI.Core.Helpers;
 using RenteVik.Dalvevex.UI.ViewModels.Home;
 using RenteVik.Dalvevex.UI.ViewModels.Settings;
+using RenteVik.Dalvevex.UI.Views.Charts;
 using RenteVik.DataManager.Shared.Services;
 using RenteVik.Tests;
 using RenteVik.Tests.Dalvevex;
@@ -21,6 +28,9 @@ namespace RenteVik.Tests.DalvevexUi;
 [Collection("Dalvevex")]
 public class DalvevexExportTests
 {
+    /// <summary>The container's one resolver (a singleton): PdfSharpCore takes no other once a PDF was made.</summary>
+    internal static readonly PdfFontResolver FontResolver = new();
+
     [Fact]
     public async Task Automatic_lims_export_writes_the_results_list_to_the_lims_csv()
     {
@@ -30,36 +40,81 @@ public class DalvevexExportTests
         var lims = new LimsSettings { ExportPath = Path.Combine(app.Folder, "lims"), IsExportAutomatic = true, IsCSV = true };
         Directory.CreateDirectory(lims.ExportPath);
 
-        var export = new TestReportExport(new PdfFontResolver(), app.Mediator, new NullLogManager(), lims, manager);
+        var export = new TestReportExport(FontResolver, app.Mediator, new NullLogManager(), lims, manager);
         Assert.True(await export.ExportToLIMSAsync());
 
         var lines = File.ReadAllLines(Path.Combine(lims.ExportPath, "LIMS_Export.csv"));
+        // the product line names the program and its version, as every part's assembly now carries them
+        var program = FileVersionInfo.GetVersionInfo(Path.Combine(AppContext.BaseDirectory, "RenteVik.DataManager.Launcher.dll"));
+        Assert.Equal($"{program.ProductName},{program.FileVersion}", lines[1]);
         Assert.Single(lines, l => l.Contains("Aflatoxin"));
         Assert.DoesNotContain(lines, l => l.Contains("Ochratoxin"));
         Assert.True(lims.IsLimsAvailable);
     }
 
     [Fact]
-    public async Task Dashboard_configuration_exports_and_imports_its_graphs()
+    public async Task Dashboard_configuration_of_every_chart_kind_exports_and_imports_back_into_its_chart_view()
     {
         using var app = new DalvevexApp();
-        var export = new DashboardExport(new PdfFontResolver(), app.Mediator, new NullLogManager());
+        var export = new DashboardExport(FontResolver, app.Mediator, new NullLogManager());
         var file = Path.Combine(app.Folder, "dashboard.json");
-        var graph = new Graph
+        var graphs = DalvevexApp.ChartKinds.Select(kind => new Graph
         {
-            Name = "Aflatoxin in corn", GraphType = GraphType.MycotoxinResultVsTime, GraphSubType = GraphSubType.MycotoxinResultVsTime,
+            Name = kind.SubType.ToString(), GraphType = kind.Type, GraphSubType = kind.SubType,
             TestNames = ["Aflatoxin"], Commodities = ["Corn"], AreAllLocationsSelected = true, Period = GraphPeriod.LastMonth
-        };
+        }).ToList();
 
-        Assert.True(await export.ExportConfigurationAsync([graph], file));
-        var imported = Assert.Single(await export.ImportConfigurationAsync(file));
+        Assert.True(await export.ExportConfigurationAsync(graphs, file));
+        var imported = await export.ImportConfigurationAsync(file);
 
-        Assert.Equal(graph.Name, imported.Name);
-        Assert.Equal(GraphType.MycotoxinResultVsTime, imported.GraphType);
-        Assert.Equal(["Aflatoxin"], imported.TestNames);
-        Assert.Equal(["Corn"], imported.Commodities);
-        Assert.True(imported.AreAllLocationsSelected);
-        Assert.Equal(GraphPeriod.LastMonth, imported.Period);
+        Assert.Equal(graphs.Select(g => (g.Name, g.GraphType, g.GraphSubType, g.Period)),
+            imported.Select(g => (g.Name, g.GraphType, g.GraphSubType, g.Period)));
+        Assert.All(imported, g => Assert.Equal(("Aflatoxin", "Corn", true), (Assert.Single(g.TestNames), Assert.Single(g.Commodities), g.AreAllLocationsSelected)));
+        // the dashboard builds each imported graph's chart view as I{GraphType}ChartView of the type its sub type maps to
+        var views = imported.Select(g => DashboardGraph.GetGraphTypeFromGraphSubType(g.GraphSubType)).ToList();
+        Assert.Equal(DalvevexApp.ChartKinds.Select(kind => kind.View), views);
+        Assert.All(views, view => Assert.NotNull(typeof(IDashboardChart).Assembly.GetType($"RenteVik.Dalvevex.UI.Views.Charts.I{view}ChartView")));
+    }
+
+    /// <summary>
+    /// What of a report PDF runs here: its result pages need the WPF runtime (TestReportViewModel, the range
+    /// bar's view model) and System.Drawing (chips, range bars), so the frame every page gets is rendered:
+    /// the styles, footer and header logo, with the fonts the exporter installs.
+    /// </summary>
+    [Fact]
+    public void Report_pdf_pages_embed_the_shipped_fonts_and_header_logo()
+    {
+        using var app = new DalvevexApp();
+        // the exporter installs the font resolver, as the program's singleton does (the page frame reads
+        // neither the LIMS settings nor the report manager)
+        _ = new TestReportExport(FontResolver, app.Mediator, new NullLogManager(), new LimsSettings(), null!);
+        var file = Path.Combine(app.Folder, "report.pdf");
+        var previousFolder = Environment.CurrentDirectory;
+        // the start makes the program's folder current: the default logo's path is relative to it
+        Environment.CurrentDirectory = AppContext.BaseDirectory;
+        try
+        {
+            var document = new Document();
+            document.DefineStyles();
+            var section = document.AddPageSection();
+            section.AddFooter(file);
+            section.AddHeader("Test result summary");
+            section.AddParagraph("Aflatoxin 12 PPB");
+            // the family the styles take when the language is Chinese
+            section.AddParagraph("玉米").Format.Font.Name = "FireflySung";
+            var renderer = new PdfDocumentRenderer(unicode: true) { Document = document };
+            renderer.RenderDocument();
+            renderer.PdfDocument.Save(file);
+        }
+        finally
+        {
+            Environment.CurrentDirectory = previousFolder;
+        }
+
+        var pdf = Encoding.Latin1.GetString(File.ReadAllBytes(file));
+        Assert.Contains("DejaVu#20Sans#20Condensed", pdf);
+        Assert.Contains("AR#20PL#20SungtiL#20GB", pdf);
+        Assert.Contains("/Subtype /Image", pdf);
     }
 
     /// <summary>The LIMS settings the exporter reads (the settings screen's view model needs the WPF runtime).</summary>

@@ -562,14 +562,15 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 		ExportToCSVCommand = new AsyncRelayCommand<object>(canExecute: CanSelectedBeExported, execute: _ => ExportToCSVAsync());
 
 		MeasurementResultViewModels = [];
-		// This is not awaited, so the constructor returns before the list is filled. The reload
-		// clears and fills the collection from a thread-pool thread.
-		Task.Run(async () => await ReloadMeasurements()).ConfigureAwait(false);
 		SelectedItems = [];
 
 		// Attach event handlers AFTER collections have been created
 		SelectedItems.CollectionChanged += SelectedItems_CollectionChanged;
 		MeasurementResultViewModels.CollectionChanged += MeasurementResultViewModels_CollectionChanged;
+
+		// This is not awaited, so the constructor returns before the list is filled. The reload
+		// clears and fills the collection on this (the UI) thread, which owns the bound list.
+		_ = ReloadMeasurements();
 
 		// Lastly, track this ViewModel so its configuration can be saved during app exit
 		_appState.Track(this);
@@ -808,7 +809,7 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 					.ToArray(), ExportPath))
 			{
 				// Send a notification that the results were exported successfully
-				var successNotification = new NotificationRequest(Localize.GetValue("Measurements_SuccessNotification_CSVExport"), NotificationType.Success);
+				var successNotification = new NotificationRequest(string.Format(Localize.GetValue("Measurements_SuccessNotification_CSVExport"), ExportPath), NotificationType.Success);
 				// CancellationToken.None keeps the notification from being cancelled along with
 				// the busy operation.
 				await _mediator.Send(successNotification, CancellationToken.None);
@@ -868,7 +869,7 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 			if (result == "Success")
 			{
 				// Send a confirmation notification if there was a successful import
-				var successNotification = new NotificationRequest(Localize.GetValue("Measurements_SuccessNotification_CSVImport"),
+				var successNotification = new NotificationRequest(string.Format(Localize.GetValue("Measurements_SuccessNotification_CSVImport"), ImportPath),
 					NotificationType.Success);
 
 				await _mediator.Send(successNotification, CancellationToken.None);
