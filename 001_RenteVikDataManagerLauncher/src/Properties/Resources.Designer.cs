@@ -4,7 +4,7 @@ namespace RenteVik.DataManager.Launcher.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    public class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -15,7 +15,7 @@ namespace RenteVik.DataManager.Launcher.Properties {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
+        public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("RenteVik.DataManager.Launcher.Properties.Resources", typeof(Resources).Assembly);
@@ -26,7 +26,7 @@ namespace RenteVik.DataManager.Launcher.Properties {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
+        public static global::System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
             }
@@ -38,7 +38,7 @@ namespace RenteVik.DataManager.Launcher.Properties {
         /// <summary>
         ///   Looks up a localized string similar to The selected application is already running..
         /// </summary>
-        internal static string AppRunningDialog_Message {
+        public static string AppRunningDialog_Message {
             get {
                 return ResourceManager.GetString("AppRunningDialog_Message", resourceCulture);
             }
@@ -47,7 +47,7 @@ namespace RenteVik.DataManager.Launcher.Properties {
         /// <summary>
         ///   Looks up a localized string similar to {0} already running.
         /// </summary>
-        internal static string AppRunningDialog_Title {
+        public static string AppRunningDialog_Title {
             get {
                 return ResourceManager.GetString("AppRunningDialog_Title", resourceCulture);
             }
@@ -56,7 +56,7 @@ namespace RenteVik.DataManager.Launcher.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Dalvevex.
         /// </summary>
-        internal static string Launcher_Application_Dalvevex {
+        public static string Launcher_Application_Dalvevex {
             get {
                 return ResourceManager.GetString("Launcher_Application_Dalvevex", resourceCulture);
             }
@@ -65,13 +65,13 @@ namespace RenteVik.DataManager.Launcher.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Cytoquant.
         /// </summary>
-        internal static string Launcher_Application_Cytoquant {
+        public static string Launcher_Application_Cytoquant {
             get {
                 return ResourceManager.GetString("Launcher_Application_Cytoquant", resourceCulture);
             }
         }
         
-        internal static string Launcher_Footer {
+        public static string Launcher_Footer {
             get {
                 return ResourceManager.GetString("Launcher_Footer", resourceCulture);
             }
@@ -80,7 +80,7 @@ namespace RenteVik.DataManager.Launcher.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Select application.
         /// </summary>
-        internal static string Launcher_Header {
+        public static string Launcher_Header {
             get {
                 return ResourceManager.GetString("Launcher_Header", resourceCulture);
             }

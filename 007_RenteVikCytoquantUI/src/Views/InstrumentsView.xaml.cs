@@ -49,6 +49,10 @@ namespace RenteVik.Cytoquant.UI.Views {
 
             // Starts with disabled rows hidden, which sets the filter value to true.
             HideDisabledRows(HideDisabledRows: _hideDisabledRowsValue);
+            // The box's handlers need the grid, so they are attached here; Loaded applies its restored state.
+            ShowDisabledInstrumentsCheckBox.Loaded += ShowDisabledInstrumentsCheckbox_CheckedUnchecked;
+            ShowDisabledInstrumentsCheckBox.Checked += ShowDisabledInstrumentsCheckbox_CheckedUnchecked;
+            ShowDisabledInstrumentsCheckBox.Unchecked += ShowDisabledInstrumentsCheckbox_CheckedUnchecked;
 
             // Workaround to commit edit
             MouseDown += InstrumentsView_MouseDown;

@@ -52,6 +52,8 @@ public partial class MeasurementsView : UserControl, IMeasurementsView, ISinglet
 
         // Runs the handler once on load so the filter matches the checkbox's starting state.
         ShowArchivedCheckBox.Loaded += ShowArchivedCheckbox_CheckedUnchecked;
+        ShowArchivedCheckBox.Checked += ShowArchivedCheckbox_CheckedUnchecked;
+        ShowArchivedCheckBox.Unchecked += ShowArchivedCheckbox_CheckedUnchecked;
         MeasurementsGridView.Loaded += MeasurementsGridView_Loaded;
         MeasurementsGridView.Unloaded += MeasurementsGridView_Unloaded;
 

@@ -45,6 +45,9 @@ public partial class ReadersView : UserControl, IReadersView, ISingletonDependen
         // attached after it.
         ReadersGridView.FilterDescriptors.Add(_hideDisabledRowsFilter);
         ReadersGridView.AddCustomKeyboardCommands();
+        ShowDisabledReadersCheckBox.Loaded += ShowDisabledReadersCheckbox_CheckedUnchecked;
+        ShowDisabledReadersCheckBox.Checked += ShowDisabledReadersCheckbox_CheckedUnchecked;
+        ShowDisabledReadersCheckBox.Unchecked += ShowDisabledReadersCheckbox_CheckedUnchecked;
 
         ReadersGridView.PreviewMouseDown += ReadersGridView_PreviewMouseDown;
         MouseDown += ReadersView_MouseDown;
