@@ -246,6 +246,9 @@ public partial class HomeViewContainer : UserControl, IHomeViewContainer, ISingl
     private void ClearAllFiltersButton_Click(object sender, RoutedEventArgs e)
     {
         TestReportsGridView.ClearFilters();
+        // "Show archived" keeps its filter: the descriptor stays in the grid, only its Value changes.
+        if (!TestReportsGridView.FilterDescriptors.Contains(_hideArchivedRowsFilter))
+            TestReportsGridView.FilterDescriptors.Add(_hideArchivedRowsFilter);
     }
 
     private void TestReportsGridView_SelectionChanged(object? sender, SelectionChangeEventArgs e)
