@@ -695,7 +695,7 @@ public class HomeViewContainerViewModel : ViewModelBase, IHomeViewContainerViewM
         await _mediator.Send(new BusyRequest(async c =>
         {
             // The same manager call archives or restores, depending on doArchive.
-            await _reportManager.ArchiveReports(SelectedItems.Select(x => x.TestReport).ToList(), doArchive);
+            await _reportManager.ArchiveReports(selectedBackup.Select(x => x.TestReport).ToList(), doArchive);
             RaisePropertyChanged(nameof(NumberOfAvailableItems));
         },
         requestName),
