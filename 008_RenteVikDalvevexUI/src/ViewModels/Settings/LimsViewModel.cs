@@ -317,7 +317,7 @@ public class LimsViewModel : ViewModelBase, ILimsViewModel, IDataErrorInfo
                     case LimsExportName.Commodity:
                         lims.Selected = HomeViewModel.IsComodityColumnVisible;
                         break;
-                    case LimsExportName.Test:
+                    case LimsExportName.TestName:
                         lims.Selected = HomeViewModel.IsTestColumnVisible;
                         break;
                     case LimsExportName.Analyte:
@@ -340,13 +340,13 @@ public class LimsViewModel : ViewModelBase, ILimsViewModel, IDataErrorInfo
                     case LimsExportName.Acceptance3:
                         lims.Selected = HomeViewModel.IsAcceptance3ColumnVisible == false ? false : true;
                         break;
-                    case LimsExportName.OperatorName:
+                    case LimsExportName.Operator:
                         lims.Selected = HomeViewModel.IsOperatorNameColumnVisible;
                         break;
-                    case LimsExportName.LotNumber:
+                    case LimsExportName.LotId:
                         lims.Selected = HomeViewModel.IsLotNumberColumnVisible;
                         break;
-                    case LimsExportName.StripNumber:
+                    case LimsExportName.StripId:
                         lims.Selected = HomeViewModel.IsStripNumberColumnVisible;
                         break;
                     case LimsExportName.Curve:
@@ -355,10 +355,10 @@ public class LimsViewModel : ViewModelBase, ILimsViewModel, IDataErrorInfo
                     case LimsExportName.ReaderName:
                         lims.Selected = HomeViewModel.IsReaderNameColumnVisible;
                         break;
-                    case LimsExportName.ReaderSerialNumber:
+                    case LimsExportName.ReaderSerial:
                         lims.Selected = HomeViewModel.IsReaderSerialNumberColumnVisible;
                         break;
-                    case LimsExportName.ReaderFirmwareVersion:
+                    case LimsExportName.FirmwareVersion:
                         lims.Selected = HomeViewModel.IsReaderFirmwareVersionColumnVisible;
                         break;
                     case LimsExportName.ControlPeakArea:
