@@ -1,12 +1,14 @@
 using System.Collections;
 using System.Windows;
+using System.Windows.Input;
 using Telerik.Windows.Controls;
 
 namespace RenteVik.Cytoquant.UI.Controls.DragDrop;
 
 /// <summary>
-/// Lets the rows of a grid be reordered: a row dropped on another moves its item to that place in
-/// the grid's ItemsSource, whose own change events (the plan's renumbering) follow.
+/// Lets the rows of a grid be reordered: a row pressed and dragged carries its item, which a drop on
+/// another row moves to that place in the grid's ItemsSource, whose own change events (the plan's
+/// renumbering) follow.
 /// </summary>
 public static class RowReorderBehavior
 {
@@ -24,9 +26,26 @@ public static class RowReorderBehavior
 
         grid.AllowDrop = (bool)e.NewValue;
         if ((bool)e.NewValue)
+        {
             grid.Drop += OnDrop;
+            grid.PreviewMouseMove += OnPreviewMouseMove;
+        }
         else
+        {
             grid.Drop -= OnDrop;
+            grid.PreviewMouseMove -= OnPreviewMouseMove;
+        }
+    }
+
+    /// <summary>Moving the mouse with the left button down on a row starts a drag of that row's item.</summary>
+    private static void OnPreviewMouseMove(object sender, MouseEventArgs e)
+    {
+        var grid = (RadGridView)sender;
+        var item = (e.OriginalSource as FrameworkElement)?.DataContext;
+        if (e.LeftButton != MouseButtonState.Pressed || grid.ItemsSource is not IList items || item == null || !items.Contains(item))
+            return;
+
+        System.Windows.DragDrop.DoDragDrop(grid, new DataObject(typeof(object), item), DragDropEffects.Move);
     }
 
     /// <summary>The dragged row's item moves to the index of the row it is dropped on.</summary>
