@@ -27,6 +27,7 @@ public class ShowLoadingScreenHandler : IRequestHandler<ShowLoadingScreenCommand
     {
         // The loading screen gets its own STA thread and dispatcher so it keeps drawing while the
         // UI thread is busy with the followup.
+        var windowReady = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
         var newWindowThread = new Thread(() =>
         {
             _window = new LoadingScreen();
@@ -34,6 +35,7 @@ public class ShowLoadingScreenHandler : IRequestHandler<ShowLoadingScreenCommand
             // exit.
             _window.Closed += (sender, args) => _window.Dispatcher.InvokeShutdown();
             _window.Show();
+            windowReady.SetResult();
             Dispatcher.Run();
         });
         newWindowThread.SetApartmentState(ApartmentState.STA);
@@ -45,6 +47,7 @@ public class ShowLoadingScreenHandler : IRequestHandler<ShowLoadingScreenCommand
 
         (Application.Current.Windows.OfType<Views.Launcher>().SingleOrDefault())?.Close();
         // The window belongs to the other thread, so it must be closed through its own dispatcher.
+        await windowReady.Task;
         _window.Dispatcher.Invoke(() =>
         {
             _window.Close();
