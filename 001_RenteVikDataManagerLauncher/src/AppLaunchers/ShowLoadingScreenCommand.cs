@@ -21,12 +21,14 @@ public class ShowLoadingScreenHandler : IRequestHandler<ShowLoadingScreenCommand
     {
         // The loading screen gets its own STA thread and dispatcher, so it keeps rendering while
         // the follow-up request runs here.
+        var windowShown = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
         Thread thread = new Thread(() =>
         {
             _window = new LoadingScreen();
             // Shutting down the dispatcher on close ends Dispatcher.Run, so the thread can exit.
             _window.Closed += (sender, args) => _window.Dispatcher.InvokeShutdown();
             _window.Show();
+            windowShown.SetResult(true);
 
             System.Windows.Threading.Dispatcher.Run();
         });
@@ -39,6 +41,7 @@ public class ShowLoadingScreenHandler : IRequestHandler<ShowLoadingScreenCommand
         await _mediator.Send(request.Followup, cancellationToken);
         System.Windows.Application.Current.Windows.OfType<Views.Launcher>().SingleOrDefault()?.Close();
         // _window belongs to the other thread, so it has to be closed through its dispatcher.
+        await windowShown.Task;
         await _window.Dispatcher.InvokeAsync(() => _window.Close());
     }
 }
