@@ -91,19 +91,31 @@ public class InstrumentManager : ISingletonDependency, IInstrumentManager
         // Makes the rest of the method continue asynchronously.
         await Task.Delay(1);
         await _semaphore.WaitAsync();
-            
-            
-        // ToList reads all rows first. Select is lazy, so each CreateDeviceRequest starts only
-        // when the loop below awaits it. Requests therefore run one after another, and Devices
-        // keeps the database order.
-        var createTasks = _context.Instruments.ToList().Select(async i =>
+        try
         {
-            var result =  await _mediator.Send(new CreateDeviceRequest(i));
-            return result;
-        });
+            
+            
+            // ToList reads all rows first. Select is lazy, so each CreateDeviceRequest starts only
+            // when the loop below awaits it. Requests therefore run one after another, and Devices
+            // keeps the database order.
+            var createTasks = _context.Instruments.ToList().Select(async i =>
+            {
+                var result =  await _mediator.Send(new CreateDeviceRequest(i));
+                return result;
+            });
         
-        foreach (var task in createTasks)
-            Devices.Add(await task);
+            foreach (var task in createTasks)
+            {
+                var device = await task;
+                lock (DevicesLock)
+                    Devices.Add(device);
+            }
+        }
+        catch
+        {
+            _semaphore.Release();
+            throw;
+        }
             
         
         _semaphore.Release();
@@ -396,12 +408,20 @@ public class InstrumentManager : ISingletonDependency, IInstrumentManager
     {
         await _semaphore.WaitAsync();
      
-        // First throws if the device has no plan with this name.
-        device.Plans.Remove(device.Plans.First(p => p.Name == planName));
-        var instrument = _context.Instruments.First(d => d.Id == device.Id);
-        instrument.LastSettings = DateTime.Now;
-        _context.SaveChanges();
-        device.LastSettings = instrument.LastSettings;
+        try
+        {
+            // First throws if the device has no plan with this name.
+            device.Plans.Remove(device.Plans.First(p => p.Name == planName));
+            var instrument = _context.Instruments.First(d => d.Id == device.Id);
+            instrument.LastSettings = DateTime.Now;
+            _context.SaveChanges();
+            device.LastSettings = instrument.LastSettings;
+        }
+        catch
+        {
+            _semaphore.Release();
+            throw;
+        }
 
 
         _semaphore.Release();
