@@ -288,13 +288,13 @@ namespace Migrations
 
             modelBuilder.Entity(StringTable.GetString29(), b =>
                 {
-                    // The foreign key is a non-nullable Guid and marked required, yet the delete
-                    // rule is SetNull; deleting a parent therefore needs its linked entries
-                    // removed or moved first, since the column cannot take null.
+                    // The foreign key is a non-nullable Guid and marked required, so the delete
+                    // rule is Cascade; deleting a parent also removes its linked entries,
+                    // since the column cannot take null.
                     b.HasOne(StringTable.GetString28(), StringTable.GetString103())
                         .WithMany(StringTable.GetString3())
                         .HasForeignKey(StringTable.GetString13())
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation(StringTable.GetString103());
@@ -303,12 +303,12 @@ namespace Migrations
             modelBuilder.Entity(StringTable.GetString30(), b =>
                 {
                     // Each detailed record is linked to one reader through this foreign key, with
-                    // the same SetNull rule on a required Guid as above, so deleting a reader
-                    // needs its detailed records dealt with first.
+                    // the same Cascade rule on a required Guid as above, so deleting a reader
+                    // also removes its detailed records.
                     b.HasOne("RenteVik.Dalvevex.Domain.AVProReader", StringTable.GetString104())
                         .WithMany(StringTable.GetString2())
                         .HasForeignKey(StringTable.GetString16())
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation(StringTable.GetString104());
