@@ -236,7 +236,7 @@ namespace Migrations
                     b.HasOne("RenteVik.Dalvevex.Domain.Entities.Node", "Node")
                         .WithMany("SampleRuns")
                         .HasForeignKey("NodeId")
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation("Node");
@@ -247,7 +247,7 @@ namespace Migrations
                     b.HasOne(StringTable.GetString27(), StringTable.GetString104())
                         .WithMany(StringTable.GetString2())
                         .HasForeignKey(StringTable.GetString16())
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation(StringTable.GetString104());
