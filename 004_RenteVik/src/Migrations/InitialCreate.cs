@@ -95,7 +95,7 @@ namespace Migrations
                     // created before this one; swapping the two CreateTable calls would fail
                     // because the principal table would not exist yet.
                     table.PrimaryKey(StringTable.GetString85(), x => x.Id);
-                    // ReaderId is declared non-nullable while the delete rule is SetNull, so
+                    // ReaderId is declared non-nullable and the delete rule is Cascade, so
                     // removing a reader with linked results depends on that pair; change the
                     // column and the rule together.
                     table.ForeignKey(
@@ -103,7 +103,7 @@ namespace Migrations
                         column: x => x.ReaderId,
                         principalTable: StringTable.GetString0(),
                         principalColumn: StringTable.GetString5(),
-                        onDelete: ReferentialAction.SetNull);
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             // Records table, each row linked to one integration.
@@ -120,14 +120,14 @@ namespace Migrations
                     // Records reference integrations through LimsIntegrationId, so the integration
                     // table has to exist before this table is created.
                     table.PrimaryKey(StringTable.GetString87(), x => x.Id);
-                    // LimsIntegrationId is non-nullable while the delete rule is SetNull; keep
+                    // LimsIntegrationId is non-nullable and the delete rule is Cascade; keep
                     // this rule in step with the IsRequired relationship in the target model.
                     table.ForeignKey(
                         name: StringTable.GetString88(),
                         column: x => x.LimsIntegrationId,
                         principalTable: StringTable.GetString1(),
                         principalColumn: StringTable.GetString5(),
-                        onDelete: ReferentialAction.SetNull);
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             // Unique index on the reader key column, matching the HasIndex(...).IsUnique() entries
