@@ -56,7 +56,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Extensions
             var readingDt = reading.ReadingData != null ? JObject.Parse(reading.ReadingData) : null;
             // Without reading data, or without NumberTestLines, the run is treated as a single
             // line.
-            var numberOfReports = readingDt?.Value<int>("NumberTestLines") ?? 1;
+            var numberOfReports = readingDt?.Value<int?>("NumberTestLines") ?? 1;
 
             PeakResult[] results;
 
@@ -64,12 +64,12 @@ namespace RenteVik.Dalvevex.Infrastructure.Extensions
             {
                 results = new[]
                 {
-                    new PeakResult(rprtConctr?.Value<JArray>("Concentrations")[0].ToString(), toxRange?.Value <string>("unit"))
+                    new PeakResult(rprtConctr?.Value<JArray>("Concentrations")?[0].ToString(), toxRange?.Value <string>("unit"))
                     { 
                         RangeFrom = GetValueFromToken(toxRange?.Value<string>("LOD")),
                         RangeTo = GetValueFromToken(toxRange?.Value<string>("UOD")),
-                        TestPeakArea = GetValueFromToken(readingDt?.Value<JArray>("TestPeaks")[0]),
-                        Quotient = GetValueFromToken(readingDt?.Value<JArray>("Quotients")[0])
+                        TestPeakArea = GetValueFromToken(readingDt?.Value<JArray>("TestPeaks")?[0]),
+                        Quotient = GetValueFromToken(readingDt?.Value<JArray>("Quotients")?[0])
                     }
                 };
             }
