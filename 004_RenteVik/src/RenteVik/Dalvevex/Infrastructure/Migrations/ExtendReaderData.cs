@@ -318,7 +318,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Migrations
                 b.HasOne("RenteVik.Dalvevex.Domain.Entities.LimsIntegration", "LimsIntegration")
                     .WithMany("Settings")
                     .HasForeignKey("LimsIntegrationId")
-                    .OnDelete(DeleteBehavior.SetNull)
+                    .OnDelete(DeleteBehavior.Cascade)
                     .IsRequired();
 
                 b.Navigation("LimsIntegration");
