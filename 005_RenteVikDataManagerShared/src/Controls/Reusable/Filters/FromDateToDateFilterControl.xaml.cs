@@ -179,7 +179,7 @@ namespace RenteVik.DataManager.Shared.Controls.Reusable.Filters
                 // This walks a dotted binding path one property at a time. Each non-null end value
                 // must be a DateTime.
                 foreach (var propertyName in _propertyNames)
-                    obj = obj.GetType().GetProperty(propertyName).GetValue(obj, null);
+                    obj = obj?.GetType().GetProperty(propertyName).GetValue(obj, null);
 
                 if (obj != null && obj != DBNull.Value)
                 {
