@@ -15,13 +15,13 @@ namespace RenteVik.DataManager.Shared.Controls.Reusable
         /// assigned.
         /// </summary>
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(
-            nameof(ItemsSource), typeof(ObservableItemCollection<DistinctValueViewModel>), typeof(RadWatermarkDistinctSearchBox), new PropertyMetadata(new ObservableItemCollection<DistinctValueViewModel>()));
+            nameof(ItemsSource), typeof(ObservableItemCollection<DistinctValueViewModel>), typeof(RadWatermarkDistinctSearchBox), new PropertyMetadata(new ObservableItemCollection<DistinctValueViewModel>(), (d, e) => ((RadWatermarkDistinctSearchBox)d).InitializeItems()));
 
         public ObservableItemCollection<DistinctValueViewModel> ItemsSource
         {
             get { return (ObservableItemCollection<DistinctValueViewModel>)GetValue(ItemsSourceProperty); }
             // WPF bindings set dependency properties without calling this setter, so
-            // InitializeItems only runs for assignments made in code.
+            // InitializeItems also runs from the property change callback.
             set
             {
                 SetValue(ItemsSourceProperty, value);
