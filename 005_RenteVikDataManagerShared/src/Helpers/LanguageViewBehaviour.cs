@@ -11,14 +11,19 @@ namespace RenteVik.DataManager.Shared.Helpers
     public class LanguageViewBehaviour : Behavior<UserControl>
     {
         private readonly List<Control> _controls;
+        private static event RoutedEventHandler ControlLoaded;
+
+        static LanguageViewBehaviour()
+        {
+            // Class handlers cannot be unregistered. This handler runs for every Control loaded
+            // anywhere in the app for the rest of its lifetime, and is registered once for the
+            // type; it forwards to the behaviour instances that are currently attached.
+            EventManager.RegisterClassHandler(typeof(Control), FrameworkElement.LoadedEvent, new RoutedEventHandler((s, e) => ControlLoaded?.Invoke(s, e)));
+        }
+
         public LanguageViewBehaviour()
         {
             _controls = new List<Control>();
-
-            // Class handlers cannot be unregistered. This handler runs for every Control loaded
-            // anywhere in the app for the rest of its lifetime, once per behaviour instance
-            // created.
-            EventManager.RegisterClassHandler(typeof(Control), FrameworkElement.LoadedEvent, new RoutedEventHandler(OnControlLoaded));
         }
 
         private void OnControlLoaded(object sender, RoutedEventArgs e)
@@ -64,13 +69,35 @@ namespace RenteVik.DataManager.Shared.Helpers
         {
             base.OnAttached();
 
+            ControlLoaded += OnControlLoaded;
+            AssociatedObject.Loaded += AssociatedObject_Loaded;
+            AssociatedObject.Unloaded += AssociatedObject_Unloaded;
             CheckedEventClass.AddCheckedEventHandler(AssociatedObject, RadioButton_Checked);
+        }
+
+        private void AssociatedObject_Loaded(object sender, RoutedEventArgs e)
+        {
+            // A view loaded again after an unload tracks its grids again; removing first keeps a
+            // single subscription.
+            ControlLoaded -= OnControlLoaded;
+            ControlLoaded += OnControlLoaded;
+        }
+
+        private void AssociatedObject_Unloaded(object sender, RoutedEventArgs e)
+        {
+            // Behaviours are not detached when their view closes, so the static event and the
+            // grids are released here.
+            ControlLoaded -= OnControlLoaded;
+            _controls.Clear();
         }
 
         protected override void OnDetaching()
         {
             base.OnDetaching();
 
+            ControlLoaded -= OnControlLoaded;
+            AssociatedObject.Loaded -= AssociatedObject_Loaded;
+            AssociatedObject.Unloaded -= AssociatedObject_Unloaded;
             CheckedEventClass.RemoveCheckedEventHandler(AssociatedObject, RadioButton_Checked);
         }
     }
