@@ -27,6 +27,8 @@ public class DeleteLocationHandler : IRequestHandler<DeleteLocationRequest, Vali
         // skipped silently. Ids with no matching row are ignored.
         var locations = _context.Locations
             .Include(l => l.PlanLocations)
+                .ThenInclude(pl => pl.Plan)
+                    .ThenInclude(p => p.PlanLocations)
             .Where(l => modelIds.Contains(l.Id) && (request.DeleteUsed || !l.PlanLocations.Any()))
             .ToArray();
         // The plans are collected from the loaded PlanLocations before the removal. The set
