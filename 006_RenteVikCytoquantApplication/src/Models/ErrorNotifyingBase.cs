@@ -124,6 +124,7 @@ namespace RenteVik.Cytoquant.Application.Models
             else
             {
                 _ = _errorsByPropertyName.Remove(property);
+                InvokeErrorsChanged(property);
             }
 
             InvokePropertyChanged(nameof(HasErrors));
@@ -135,6 +136,7 @@ namespace RenteVik.Cytoquant.Application.Models
             foreach (string property in properties)
             {
                 _ = _errorsByPropertyName.Remove(property);
+                InvokeErrorsChanged(property);
             }
 
             InvokePropertyChanged(nameof(HasErrors));
@@ -148,6 +150,7 @@ namespace RenteVik.Cytoquant.Application.Models
             }
 
             _errorsByPropertyName[property].Add(error);
+            InvokeErrorsChanged(property);
             InvokePropertyChanged(nameof(HasErrors));
         }
 
