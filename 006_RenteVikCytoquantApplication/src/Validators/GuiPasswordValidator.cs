@@ -11,6 +11,6 @@ public class GuiPasswordValidator : AbstractValidator<SetPasswordViewModel>, ITr
 {
     public GuiPasswordValidator()
     {
-        RuleFor(m => m.Password.Length > 1);
+        RuleFor(m => m.Password).NotNull().MinimumLength(1);
     }
 }
