@@ -108,7 +108,7 @@ public partial class MeasurementResultFilter : IFilteringControl, ICustomFilterC
     /// </summary>
     public bool ShowValidResults
     {
-        get => showInvalidResults.IsChecked == true;
+        get => showValidResults.IsChecked == true;
         set => showValidResults.IsChecked = value;
     }
 
@@ -362,7 +362,11 @@ public partial class MeasurementResultFilter : IFilteringControl, ICustomFilterC
 
     private void SetFilterForInvalidValues()
     {
-        _mainCompositeFilter!.FilterDescriptors.Add(_isValidCompositeFilter!);
+        if (!_mainCompositeFilter!.FilterDescriptors.Contains(_isValidCompositeFilter!))
+        {
+            _mainCompositeFilter.FilterDescriptors.Add(_isValidCompositeFilter!);
+        }
+
         _mainCompositeFilter.FilterDescriptors.Remove(_isInvalidCompositeFilter!);
         _mainCompositeFilter.LogicalOperator = FilterCompositionLogicalOperator.And;
     }
