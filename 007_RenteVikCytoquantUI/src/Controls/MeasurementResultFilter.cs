@@ -76,7 +76,7 @@ public partial class MeasurementResultFilter : UserControl, IFilteringControl, I
 
     public bool ShowValidResults
     {
-        get => showInvalidResults.IsChecked == true;
+        get => showValidResults.IsChecked == true;
         set => showValidResults.IsChecked = value;
     }
 
