@@ -63,7 +63,7 @@ public partial class MeasurementResultFilter : ICustomFilterControl
 
     public bool ShowValidResults
     {
-        get { return showInvalidResults.IsChecked ?? false; }
+        get { return showValidResults.IsChecked ?? false; }
         set { showValidResults.IsChecked = value; }
     }
 
@@ -284,7 +284,10 @@ public partial class MeasurementResultFilter : ICustomFilterControl
 
     private void SetFilterForInvalidValues()
     {
-        _mainCompositeFilter.FilterDescriptors.Add(_isValidCompositeFilter);
+        if (!_mainCompositeFilter.FilterDescriptors.Contains(_isValidCompositeFilter))
+        {
+            _mainCompositeFilter.FilterDescriptors.Add(_isValidCompositeFilter);
+        }
         _mainCompositeFilter.FilterDescriptors.Remove(_isInvalidCompositeFilter);
         _mainCompositeFilter.LogicalOperator = FilterCompositionLogicalOperator.And;
     }
@@ -292,7 +295,10 @@ public partial class MeasurementResultFilter : ICustomFilterControl
     private void SetFilterForValidValues()
     {
         _mainCompositeFilter.FilterDescriptors.Remove(_isValidCompositeFilter);
-        _mainCompositeFilter.FilterDescriptors.Add(_isInvalidCompositeFilter);
+        if (!_mainCompositeFilter.FilterDescriptors.Contains(_isInvalidCompositeFilter))
+        {
+            _mainCompositeFilter.FilterDescriptors.Add(_isInvalidCompositeFilter);
+        }
         _mainCompositeFilter.LogicalOperator = FilterCompositionLogicalOperator.Or;
     }
 
