@@ -48,7 +48,7 @@ namespace RenteVik.Cytoquant.UI.Core.Export
             // The generic ToCsv reads this generator only when exportPath is a folder, so the
             // timestamp is taken when the file is named. The yyyy-MM-dd_HH-mm-ss pattern sorts by
             // time and has no colons.
-            _generateCsvFileName = () => $"{DateTime.Now:yyyy-MM-dd_HH-mm-ss}_CytoQuant_Results_Export";
+            _generateCsvFileName = () => $"{DateTime.Now:yyyy-MM-dd_HH-mm-ss}_CytoQuant_Results_Export.csv";
             return ToCsv<Measurement, MeasurementResultViewModelMap>(measurements, exportPath);
         }
 
