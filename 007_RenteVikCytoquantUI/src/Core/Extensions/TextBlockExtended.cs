@@ -57,7 +57,7 @@ public class TextBlockExtended : TextBlock
         textBlock.Measure(new Size(double.MaxValue, double.MaxValue));
         // Measuring with unbounded space gives the full text width. A laid-out width smaller than
         // that means the text was cut.
-        var idealWidth = textBlock.DesiredSize.Width;
+        var idealWidth = textBlock.DesiredSize.Width - textBlock.Margin.Left - textBlock.Margin.Right;
         return actualWidth < idealWidth;
     }
 }
