@@ -492,10 +492,14 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 
 		MeasurementResultViewModels = new RadObservableCollection<MeasurementResultViewModel>();
 
-		// The initial load runs on a pool thread and is not awaited, so the constructor returns
-		// before any rows exist and load failures are not observed here. The collection is created
+		// The initial load is dispatched to the UI thread and is not awaited, so the constructor may
+		// return before any rows exist; load failures are logged. The collection is created
 		// just above so that ReloadMeasurements has something to clear and fill.
-		Task.Run(async () => { await ReloadMeasurements(); }).ConfigureAwait(false);
+		this.InvokeOnUIThread(async () =>
+		{
+			try { await ReloadMeasurements(); }
+			catch (Exception exception) { _logger.LogError(exception, "Loading measurements failed"); }
+		});
 
 		SelectedItems = new RadObservableCollection<MeasurementResultViewModel>();
 
@@ -515,8 +519,8 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 		// The collection is cleared and refilled in place rather than replaced, so the
 		// CollectionChanged handler attached in the constructor stays attached and bindings keep
 		// the same instance.
-		MeasurementResultViewModels.Clear();
 		var results = await _mediator.Send(new LoadMeasurementsRequest());
+		MeasurementResultViewModels.Clear();
 		results.ForEach(m => { MeasurementResultViewModels.Add(new MeasurementResultViewModel(m)); });
 	}
 
@@ -557,27 +561,29 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 	/// <param name="results">Measurement records that should be stored</param>
 	public async Task SaveMeasurementsAsync(ICollection<Measurement> results)
 	{
-		// Buttons stay disabled until the LIMS export finishes. If any awaited step throws,
-		// CanExecuteCommand is not set back to true and the archive, unarchive and export commands
-		// stay disabled.
+		// Buttons stay disabled until the LIMS export finishes or an awaited step throws.
 		CanExecuteCommand = false;
-
-		await _mediator.Send(new SaveMeasurementsRequest(results));
-
-		// No notification is shown for an empty batch, but the reload and LIMS export still run.
-		if (results.Any())
+		try
 		{
-			await _mediator.Send(new NotificationRequest(string.Format(Localize.GetValue("SuccessNotification_NewResultsAdded"),
-				results.Count), NotificationType.Success, null));
+			await _mediator.Send(new SaveMeasurementsRequest(results));
+
+			// No notification is shown for an empty batch, but the reload and LIMS export still run.
+			if (results.Any())
+			{
+				await _mediator.Send(new NotificationRequest(string.Format(Localize.GetValue("SuccessNotification_NewResultsAdded"),
+					results.Count), NotificationType.Success, null));
+			}
+
+			await ReloadMeasurements();
+
+			// Every loaded result is handed to the LIMS export, not only the ones just saved, because
+			// the list was reloaded from the store just above.
+			await _limsManager.ExportToLIMSAsync(MeasurementResultViewModels.ToList());
 		}
-
-		await ReloadMeasurements();
-
-		// Every loaded result is handed to the LIMS export, not only the ones just saved, because
-		// the list was reloaded from the store just above.
-		await _limsManager.ExportToLIMSAsync(MeasurementResultViewModels.ToList());
-
-		CanExecuteCommand = true;
+		finally
+		{
+			CanExecuteCommand = true;
+		}
 	}
 
 	#endregion
@@ -638,42 +644,47 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 		// user may change SelectedItems on the UI thread.
 		var items = SelectedItems.ToList();
 
-		await Task.Run(async () =>
+		try
 		{
-			var archiveChanged = false;
-			var selectedIds = new List<Guid>();
-
-			foreach (var item in items)
+			await Task.Run(async () =>
 			{
-				// Only items whose state differs are flipped, yet every selected id is sent, so a
-				// mixed selection of archived and active items sends all of them with the same
-				// target state.
-				if (item.IsArchived != doArchive)
+				var changedItems = new List<MeasurementResultViewModel>();
+				var selectedIds = new List<Guid>();
+
+				foreach (var item in items)
 				{
-					item.IsArchived = doArchive;
-					archiveChanged = true;
+					// Only items whose state differs are flipped, after the request succeeds, yet every
+					// selected id is sent, so a mixed selection of archived and active items sends all of
+					// them with the same target state.
+					if (item.IsArchived != doArchive)
+					{
+						changedItems.Add(item);
+					}
+
+					selectedIds.Add(item.Measurement.Id);
 				}
 
-				selectedIds.Add(item.Measurement.Id);
-			}
+				// Nothing is sent when every selected item already has the target state; the flags and
+				// the count change only after the request succeeds.
+				if (changedItems.Count > 0)
+				{
+					await _mediator.Send(new SwapArchivedMeasurementsRequest(selectedIds, doArchive));
 
-			// Nothing is sent when every selected item already has the target state; the count is
-			// raised before the request so the displayed total changes even if the request fails.
-			if (archiveChanged)
-			{
-				RaisePropertyChanged(nameof(NumberOfAvailableItems));
+					changedItems.ForEach(item => item.IsArchived = doArchive);
+					RaisePropertyChanged(nameof(NumberOfAvailableItems));
+				}
+			}).ConfigureAwait(false);
+		}
+		finally
+		{
+			// Commands are re-enabled even when the request throws.
+			CanExecuteCommand = true;
 
-				await _mediator.Send(new SwapArchivedMeasurementsRequest(selectedIds, doArchive));
-			}
-		}).ConfigureAwait(false);
-
-		// If the request throws, this line is not reached and the commands stay disabled.
-		CanExecuteCommand = true;
-
-		// Called again after CanExecuteCommand is set, because the setter only invalidates when
-		// the value changes, and the archived flags of the selection have changed even when it did
-		// not.
-		InvalidateCanExecuteCommands();
+			// Called again after CanExecuteCommand is set, because the setter only invalidates when
+			// the value changes, and the archived flags of the selection have changed even when it did
+			// not.
+			InvalidateCanExecuteCommands();
+		}
 	}
 
 	private const string CsvDialogFilter = "csv";
