@@ -249,7 +249,7 @@ public class OperatorsViewModel : OperatorsAndTestPlansViewModel<OperatorViewMod
                 Id = Guid.NewGuid(),
                 Name = "Operator " + random.Next(1, 100).ToString(),
                 ModifiedOn = DateTime.Now,
-                Pin = "5555",
+                Pin = System.Security.Cryptography.RandomNumberGenerator.GetInt32(0, 10000).ToString("D4"),
             };
 
             operators.Add(op);
