@@ -279,7 +279,7 @@ public partial class AcceptanceThresholdsControlViewModel : ViewModelBase
 
             // With no range given, the bar spans 0 to twice the upper limit, e.g. upper 5 gives 0
             // to 10.
-            range ??= new Range(0, test.UpperThreshold.Value * 2);
+            range ??= new Range(0, test.UpperThreshold.GetValueOrDefault() * 2);
 
             // Set before processing, because the result marker is only computed when this is
             // already true.
