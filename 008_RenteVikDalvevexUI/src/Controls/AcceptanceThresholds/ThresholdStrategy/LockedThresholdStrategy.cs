@@ -24,7 +24,7 @@ public class LockedThresholdStrategy : ThresholdStrategyBase, IThresholdStrategy
     private static Range CalculateRangeLockednCase(double? upperThreshold)
     {
         const double rangeEnd = 0;
-        var rangeStart = upperThreshold.Value * 2;
+        var rangeStart = upperThreshold.GetValueOrDefault() * 2;
 
         return new Range(rangeEnd, rangeStart);
     }
