@@ -33,11 +33,11 @@ public static class CsvProcessor
 
         using var streamWriter = new StreamWriter(fileName);
         // The delimiter stays ',' whatever list separator the current culture uses, and fields are
-        // never quoted.
+        // quoted only when they contain the delimiter.
         var config = new CsvConfiguration(CultureInfo.CurrentCulture)
         {
             TrimOptions = TrimOptions.Trim,
-            ShouldQuote = static _ => false,
+            ShouldQuote = static args => args.Field?.Contains(',') == true,
             Delimiter = ","
         };
 
@@ -79,7 +79,7 @@ public static class CsvProcessor
         var config = new CsvConfiguration(CultureInfo.CurrentCulture)
         {
             TrimOptions = TrimOptions.Trim,
-            ShouldQuote = static _ => false,
+            ShouldQuote = static args => args.Field?.Contains(',') == true,
             Delimiter = ","
         };
 
