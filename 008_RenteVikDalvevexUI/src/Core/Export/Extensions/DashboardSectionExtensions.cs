@@ -53,6 +53,7 @@ public static class DashboardSectionExtensions
 
         if (graphLegendModel == null)
         {
+            imageRow.Cells[0].MergeDown = 0;
             return;
         }
 
