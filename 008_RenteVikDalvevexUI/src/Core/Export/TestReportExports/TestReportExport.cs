@@ -317,6 +317,11 @@ namespace RenteVik.Dalvevex.UI.Core.Export.TestReportExports
                 
                 return documentsCounterDictionary["numberOfSavedDocuments"];
             }
+            catch (OperationCanceledException e)
+            {
+                _logger.LogError(e, "Canceled processing as we encountered errors");
+                return documentsCounterDictionary.TryGetValue("numberOfSavedDocuments", out var saved) ? saved : 0;
+            }
             finally
             {
                 ct?.Dispose();
