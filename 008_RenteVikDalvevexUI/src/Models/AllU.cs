@@ -275,11 +275,11 @@ namespace RenteVik.Dalvevex.UI.Models
 
         public async Task Load()
         {
-            var tests = await GetTests(SelectedTestMode).ConfigureAwait(false);
+            var tests = await GetTests(SelectedTestMode);
             var distinctTests = GetDistinctTests(tests);
             TestTypes = new RadObservableCollection<SelectedTestType>(distinctTests.Select(x => new SelectedTestType(x.Name)));
 
-            var locations = await GetLocations().ConfigureAwait(false);
+            var locations = await GetLocations();
             // An empty result keeps the previous location list instead of clearing it.
             if (locations.Any())
                 ReaderLocations = new RadObservableCollection<SelectedLocation>(locations.Select(x => new SelectedLocation(x)));
@@ -299,7 +299,7 @@ namespace RenteVik.Dalvevex.UI.Models
             // locations were selected when it started; null counts as not all.
             bool isSelectedLocations = SelectAllLocations ?? false;
 
-            var newLocations = await GetLocations().ConfigureAwait(false);
+            var newLocations = await GetLocations();
 
             foreach (var location in newLocations)
             {
