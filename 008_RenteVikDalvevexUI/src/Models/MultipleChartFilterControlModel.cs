@@ -105,6 +105,7 @@ public class MultipleChartFilterControlModel : ChartFilterControlModel
         SelectedReaderLocations = [];
         SelectedPeriodType = null;
         SelectAllTestTypes = false;
+        SelectAllCommodities = false;
         SelectAllLocations = false;
         FromDate = null;
         ToDate = null;
@@ -118,7 +119,7 @@ public class MultipleChartFilterControlModel : ChartFilterControlModel
         var isSelectedTestTypes = SelectAllTestTypes is true;
         var isSelectedCommodities = SelectAllCommodities is true;
       
-        var tests = await GetTests(SelectedTestMode).ConfigureAwait(false);
+        var tests = await GetTests(SelectedTestMode);
         var distinctTests = GetDistinctTests(tests);
         // Only names not yet listed are added, so existing items keep their checked state.
         foreach (var test in distinctTests.Select(x => x.Name))
