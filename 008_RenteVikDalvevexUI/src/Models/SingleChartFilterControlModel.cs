@@ -86,8 +86,9 @@ public class SingleChartFilterControlModel : ChartFilterControlModel
     /// </summary>
     public override async Task RefreshData()
     {
-        // After ConfigureAwait(false), the rest of this method may continue off the UI thread.
-        var tests = await GetTests(SelectedTestMode).ConfigureAwait(false);
+        // The rest of this method continues on the calling context, so the bound collections are
+        // changed on the UI thread.
+        var tests = await GetTests(SelectedTestMode);
         var distinctTests = GetDistinctTests(tests);
 
         // Only names not already listed are added, so existing entries keep their identity and the
