@@ -269,7 +269,7 @@ namespace RenteVik.Dalvevex.UI.ViewModels.Charts
                 // dropped. For example, results "2", "4" and one unparseable value average to 3.
                 var validResults = dailyReports
                     .SelectMany(report => new[] { report.Result1, report.Result2, report.Result3 })
-                    .Where(result => double.TryParse(result?.StripUnitAndSigns(), out _))
+                    .Where(result => double.TryParse(result?.StripUnitAndSigns(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
                     .Select(result => double.Parse(result.StripUnitAndSigns(), CultureInfo.InvariantCulture))
                     .ToList();
                 // A bucket with no numeric results is plotted as 0, not skipped.
