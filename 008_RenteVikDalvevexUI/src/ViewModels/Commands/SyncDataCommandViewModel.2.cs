@@ -255,14 +255,20 @@ public class SyncDataCommandViewModel : ViewModelBase, ISyncDataCommandViewModel
         {
             // Saving runs in finally, so reports already read are stored even after a cancel or an
             // error. It finishes before CanSync is restored.
-            await SaveNewTestReports(_syncModelProgress, syncModel);
-            CanSync = true;
-            // Zeroed so the progress guard ignores any messages that arrive after the run.
-            ReadersCount = 0;
-            NumberOfReaders = 0;
-            _syncCancellationSource?.Dispose();
-            _syncCancellationSource = null;
-            _syncModelProgress.ProgressChanged -= SyncModelProgressChanged;
+            try
+            {
+                await SaveNewTestReports(_syncModelProgress, syncModel);
+            }
+            finally
+            {
+                CanSync = true;
+                // Zeroed so the progress guard ignores any messages that arrive after the run.
+                ReadersCount = 0;
+                NumberOfReaders = 0;
+                _syncCancellationSource?.Dispose();
+                _syncCancellationSource = null;
+                _syncModelProgress.ProgressChanged -= SyncModelProgressChanged;
+            }
         }
     }
 
