@@ -72,7 +72,7 @@ public class ErrorViewModelBase : ViewModelBase, INotifyDataErrorInfo
             return result;
         }
 
-        if (this.ErrorsByPropertyName.TryGetValue(propertyName!, out Func<string[]>? value1))
+        if (propertyName != null && this.ErrorsByPropertyName.TryGetValue(propertyName, out Func<string[]>? value1))
         {
             result = value1();
         }
