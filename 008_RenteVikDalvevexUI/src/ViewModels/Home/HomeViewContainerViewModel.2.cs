@@ -184,9 +184,10 @@ public partial class HomeViewContainerViewModel : ViewModelBase, IHomeViewContai
     {
         var testReports = await _mediator.Send(new ListTestReportsRequest());
 
-        var viewModels = testReports.Data?.Select(entity => new TestReportViewModel(entity, _mediator));
+        var viewModels = testReports.Data?.Select(entity => new TestReportViewModel(entity, _mediator))
+                         ?? Enumerable.Empty<TestReportViewModel>();
 
-        // Data can be null, so viewModels may be null when passed to AddRange.
+        // Data can be null, so an empty sequence is passed to AddRange in that case.
         DispatcherExtensions.InvokeOnUIThread(this, () => { TestReportViewModels.AddRange(viewModels); });
 
         // Sent after the add so listeners get the reports just loaded.
@@ -232,7 +233,16 @@ public partial class HomeViewContainerViewModel : ViewModelBase, IHomeViewContai
 
         // The request is sent even when nothing was taken, so an empty list reaches the save
         // handler.
-        await _mediator.Send(new SaveTestReportsRequest(testReports));
+        try
+        {
+            await _mediator.Send(new SaveTestReportsRequest(testReports));
+        }
+        catch
+        {
+            foreach (var testReport in testReports)
+                NewTestReports.Add(testReport);
+            throw;
+        }
         _logger.LogDebug("{NumberOfChanges} changes saved to database", numberOfChanges);
     }
 
