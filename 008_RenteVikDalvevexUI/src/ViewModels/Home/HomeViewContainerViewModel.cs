@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using MediatR;
+using Microsoft.Extensions.Logging;
 using RenteVik.Dalvevex.Application.Export;
 using RenteVik.Dalvevex.Application.Messages;
 using RenteVik.Dalvevex.Application.Services;
@@ -16,6 +17,7 @@ using RenteVik.DataManager.Shared.Core.Helpers;
 using RenteVik.DataManager.Shared.Domain;
 using RenteVik.DataManager.Shared.Domain.Entities;
 using RenteVik.DataManager.Shared.Interfaces;
+using RenteVik.DataManager.Shared.Services;
 using RenteVik.DataManager.Shared.Services.DialogService;
 using RenteVik.DataManager.Shared.UserFeedback;
 using SmartFormat;
@@ -48,6 +50,8 @@ public class HomeViewContainerViewModel : ViewModelBase, IHomeViewContainerViewM
     private readonly IRepositorySyncService _repositorySync;
     private readonly IReaderSyncService _readerSync;
     private readonly IDialogService _dialogService;
+    private readonly ILogManager _logManager;
+    private readonly ILogger _logger;
     private bool _canExecuteCommand;
     private RadObservableCollection<TestReportViewModel> _testReportViewModels = [];
     private IReadOnlyCollection<TestReportViewModel> _selectedItems = [];
@@ -509,7 +513,8 @@ public class HomeViewContainerViewModel : ViewModelBase, IHomeViewContainerViewM
                                       IReaderSyncService readerSyncService,
                                       IRepositorySyncService repositorySync,
                                       IDialogService dialogService,
-                                      ILimsViewModel limsViewModel)
+                                      ILimsViewModel limsViewModel,
+                                      ILogManager logManager)
     {
         _appState = appState;
         _testReportExport = testReportExport;
@@ -520,6 +525,8 @@ public class HomeViewContainerViewModel : ViewModelBase, IHomeViewContainerViewM
         _dialogService = dialogService;
         _csvExport = csvExport;
         _limsViewModel = limsViewModel;
+        _logManager = logManager;
+        _logger = logManager.CreateLogger<HomeViewContainerViewModel>();
         // Gives the LIMS view model a back-reference to this instance.
         _limsViewModel.HomeViewModel = this;
         // This runs before any command is assigned, and its setter calls
@@ -613,7 +620,19 @@ public class HomeViewContainerViewModel : ViewModelBase, IHomeViewContainerViewM
         });
         // Periodic sync starts only after the archived reports have arrived. Observable.Interval
         // first ticks one minute after subscribing, not immediately.
-        Observable.Interval(TimeSpan.FromMinutes(1)).Subscribe(async _ => await ScanAndSyncEverythingAsync().ConfigureAwait(false));
+        Observable.Interval(TimeSpan.FromMinutes(1)).Subscribe(async _ =>
+        {
+            try
+            {
+                await ScanAndSyncEverythingAsync().ConfigureAwait(false);
+            }
+            catch (Exception e)
+            {
+                // Logged and shown; the next tick tries the sync again.
+                _logger.LogError(e, "Unknown exception happened in the periodic sync");
+                _logManager.ShowErrorDialog(string.Format(Localize.GetValue("ErrorMessage_SyncErrorMessage"), e.Message));
+            }
+        });
     }
 
     /// <summary>
@@ -706,6 +725,7 @@ public class HomeViewContainerViewModel : ViewModelBase, IHomeViewContainerViewM
         {
             item.RefreshArhivedStatus();
         }
+        RaisePropertyChanged(nameof(NumberOfAvailableItems));
         cancellationTokenSource.Dispose();
         CanExecuteCommand = true;
         InvalidateCanExecuteCommands();
