@@ -138,12 +138,14 @@ public class PasswordViewModel : ViewModelBase, IPasswordViewModel, ITransientDe
         CanConnectReader = false;
         HasErrors = false;
 
+        // Kept only so GetErrors can tell an empty entry apart from a wrong one.
+        MaskedPassword = passwordBox.Password;
+        var password = MaskedPassword;
+
         // The SFTP check blocks, so it runs off the UI thread.
         await Task.Run(() =>
         {
-            // Kept only so GetErrors can tell an empty entry apart from a wrong one.
-            MaskedPassword = passwordBox.Password;
-            ReaderStatus = _readerSftpServices.CheckReaderPassword(AVProReader, passwordBox.Password);
+            ReaderStatus = _readerSftpServices.CheckReaderPassword(AVProReader, password);
             HasErrors = ReaderStatus != ReaderStatus.Available;
         });
 
