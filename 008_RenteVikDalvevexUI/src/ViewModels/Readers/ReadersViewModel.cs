@@ -152,7 +152,7 @@ public partial class ReadersViewModel : ViewModelBase, IReadersViewModel, ISingl
             if (readerViewModels.Count > 0)
             {
                 // The grid is bound to this collection, so it is changed on the UI thread.
-                AVProReaderViewModels.InvokeInUiThreadAsync(() => { AVProReaderViewModels.AddRange(readerViewModels); }).ConfigureAwait(false);
+                await AVProReaderViewModels.InvokeInUiThreadAsync(() => { AVProReaderViewModels.AddRange(readerViewModels); }).ConfigureAwait(false);
             }
         }
     }
