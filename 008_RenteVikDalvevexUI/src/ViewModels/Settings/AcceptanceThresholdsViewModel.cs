@@ -311,6 +311,7 @@ public class AcceptanceThresholdsViewModel: ViewModelBase, IAcceptanceThresholds
         {
             await _mediator.Send(new ShowEditAcceptanceThresholdsRequest(acceptanceThreshold.Test));
 
+            CanExecuteCommand = true;
             return;
         }
 
