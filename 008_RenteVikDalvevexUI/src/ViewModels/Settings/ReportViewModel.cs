@@ -134,7 +134,14 @@ public class ReportViewModel : ViewModelBase, IReportViewModel, ISingletonDepend
 		string savePath = Path.Combine(monthDirectory, imageFileName);
 
 		// Resize image and save it to destination
-		await SaveImage(sourcePath, savePath);
+		try
+		{
+			await SaveImage(sourcePath, savePath);
+		}
+		catch (Exception)
+		{
+			return;
+		}
 
 		ImagePath = savePath;
 		// Display saved image
@@ -172,6 +179,7 @@ public class ReportViewModel : ViewModelBase, IReportViewModel, ISingletonDepend
 		catch (Exception e)
 		{
 			_logger.LogError(e, "Error saving image");
+			throw;
 		}
 	}
 	
