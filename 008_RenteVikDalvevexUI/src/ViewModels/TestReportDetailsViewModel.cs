@@ -102,34 +102,45 @@ namespace RenteVik.Dalvevex.UI.ViewModels
         private async Task ExportToCSVAsync()
         {
             CanExport = false;
-
-            // Task.Run keeps the file writing off the UI thread. When ToCsv returns false, no
-            // notification is shown.
-            await Task.Run(async () =>
+            try
             {
-                if (_csvExport.ToCsv(TestReportViewModel.TestReport, ExportPath, _limsViewModel.ExportSettings, true))
-                {
-                    await _mediator.Send(new NotificationRequest(Localize.GetValue("SuccessNotification_CSVExport"), NotificationType.Success));
-                }
-            }).ConfigureAwait(false);
 
-            CanExport = true;
+                // Task.Run keeps the file writing off the UI thread. When ToCsv returns false, no
+                // notification is shown.
+                await Task.Run(async () =>
+                {
+                    if (_csvExport.ToCsv(TestReportViewModel.TestReport, ExportPath, _limsViewModel.ExportSettings, true))
+                    {
+                        await _mediator.Send(new NotificationRequest(Localize.GetValue("SuccessNotification_CSVExport"), NotificationType.Success));
+                    }
+                }).ConfigureAwait(false);
+            }
+            finally
+            {
+                CanExport = true;
+            }
         }
 
         private async Task ExportToPDFAsync()
         {
             CanExport = false;
-
-            await Task.Run(async () =>
+            try
             {
-                int done = await _testReportExport.ToPdfAsync(TestReportViewModel, ExportPath);
-                // The localized message is a SmartFormat template filled with the count returned
-                // by ToPdfAsync, formatted in the current culture.
-                string successText = Smart.Format(CultureInfo.CurrentCulture,Localize.GetValue("Notification_PDFExport"), done);
-                await _mediator.Send(new NotificationRequest(successText, NotificationType.Success));
-            }).ConfigureAwait(false);
 
-            CanExport = true;
+                await Task.Run(async () =>
+                {
+                    int done = await _testReportExport.ToPdfAsync(TestReportViewModel, ExportPath);
+                    // The localized message is a SmartFormat template filled with the count returned
+                    // by ToPdfAsync, formatted in the current culture.
+                    string successText = Smart.Format(CultureInfo.CurrentCulture,Localize.GetValue("Notification_PDFExport"), done);
+                    await _mediator.Send(new NotificationRequest(successText, NotificationType.Success));
+                }).ConfigureAwait(false);
+
+            }
+            finally
+            {
+                CanExport = true;
+            }
         }
 
         private void OpenCertificate()
