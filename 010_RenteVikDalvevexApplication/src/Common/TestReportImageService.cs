@@ -30,7 +30,7 @@ namespace Common
             var reports = await LoadReportsWithoutImage(imageFiles);
             foreach (var report in reports)
             {
-                if (TryAttachImage(imageFiles, report))
+                if (!TryAttachImage(imageFiles, report))
                 {
                     continue;
                 }
