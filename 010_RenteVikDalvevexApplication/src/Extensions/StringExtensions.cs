@@ -76,6 +76,6 @@ namespace RenteVik.Dalvevex.Application.Extensions;
 
         public static bool PermissiveEquals(this string? str1, string? str2)
         {
-            return str1.ToLowerInvariant().Trim() == str2.ToLowerInvariant().Trim();
+            return str1?.ToLowerInvariant().Trim() == str2?.ToLowerInvariant().Trim();
         }
     }
