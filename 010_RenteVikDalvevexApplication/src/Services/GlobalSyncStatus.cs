@@ -313,8 +313,8 @@ public class GlobalSyncStatus : BindableBase, IGlobalSyncStatus, ISingletonDepen
                 // its first stage, this band is used even when others are further along. Example:
                 // 1 of 4 past it gives 1/4*20 = 5.
                 var done = _activeReaderSyncs.Count(x => x.Stage != ReaderSyncStage.DbDownload) +
-                           _activeSourceSyncs.Count(x => x.Stage != RepositorySyncStage.Inactive) +
-                           _activeDestinationSyncs.Count(x => x.Stage != RepositorySyncStage.Inactive);
+                           _activeSourceSyncs.Count(x => x.Stage != RepositorySyncStage.Listing) +
+                           _activeDestinationSyncs.Count(x => x.Stage != RepositorySyncStage.Listing);
 
                 Progress = (int)((double)done / progressPermille * 20);
             }
