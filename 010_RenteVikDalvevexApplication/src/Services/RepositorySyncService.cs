@@ -362,7 +362,7 @@ namespace RenteVik.Dalvevex.Application.Services
                 repositories = _repositoryList.Where(x => x.Repository.IsEnabled &&
                                                           (x.Stage == RepositorySyncStage.Inactive ||
                                                           x.Stage == RepositorySyncStage.Disconnected) &&
-                                                          x.Repository.IsSource == isSource);
+                                                          x.Repository.IsSource == isSource).ToList();
             }
             finally
             {
