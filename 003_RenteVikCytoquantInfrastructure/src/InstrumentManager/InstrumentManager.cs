@@ -431,8 +431,16 @@ public class InstrumentManager : ISingletonDependency, IInstrumentManager
     {
         await _semaphore.WaitAsync();
         
-        // Only the in-memory device list changes here. No timestamp is stored.
-        device.Users.Remove(device.Users.First(u => u.Name == userName));
+        try
+        {
+            // Only the in-memory device list changes here. No timestamp is stored.
+            device.Users.Remove(device.Users.First(u => u.Name == userName));
+        }
+        catch
+        {
+            _semaphore.Release();
+            throw;
+        }
 
         _semaphore.Release();
     }
