@@ -52,6 +52,32 @@ public class CytoquantInstrumentTests
         Assert.False((await app.Mediator.Send(Change(device, "instrument-1", "instrument-2"))).HasFailures);
     }
 
+    [Fact]
+    public async Task Deleting_a_plan_the_device_lacks_fails_and_the_next_operation_still_runs()
+    {
+        using var app = new CytoquantApp(ManagerWithoutItsConstructor);
+        var (manager, device) = await Device(app);
+        device.Plans = new();
+
+        await Assert.ThrowsAsync<InvalidOperationException>(() => manager.DeletePlan(device, "Monday"));
+
+        await manager.DisableDevice(device).WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.True(device.IsDisabled);
+    }
+
+    [Fact]
+    public async Task Deleting_a_user_the_device_lacks_fails_and_the_next_operation_still_runs()
+    {
+        using var app = new CytoquantApp(ManagerWithoutItsConstructor);
+        var (manager, device) = await Device(app);
+        device.Users = new();
+
+        await Assert.ThrowsAsync<InvalidOperationException>(() => manager.DeleteUser(device, "User 1"));
+
+        await manager.DisableDevice(device).WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.True(device.IsDisabled);
+    }
+
     private static ChangePasswordRequest Change(IInstrumentViewModel device, string old, string @new) =>
         new(new ChangePasswordViewModel(device, null!) { OldPassword = old, NewPassword = @new, RepeatPassword = @new });
 
