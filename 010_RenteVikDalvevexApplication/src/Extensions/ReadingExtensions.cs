@@ -51,7 +51,7 @@ public static class ReadingExtensions
         var deserializedReadingData = reading.ReadingData != null ? JObject.Parse(reading.ReadingData) : null;
 
         // With no ReadingData the reading is treated as a single test line.
-        var numberOfTestLines = deserializedReadingData?.Value<int>("NumberTestLines") ?? 1;
+        var numberOfTestLines = deserializedReadingData?.Value<int?>("NumberTestLines") ?? 1;
 
         
         ReadingResult[] readingResults = new ReadingResult[numberOfTestLines];
