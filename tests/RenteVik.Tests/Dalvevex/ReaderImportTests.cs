@@ -1,11 +1,16 @@
 using System.ComponentModel;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using CommunityToolkit.Mvvm.Messaging;
 using MediatR;
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging.Abstractions;
+using RenteVik.Dalvevex.Application.Extensions;
 using RenteVik.Dalvevex.Application.Export;
 using RenteVik.Dalvevex.Application.Handlers.TestReportsRestricted;
 using RenteVik.Dalvevex.Application.Messages;
@@ -128,6 +133,30 @@ public class ReaderImportTests
         Assert.Equal(2, (await manager.GetReports()).Count);
         Assert.Empty(await manager.GetAndClearPendingReports());
     }
+
+    [Fact]
+    public void A_reading_without_its_number_of_test_lines_is_read_as_one_line()
+    {
+        using var app = ReaderApp();
+        var file = Path.Combine(app.Folder, "db1080.db");
+        using (var connection = new SqliteConnection($"Data Source={file};Pooling=false"))
+        {
+            connection.Open();
+            using var command = connection.CreateCommand();
+            command.CommandText = File.ReadAllText(StandInReaderDatabase());
+            command.ExecuteNonQuery();
+        }
+        using var readerContext = new RenteVik.Dalvevex.Infrastructure.Context.ReaderDataContext { DatabaseConnectionSource = file };
+        var reading = readerContext.Readings.AsNoTracking().Single(r => r.UserInputId == "S1");
+        reading.ReadingData = """{"TestPeaks":[1234.5],"Quotients":[0.42],"ControlPeak":2345.5}""";
+
+        var report = reading.GetTestReportFromReading(DalvevexApp.Reader(SerialNumber), readerContext, NullLogger.Instance);
+
+        Assert.Equal(("12.5", 1235d, 0.42), (report.Result1, report.TestPeakArea1, report.Quotient1));
+    }
+
+    private static string StandInReaderDatabase([CallerFilePath] string here = "") =>
+        Path.Combine(Path.GetDirectoryName(here)!, "../../../stubs/AVProReader/db1080.sql");
 
     [StandInReaderFact]
     public async Task A_refused_password_asks_for_the_password_and_imports_nothing()
