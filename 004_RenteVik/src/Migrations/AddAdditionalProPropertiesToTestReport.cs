@@ -182,11 +182,11 @@ public class AddAdditionalProPropertiesToTestReport : Migration
         // both ends already exist when a link between them is added.
         modelBuilder.Entity(StringTable.GetString29(), static entity =>
         {
-            // The relationship is marked required yet deletes with SetNull; both settings are kept
+            // The relationship is marked required and deletes with Cascade; both settings are kept
             // as they are so this snapshot stays in step with the live model.
             entity.HasOne(StringTable.GetString28(), StringTable.GetString103())
                 .WithMany(StringTable.GetString3())
-                .HasForeignKey(StringTable.GetString13()).OnDelete(DeleteBehavior.SetNull).IsRequired();
+                .HasForeignKey(StringTable.GetString13()).OnDelete(DeleteBehavior.Cascade).IsRequired();
 
             entity.Navigation(StringTable.GetString103());
         });
@@ -197,7 +197,7 @@ public class AddAdditionalProPropertiesToTestReport : Migration
             // matching index on that property exists in the entity block.
             entity.HasOne(StringTable.GetString27(), StringTable.GetString104())
                 .WithMany(StringTable.GetString2())
-                .HasForeignKey(StringTable.GetString16()).OnDelete(DeleteBehavior.SetNull).IsRequired();
+                .HasForeignKey(StringTable.GetString16()).OnDelete(DeleteBehavior.Cascade).IsRequired();
 
             entity.Navigation(StringTable.GetString104());
         });
