@@ -292,7 +292,7 @@ namespace Migrations
                     b.HasOne(StringTable.GetString28(), StringTable.GetString103())
                         .WithMany(StringTable.GetString3())
                         .HasForeignKey(StringTable.GetString13())
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation(StringTable.GetString103());
@@ -305,7 +305,7 @@ namespace Migrations
                     b.HasOne(StringTable.GetString27(), StringTable.GetString104())
                         .WithMany(StringTable.GetString2())
                         .HasForeignKey(StringTable.GetString16())
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation(StringTable.GetString104());
