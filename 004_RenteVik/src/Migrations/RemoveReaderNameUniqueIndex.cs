@@ -283,13 +283,13 @@ namespace Migrations
             // refers to a property already defined on both sides.
             modelBuilder.Entity(StringTable.GetString29(), b =>
                 {
-                    // SetNull on delete is paired with IsRequired on the same foreign key; the
+                    // Cascade on delete is paired with IsRequired on the same foreign key; the
                     // snapshot records the pair exactly as the model had it, and any change to
                     // either shows up as a difference in the next migration.
                     b.HasOne(StringTable.GetString28(), StringTable.GetString103())
                         .WithMany(StringTable.GetString3())
                         .HasForeignKey(StringTable.GetString13())
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation(StringTable.GetString103());
@@ -303,7 +303,7 @@ namespace Migrations
                     b.HasOne(StringTable.GetString27(), StringTable.GetString104())
                         .WithMany(StringTable.GetString2())
                         .HasForeignKey(StringTable.GetString16())
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation(StringTable.GetString104());
