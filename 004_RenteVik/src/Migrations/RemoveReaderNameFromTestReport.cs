@@ -156,10 +156,10 @@ public class RemoveReaderNameFromTestReport : Migration
       o.Entity(StringTable.GetString29(), p =>
              {
                // The foreign key is the Guid column that the plain index above covers. Deleting
-               // the principal row follows DeleteBehavior.SetNull.
+               // the principal row follows DeleteBehavior.Cascade.
                p.HasOne(StringTable.GetString28(), StringTable.GetString103()).WithMany(StringTable.GetString3())
                        .HasForeignKey(new string[] { StringTable.GetString13() })
-                       .OnDelete(DeleteBehavior.SetNull).IsRequired();
+                       .OnDelete(DeleteBehavior.Cascade).IsRequired();
                p.Navigation(StringTable.GetString103());
               
              });
@@ -169,7 +169,7 @@ public class RemoveReaderNameFromTestReport : Migration
                // column indexed above.
                p.HasOne(StringTable.GetString27(), StringTable.GetString104()).WithMany(StringTable.GetString2())
                        .HasForeignKey(new string[] { StringTable.GetString16() })
-                       .OnDelete(DeleteBehavior.SetNull).IsRequired();
+                       .OnDelete(DeleteBehavior.Cascade).IsRequired();
                p.Navigation(StringTable.GetString104());
               
              });
