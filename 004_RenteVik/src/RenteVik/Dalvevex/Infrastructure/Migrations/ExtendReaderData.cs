@@ -331,7 +331,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Migrations
                 b.HasOne("RenteVik.Dalvevex.Domain.Entities.AVProReader", "Reader")
                     .WithMany("TestReports")
                     .HasForeignKey("ReaderId")
-                    .OnDelete(DeleteBehavior.SetNull)
+                    .OnDelete(DeleteBehavior.Cascade)
                     .IsRequired();
 
                 b.Navigation("Reader");
