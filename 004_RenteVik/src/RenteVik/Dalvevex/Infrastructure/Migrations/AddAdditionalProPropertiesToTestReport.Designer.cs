@@ -334,7 +334,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Migrations
                     b.HasOne("RenteVik.Dalvevex.Domain.Entities.LimsIntegration", "LimsIntegration")
                         .WithMany("Settings")
                         .HasForeignKey("LimsIntegrationId")
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation("LimsIntegration");
@@ -345,7 +345,7 @@ namespace RenteVik.Dalvevex.Infrastructure.Migrations
                     b.HasOne("RenteVik.Dalvevex.Domain.Entities.AVProReader", "Reader")
                         .WithMany("TestReports")
                         .HasForeignKey("ReaderId")
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation("Reader");
