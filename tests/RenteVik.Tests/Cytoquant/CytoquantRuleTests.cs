@@ -133,6 +133,24 @@ public class CytoquantRuleTests
     }
 
     [Fact]
+    public void A_location_name_emptied_in_the_form_shows_its_error_and_loses_it_when_filled_again()
+    {
+        var model = new LocationViewModel(new LocationValidator()) { Name = "Sink", LocationNodeLevel1Name = "Lab" };
+        var changed = new List<string?>();
+        model.ErrorsChanged += (_, e) => changed.Add(e.PropertyName);
+        model.StartMonitoringChanges();
+
+        model.Name = "";
+        Assert.NotEmpty(model.GetErrors(nameof(LocationViewModel.Name)));
+        Assert.Contains(nameof(LocationViewModel.Name), changed);
+
+        changed.Clear();
+        model.Name = "Sink";
+        Assert.Empty(model.GetErrors(nameof(LocationViewModel.Name)));
+        Assert.Contains(nameof(LocationViewModel.Name), changed);
+    }
+
+    [Fact]
     public async Task Deleting_a_used_location_closes_the_gap_in_its_plans_location_order()
     {
         using var app = new CytoquantApp();
