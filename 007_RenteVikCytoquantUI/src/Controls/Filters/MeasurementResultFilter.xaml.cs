@@ -374,7 +374,11 @@ public partial class MeasurementResultFilter : IFilteringControl, ICustomFilterC
     private void SetFilterForValidValues()
     {
         _mainCompositeFilter!.FilterDescriptors.Remove(_isValidCompositeFilter!);
-        _mainCompositeFilter.FilterDescriptors.Add(_isInvalidCompositeFilter!);
+        if (!_mainCompositeFilter.FilterDescriptors.Contains(_isInvalidCompositeFilter!))
+        {
+            _mainCompositeFilter.FilterDescriptors.Add(_isInvalidCompositeFilter!);
+        }
+
         _mainCompositeFilter.LogicalOperator = FilterCompositionLogicalOperator.Or;
     }
 
