@@ -259,7 +259,10 @@ public partial class MeasurementResultFilter : UserControl, IFilteringControl, I
 
     private void SetFilterForInvalidValues()
     {
-        _mainCompositeFilter.FilterDescriptors.Add(_isValidCompositeFilter);
+        if (!_mainCompositeFilter.FilterDescriptors.Contains(_isValidCompositeFilter))
+        {
+            _mainCompositeFilter.FilterDescriptors.Add(_isValidCompositeFilter);
+        }
         _mainCompositeFilter.FilterDescriptors.Remove(_isInvalidCompositeFilter);
         _mainCompositeFilter.LogicalOperator = FilterCompositionLogicalOperator.And;
     }
@@ -267,7 +270,10 @@ public partial class MeasurementResultFilter : UserControl, IFilteringControl, I
     private void SetFilterForValidValues()
     {
         _mainCompositeFilter.FilterDescriptors.Remove(_isValidCompositeFilter);
-        _mainCompositeFilter.FilterDescriptors.Add(_isInvalidCompositeFilter);
+        if (!_mainCompositeFilter.FilterDescriptors.Contains(_isInvalidCompositeFilter))
+        {
+            _mainCompositeFilter.FilterDescriptors.Add(_isInvalidCompositeFilter);
+        }
         _mainCompositeFilter.LogicalOperator = FilterCompositionLogicalOperator.Or;
     }
 
