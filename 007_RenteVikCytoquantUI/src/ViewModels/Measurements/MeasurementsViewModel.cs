@@ -577,16 +577,16 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 	}
 
 	/// <summary>
-	/// Clears first, so the list is empty while the request is pending. The list is repopulated
-	/// from the mediator's result in the order it is returned.
+	/// Clears only once the request returns, so overlapping reloads do not add their rows twice.
+	/// The list is repopulated from the mediator's result in the order it is returned.
 	/// </summary>
 	private async Task ReloadMeasurements()
 	{
-		// Clear existing set
-		MeasurementResultViewModels.Clear();
-
 		// Retrieve and process the results
 		var measurements = await _mediator.Send(new LoadMeasurementsRequest());
+
+		// Clear existing set
+		MeasurementResultViewModels.Clear();
 		measurements.ForEach(m => MeasurementResultViewModels.Add(new MeasurementResultViewModel(m)));
 	}
 
@@ -629,32 +629,37 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 	}
 
 	/// <summary>
-	/// Commands stay disabled from the save until the LIMS export finishes. The order matters:
-	/// save, then reload, then export. The LIMS export receives the whole reloaded list, not only
-	/// the new results.
+	/// Commands stay disabled from the save until the LIMS export finishes or a step throws. The
+	/// order matters: save, then reload, then export. The LIMS export receives the whole reloaded
+	/// list, not only the new results.
 	/// </summary>
 	public async Task SaveMeasurementsAsync(ICollection<Measurement> results)
 	{
 		CanExecuteCommand = false;
-
-		// Save the results
-		await _mediator.Send(new SaveMeasurementsRequest(results));
-
-		// Send a confirmation notification if there are any new results
-		if (results.Count > 0)
+		try
 		{
-			// The count fills the localized format. For example, saving 3 results puts 3 into the
-			// message. An empty collection is saved but produces no notification.
-			var notification = new NotificationRequest(string.Format(Localize.GetValue("SuccessNotification_NewResultsAdded"), results.Count), NotificationType.Info);
-			await _mediator.Send(notification);
+			// Save the results
+			await _mediator.Send(new SaveMeasurementsRequest(results));
+
+			// Send a confirmation notification if there are any new results
+			if (results.Count > 0)
+			{
+				// The count fills the localized format. For example, saving 3 results puts 3 into the
+				// message. An empty collection is saved but produces no notification.
+				var notification = new NotificationRequest(string.Format(Localize.GetValue("SuccessNotification_NewResultsAdded"), results.Count), NotificationType.Info);
+				await _mediator.Send(notification);
+			}
+
+			// Reload measurements
+			await ReloadMeasurements();
+
+			// Export to LIMS
+			await _limsManager.ExportToLIMSAsync(MeasurementResultViewModels.ToArray());
 		}
-
-		// Reload measurements
-		await ReloadMeasurements();
-
-		// Export to LIMS
-		await _limsManager.ExportToLIMSAsync(MeasurementResultViewModels.ToArray());
-		CanExecuteCommand = true;
+		finally
+		{
+			CanExecuteCommand = true;
+		}
 	}
 
 	private async Task ResetColumnVisibilitySettingsAsync()
@@ -729,37 +734,43 @@ public class MeasurementsViewModel : ViewModelBase, IMeasurementsViewModel, ISin
 		// alter the set being processed.
 		var items = SelectedItems.ToList();
 
-		await Task.Run(async () =>
+		try
 		{
-			var atLeastOneUpdate = false;
-			var ids = new List<Guid>();
-
-			foreach (var item in items)
+			await Task.Run(async () =>
 			{
-				// Update and record ID
-				if (item.IsArchived != doArchive)
+				var changedItems = new List<MeasurementResultViewModel>();
+				var ids = new List<Guid>();
+
+				foreach (var item in items)
 				{
-					item.IsArchived = doArchive;
-					atLeastOneUpdate = true;
+					// Record the item to update once the request succeeds, and its ID
+					if (item.IsArchived != doArchive)
+					{
+						changedItems.Add(item);
+					}
+					// Every selected ID is sent, including items already in the target state. For
+					// example, with 3 selected and 1 already archived, archiving flips 2 items and
+					// sends 3 IDs.
+					ids.Add(item.Measurement.Id);
 				}
-				// Every selected ID is sent, including items already in the target state. For
-				// example, with 3 selected and 1 already archived, archiving flips 2 items and
-				// sends 3 IDs.
-				ids.Add(item.Measurement.Id);
-			}
 
-			// Only update changed items
-			if (atLeastOneUpdate)
-			{
-				RaisePropertyChanged(nameof(NumberOfAvailableItems));
-				await _mediator.Send(new SwapArchivedMeasurementsRequest(ids, doArchive));
-			}
-		}).ConfigureAwait(false);
-
-		CanExecuteCommand = true;
-		// The archive and unarchive predicates read the items' new state, so refresh them after
-		// the flips.
-		InvalidateCanExecuteCommands();
+				// Only update changed items, after the store has taken the new state
+				if (changedItems.Count > 0)
+				{
+					await _mediator.Send(new SwapArchivedMeasurementsRequest(ids, doArchive));
+					changedItems.ForEach(item => item.IsArchived = doArchive);
+					RaisePropertyChanged(nameof(NumberOfAvailableItems));
+				}
+			}).ConfigureAwait(false);
+		}
+		finally
+		{
+			// Also reached when the request throws, so the commands do not stay disabled.
+			CanExecuteCommand = true;
+			// The archive and unarchive predicates read the items' new state, so refresh them after
+			// the flips.
+			InvalidateCanExecuteCommands();
+		}
 	}
 
 	private bool CanSelectedBeExported(object obj) => (CanExecuteCommand && HasSelectedItems);
