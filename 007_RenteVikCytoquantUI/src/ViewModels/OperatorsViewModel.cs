@@ -271,7 +271,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels
                     Id = Guid.NewGuid(),
                     Name = $"Operator {random.Next(1, 100)}",
                     ModifiedOn = DateTime.Now,
-                    Pin = "5555"
+                    Pin = System.Security.Cryptography.RandomNumberGenerator.GetInt32(0, 10000).ToString("D4")
                 };
 
                 operators.Add(newOperator);
