@@ -54,6 +54,18 @@ public class CsvTransferTests
     }
 
     [Fact]
+    public void Measurements_export_to_a_csv_file_in_a_chosen_folder()
+    {
+        var folder = Directory.CreateTempSubdirectory("results").FullName;
+        Measurement[] results = [new() { InstrumentGeneratedId = "A-1", Operator = "Anna", MeasuredOn = new DateTime(2024, 3, 5, 14, 30, 0), Errors = [] }];
+
+        Assert.True(_export.ToCsv(results, folder));
+
+        Assert.Single(Directory.GetFiles(folder, "*_CytoQuant_Results_Export.csv"));
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
     public async Task Operators_export_to_a_csv_file_in_a_chosen_folder_and_read_back_in_the_import()
     {
         var folder = Directory.CreateTempSubdirectory("operators").FullName;
