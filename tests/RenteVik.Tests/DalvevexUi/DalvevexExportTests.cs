@@ -1,9 +1,12 @@
 using System.Diagnostics;
+using System.Globalization;
 using System.Text;
+using CsvHelper;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
 using MigraDocCore.DocumentObjectModel;
 using MigraDocCore.Rendering;
+using RenteVik.Dalvevex.Application.Handlers.TestReportsRestricted;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.Dalvevex.Domain.Entities.Lims;
 using RenteVik.Dalvevex.UI.Core.Export;
@@ -50,6 +53,34 @@ public class DalvevexExportTests
         Assert.Single(lines, l => l.Contains("Aflatoxin"));
         Assert.DoesNotContain(lines, l => l.Contains("Ochratoxin"));
         Assert.True(lims.IsLimsAvailable);
+    }
+
+    [Fact]
+    public async Task Lims_csv_keeps_a_sample_name_with_a_comma_in_its_own_column()
+    {
+        using var app = new DalvevexApp();
+        var reader = await app.SeedAsync("1001");
+        var report = DalvevexApp.Report(reader, "Aflatoxin", "Corn", "12");
+        report.SampleName = "Silo 3, north";
+        await app.Mediator.Send(new SaveTestReportsRequest([report], false));
+        var manager = await app.StartReportManagerAsync();
+        var lims = new LimsSettings { ExportPath = Path.Combine(app.Folder, "lims"), IsExportAutomatic = true, IsCSV = true };
+        Directory.CreateDirectory(lims.ExportPath);
+
+        var export = new TestReportExport(FontResolver, app.Mediator, new NullLogManager(), lims, manager);
+        Assert.True(await export.ExportToLIMSAsync());
+
+        using var parser = new CsvParser(new StreamReader(Path.Combine(lims.ExportPath, "LIMS_Export.csv")), CultureInfo.InvariantCulture);
+        var rows = new List<string[]>();
+        while (parser.Read())
+        {
+            rows.Add(parser.Record!);
+        }
+
+        var header = rows.Single(r => r.Contains("Sample ID"));
+        var row = Assert.Single(rows, r => r.Contains("Aflatoxin"));
+        Assert.Equal(header.Length, row.Length);
+        Assert.Equal("Silo 3, north", row[Array.IndexOf(header, "Sample ID")]);
     }
 
     [Fact]
