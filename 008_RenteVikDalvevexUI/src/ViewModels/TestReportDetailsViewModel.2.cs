@@ -107,32 +107,44 @@ public class TestReportDetailsViewModel
         // Cleared before the work starts so that neither export is reported as runnable while this
         // one is in progress.
         CanExport = false;
-        await Task.Run(async () =>
+        try
         {
-            // A notification is sent only when Matches returns true; otherwise the export ends
-            // silently.
-            if (_export.Matches(TestReportViewModel, ExportPath))
-                await _mediator.Send(new NotificationRequest(
-                    Localize.GetValue("SuccessNotification_CSVExport"))).ConfigureAwait(false);
-        }).ConfigureAwait(false);
-        CanExport = true;
+            await Task.Run(async () =>
+            {
+                // A notification is sent only when Matches returns true; otherwise the export ends
+                // silently.
+                if (_export.Matches(TestReportViewModel, ExportPath))
+                    await _mediator.Send(new NotificationRequest(
+                        Localize.GetValue("SuccessNotification_CSVExport"))).ConfigureAwait(false);
+            }).ConfigureAwait(false);
+        }
+        finally
+        {
+            CanExport = true;
+        }
     }
 
     private async Task ExportToPDFAsync()
     {
         CanExport = false;
-        await Task.Run(async () =>
+        try
         {
-            // The returned count is placed into the localized template, so a result of 3 appears
-            // as 3 in the message.
-            var slices = await _export.CountMatchesAsync(TestReportViewModel, ExportPath).ConfigureAwait(false);
-            // The current culture is used so the number is formatted for the user's locale.
-            var successMessage = SmartFormat.Smart.Format(
-                CultureInfo.CurrentCulture, Localize.GetValue("Notification_PDFExport"),
-                slices);
-            await _mediator.Send(new NotificationRequest(successMessage)).ConfigureAwait(false);
-        }).ConfigureAwait(false);
-        CanExport = true;
+            await Task.Run(async () =>
+            {
+                // The returned count is placed into the localized template, so a result of 3 appears
+                // as 3 in the message.
+                var slices = await _export.CountMatchesAsync(TestReportViewModel, ExportPath).ConfigureAwait(false);
+                // The current culture is used so the number is formatted for the user's locale.
+                var successMessage = SmartFormat.Smart.Format(
+                    CultureInfo.CurrentCulture, Localize.GetValue("Notification_PDFExport"),
+                    slices);
+                await _mediator.Send(new NotificationRequest(successMessage)).ConfigureAwait(false);
+            }).ConfigureAwait(false);
+        }
+        finally
+        {
+            CanExport = true;
+        }
     }
     #endregion Methods
 }
