@@ -9,6 +9,7 @@ using RenteVik.Dalvevex.Application.Messages;
 using RenteVik.Dalvevex.Application.Services;
 using RenteVik.Dalvevex.Domain.Entities;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
+using RenteVik.Dalvevex.UI.Models;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 
 namespace RenteVik.Tests.Dalvevex;
@@ -101,6 +102,20 @@ public class DalvevexJobTests
         await manager.UpdateTests([edited]);
         Assert.False(Assert.Single((await app.Mediator.Send(new ListTestsRequest())).Data).IsEnabled);
         Assert.Null(Assert.Single((await app.Mediator.Send(new ListTestReportsRequest(false))).Data).Interpretation1);
+    }
+
+    [Fact]
+    public void A_threshold_entry_with_an_error_answers_the_grids_entity_level_query()
+    {
+        // the threshold boxes of the acceptance threshold dialogs: a text that is no number is an error
+        var threshold = new LazyBindableDoubleString(5) { StringValue = "five" };
+        string[] Validate() => double.IsNaN(threshold.DoubleValue ?? 0) ? ["not a number"] : [];
+        threshold.ErrorsByPropertyName.Add(nameof(threshold.StringValue), Validate);
+        Assert.True(threshold.InvokeValidations(Validate));
+
+        Assert.Equal(["not a number"], threshold.GetErrors(nameof(threshold.StringValue)).Cast<string>());
+        // the view or grid asks for the entry's own errors with no property name
+        Assert.Empty(threshold.GetErrors(null));
     }
 
     [Fact]
