@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Input;
-using FluentValidation;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using RenteVik.Cytoquant.Application.Interfaces;
@@ -144,7 +143,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Instruments
         /// its own.
         /// </summary>
         public DeviceDetailsViewModel(ISelectedInstrument device, IMediator mediator, IDataContext context, ILocationsPopupView locationsPopupView, IInstrumentManager manager)
-            : base((IValidator<DeviceDetailsViewModel>)null)
+            : base(null)
         {
             _mediator           = mediator;
             _context            = context;
