@@ -38,7 +38,7 @@ public partial class DalvevexMainWindow : IMainWindow, IDalvevexMainWindow
         _alertManager = alertManager;
         // Registered before InitializeComponent so code reached during view construction can
         // already resolve the main window through the active-window service.
-        activeWindow.mainWindow = (IMainWindow) this;
+        activeWindow.mainWindow = this;
         InitializeComponent();
         // Runs after InitializeComponent because SetContent writes into MainWindowView, which only
         // exists once the XAML is loaded.

@@ -59,7 +59,7 @@ public static class PdfPageExtensions
         {
             // TestResultValue is a percentage of the bar, so 50 maps to 0.5, the midpoint. A null
             // result falls back to 0, which is StartX.
-            var testResultValueNormalized = thresholds.TestResultValue / (double?)100;
+            var testResultValueNormalized = thresholds.TestResultValue / 100;
             var evenPosition = rangePosition.StartX + (testResultValueNormalized.GetValueOrDefault() * totalWidth);
             graphics.DrawMarker(evenPosition, rangePosition.StartY, thresholds.TestResultDisplayName, true);
         }
