@@ -25,7 +25,7 @@ public class SaveSettingsHandler : IRequestHandler<SaveSettingsRequest, Validati
         }
         // The context is disposed right after this save.
         await _context.SaveChangesAsync(cancellationToken);
-        ((IDisposable)_context).Dispose();
+        _context.Dispose();
         
         return new ValidationResponse<Unit>(Unit.Value);
     }

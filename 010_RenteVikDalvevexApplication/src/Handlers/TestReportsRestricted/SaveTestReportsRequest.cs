@@ -111,7 +111,7 @@ public class SaveTestReportsHandler(IDataContext context) : IRequestHandler<Save
 
         // One save covers every insert, update and image removal in the batch.
         await context.SaveChangesAsync(cancellationToken);
-        ((IDisposable)context).Dispose();
+        context.Dispose();
 
         return new(Unit.Value);
     }

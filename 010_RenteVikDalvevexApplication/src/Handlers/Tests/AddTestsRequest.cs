@@ -45,7 +45,7 @@ public class AddTestsHandler : IRequestHandler<AddTestsRequest, ValidationRespon
 
         // Save it
         await _context.SaveChangesAsync(cancellationToken);
-        ((IDisposable)_context).Dispose();
+        _context.Dispose();
 
         return new ValidationResponse<Unit>(Unit.Value);
     }
