@@ -29,15 +29,13 @@ public class InterpretationGridViewDataColumn : GridViewDataColumn
         }
 
         // Labels come from Localize, so the filter list follows the UI language.
-        string displayObject = testInterpretation switch
+        return testInterpretation switch
         {
             Accepted => Localize.GetValue("Accepted"),
             AcceptedWarning => Localize.GetValue("Warning"),
             NotAccepted => Localize.GetValue("Rejected"),
             _ => " "
         };
-
-        return displayObject;
     }
 
     protected override Func<object, object> FilteringDisplayFunc => filteringDisplayFunc;

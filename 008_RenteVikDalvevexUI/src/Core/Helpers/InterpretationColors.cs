@@ -40,8 +40,6 @@ public static class InterpretationColors
             return solidColorBrushResource;
         }
 
-        var colorBrush = new SolidColorBrush(colorFromResource);
-
-        return colorBrush;
+        return new SolidColorBrush(colorFromResource);
     }
 }

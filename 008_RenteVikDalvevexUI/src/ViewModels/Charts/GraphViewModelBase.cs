@@ -244,7 +244,7 @@ public abstract class GraphViewModelBase : ViewModelBase
     {
         // Generic charts are split by subtype into acceptance and general analytics. Unlisted
         // types give an empty string.
-        var graphTypeText = graphType switch
+        return graphType switch
         {
             GraphType.Generic => graphSubType == GraphSubType.GenericAcceptanceTest
                 ? Localize.GetValue("GraphType_Acceptance")
@@ -254,8 +254,6 @@ public abstract class GraphViewModelBase : ViewModelBase
             GraphType.Gmo => Localize.GetValue("Gmo"),
             _ => string.Empty
         };
-
-        return graphTypeText;
     }
 
     public static async Task SaveGraph(IGraphManager graphManager,

@@ -317,25 +317,20 @@ namespace RenteVik.Dalvevex.UI.ViewModels.Charts
 
         private System.Windows.Media.SolidColorBrush GetTestTypeColor(List<string> testTypes, string testType)
         {
-            System.Windows.Media.SolidColorBrush seriesColor;
-
             if (GraphType == GraphType.Full)
             {
                 // The modulo wraps the palette, so with N colours the type at index N reuses the
                 // first colour. The palette must not be empty.
                 int index = testTypes.IndexOf(testType) % AllergenColorConstants.AllergenColors.Count;
-                seriesColor = AllergenColorConstants.AllergenColors[index];
-                return seriesColor;
+                return AllergenColorConstants.AllergenColors[index];
             }
 
             // Other graph types take the colour of the first report of that type.
-            seriesColor = TestReports
+            return TestReports
                 .Where(tr => tr.TestType == testType)
                 .Select(tr => tr.TestColor)
                 .FirstOrDefault()
                 .ConvertToBrush();
-
-            return seriesColor;
         }
 
         private void PrepareDonutChartData(List<GraphLegendCategory> graphLegendCategories)
