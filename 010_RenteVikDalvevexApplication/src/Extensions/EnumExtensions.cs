@@ -28,7 +28,6 @@ namespace RenteVik.Dalvevex.Application.Extensions;
 
             // "{ComparisonValue}" is hidden as "#" so String.Format does not read it as a format
             // item, then put back afterwards.
-            description = String.Format(description.Replace("{ComparisonValue}", "#"), parameters).Replace("#", "{ComparisonValue}");
-            return description;
+            return String.Format(description.Replace("{ComparisonValue}", "#"), parameters).Replace("#", "{ComparisonValue}");
         }
     }

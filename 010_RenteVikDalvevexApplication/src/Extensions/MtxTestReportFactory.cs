@@ -52,8 +52,7 @@ public class MtxTestReportFactory : TestReportFactory
             int? rangeNum = _readerContext.Toxinranges.FirstOrDefault(t => t.Id == toxinRangeId)?.RangeNum;
             string? qrData = GetLots().FirstOrDefault(l => l.Id == lotId)?.QrData;
             JObject lotDataObj = JObject.Parse(qrData);
-            byte curve = lotDataObj[$"Commodity {commodityId}"]["Curve Ranges"].Value<byte>($"Range{rangeNum}");
-            return curve;
+            return lotDataObj[$"Commodity {commodityId}"]["Curve Ranges"].Value<byte>($"Range{rangeNum}");
         }
         catch (Exception e)
         {

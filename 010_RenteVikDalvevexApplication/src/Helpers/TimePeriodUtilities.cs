@@ -100,7 +100,7 @@ public static class TimePeriodUtilities
     public static DateTime GetNextDate(DateTime currentDate, TimeInterval interval)
     {
         // AddMonths clamps to the month's last day, so Jan 31 plus one month gives Feb 28 or 29.
-        DateTime nextDate = interval switch
+        return interval switch
         {
             TimeInterval.Day => currentDate.AddDays(1),
             TimeInterval.Week => currentDate.AddDays(7),
@@ -108,13 +108,11 @@ public static class TimePeriodUtilities
             TimeInterval.Year => currentDate.AddYears(1),
             _ => throw new NotImplementedException()
         };
-
-        return nextDate;
     }
 
     public static TimeInterval GetTimeInterval(Graph graph)
     {
-        var timeInterval = graph.Period switch
+        return graph.Period switch
         {
             GraphPeriod.OneDay or GraphPeriod.Week or GraphPeriod.LastWeek => TimeInterval.Day,
             GraphPeriod.Month or GraphPeriod.LastMonth or GraphPeriod.Last30Days => TimeInterval.Week,
@@ -124,7 +122,6 @@ public static class TimePeriodUtilities
             GraphPeriod.Custom => GetTimeIntervalFromPeriod(graph),
             _ => throw new NotImplementedException()
         };
-        return timeInterval;
     }
 
     public static string GetTimeAxisLabelFormat(TimeInterval interval)

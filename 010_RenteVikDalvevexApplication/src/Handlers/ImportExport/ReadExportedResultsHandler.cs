@@ -69,7 +69,7 @@ public class ReadExportedResultsHandler : IRequestHandler<
         {
             // Id is copied from the export, and ImportDate takes the export's OriginalImportDate
             // rather than the time of this import.
-            var report = new TestReport
+            return new TestReport
             {
                 Id = r.Id,
                 SampleName = r.SampleName,
@@ -107,8 +107,6 @@ public class ReadExportedResultsHandler : IRequestHandler<
                 DateCreated = r.DateCreated,
                 ImportDate = r.OriginalImportDate
             };
-
-            return report;
         }).ToList();
 
         // Assign the ReportImageId values, this is required due to a quirk with EfCore where it can't correctly assign the foreign key when the other object

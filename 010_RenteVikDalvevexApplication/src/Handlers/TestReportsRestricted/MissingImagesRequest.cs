@@ -20,11 +20,9 @@ public class MissingImagesHandler(IDataContext context) : IRequestHandler<Missin
         var testReportIds = request.MissingImagesReportIds.ToArray();
         // Reports without an image id are skipped, so a requested id may be missing from the
         // dictionary. Each matching report gives exactly one key.
-        var result = await context.TestReports
+        return await context.TestReports
                    .Include(x => x.ReportImage)
                    .Where(x => testReportIds.Any(y => y == x.Id) && x.ReportImageId != null)
                    .ToDictionaryAsync(x => x.Id, x => x.ReportImage, cancellationToken);
-
-        return result;
     }
 }
