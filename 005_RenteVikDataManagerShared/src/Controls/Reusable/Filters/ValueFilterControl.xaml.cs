@@ -139,8 +139,16 @@ namespace RenteVik.DataManager.Shared.Controls.Reusable.Filters
                 return;
             }
 
-            // If parsing throws, the grid's descriptors and IsActive stay as they were.
-            SetFilters(InputText);
+            // Text that is not a number on a numeric column leaves the grid's descriptors, IsActive
+            // and the open popup as they were.
+            try
+            {
+                SetFilters(InputText);
+            }
+            catch (InvalidOperationException)
+            {
+                return;
+            }
 
             if (!_column.DataControl.FilterDescriptors.Contains(_compositeFilter))
                 _column.DataControl.FilterDescriptors.Add(_compositeFilter);
@@ -162,13 +170,13 @@ namespace RenteVik.DataManager.Shared.Controls.Reusable.Filters
             }
             else if (inputText.TryCleanAndParseToDouble(out double value))
             {
-                // The text is parsed as a double and then converted to the column type, so "12.7"
-                // on an int column becomes 13.
-                _equalFilter.Value = Convert.ChangeType(value, _columnType);
+                // The text is parsed as a double and then converted to the column type (or the type
+                // a nullable column wraps), so "12.7" on an int column becomes 13.
+                _equalFilter.Value = Convert.ChangeType(value, Nullable.GetUnderlyingType(_columnType) ?? _columnType);
             }
             else
             {
-                // This propagates out of the Filter click or Enter key handler.
+                // ApplyFilter catches this and applies nothing.
                 throw new InvalidOperationException("Only strings and doubles are accepted as input value!");
             }
         }
