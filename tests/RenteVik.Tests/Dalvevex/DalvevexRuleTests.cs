@@ -1,9 +1,11 @@
+using Microsoft.EntityFrameworkCore;
 using RenteVik.Dalvevex.Application.Extensions;
 using RenteVik.Dalvevex.Application.Handlers.Settings;
 using RenteVik.Dalvevex.Application.Handlers.TestImportExport;
 using RenteVik.Dalvevex.Application.Handlers.Tests;
 using RenteVik.Dalvevex.Application.Helpers;
 using RenteVik.Dalvevex.Domain.Entities;
+using RenteVik.Dalvevex.Infrastructure.Extensions;
 using RenteVik.Dalvevex.Domain.Entities.Graphs;
 using RenteVik.DataManager.Shared.Domain.Entities.Enums;
 
@@ -125,6 +127,21 @@ public class DalvevexRuleTests
         var updated = (await app.Mediator.Send(new ListTestsRequest())).Data.Single(t => t.Name == "Aflatoxin");
         Assert.Equal((25.0, 200.0), (updated.UpperThreshold!.Value, Assert.Single(updated.Ranges).RangeEnd!.Value));
         Assert.Equal(3, Assert.Single((await app.Mediator.Send(new ListSettingsRequest())).Data).TestInitializationVersion);
+    }
+
+    [Fact]
+    public void A_date_stored_through_the_date_conversion_reads_back_as_the_same_utc_time_each_save()
+    {
+        var property = new ModelBuilder().Entity<Test>().Property(t => t.LastModified);
+        property.HasDateTimeConversion();
+        var converter = property.Metadata.GetValueConverter()!;
+        var saved = new DateTime(2024, 3, 5, 14, 30, 0, DateTimeKind.Utc);
+
+        var read = (DateTime)converter.ConvertFromProvider(converter.ConvertToProvider(saved))!;
+        var readAgain = (DateTime)converter.ConvertFromProvider(converter.ConvertToProvider(read))!;
+
+        Assert.Equal(DateTimeKind.Utc, readAgain.Kind);
+        Assert.Equal(saved, readAgain);
     }
 
     private static Test BundleTest(string name, bool locked, double upper, double rangeEnd) => new()

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
@@ -11,12 +12,12 @@ public static class EntityFrameworkExtensions
 
     public static PropertyBuilder HasDateTimeConversion(this PropertyBuilder<DateTime> propertyBuilder)
     {
-        // Values are written as UTC text in the current culture's default format, which drops
-        // sub-second precision. Read values parse back with unspecified kind.
+        // Values are written as UTC text in the invariant culture's default format, which drops
+        // sub-second precision. Read values parse back as UTC, so a value saved again keeps its time.
         var converter = new ValueConverter<DateTime, string>
         (
-            v => v.ToUniversalTime().ToString(),
-            v => DateTime.Parse(v)
+            v => v.ToUniversalTime().ToString(CultureInfo.InvariantCulture),
+            v => DateTime.Parse(v, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal)
         );
 
         // Equality compares the UTC text forms, so values that differ only below one second count
@@ -25,7 +26,7 @@ public static class EntityFrameworkExtensions
         (
             (l, r) => l.ToUniversalTime().ToString() == r.ToUniversalTime().ToString(),
             v => v.GetHashCode(),
-            v => DateTime.Parse(v.ToUniversalTime().ToString())
+            v => DateTime.Parse(v.ToUniversalTime().ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal)
         );
 
         propertyBuilder.HasConversion<string>(converter);
