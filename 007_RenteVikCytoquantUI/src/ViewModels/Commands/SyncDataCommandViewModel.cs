@@ -206,10 +206,10 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Commands
 
                 // Unsubscribe from progress reporting changes
                 syncModelProgress.ProgressChanged -= SyncModelProgressChanged;
-            }
 
-            // Re-enable input
-            CanSync = true;
+                // Re-enable input
+                CanSync = true;
+            }
         }
     }
 }
