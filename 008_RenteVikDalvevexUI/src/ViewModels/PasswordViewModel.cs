@@ -149,28 +149,33 @@ public class PasswordViewModel : ViewModelBase, IPasswordViewModel, ITransientDe
             HasErrors = ReaderStatus != ReaderStatus.Available;
         });
 
-        // The validation message is raised only on failure; ReaderStatus is the property the view
-        // checks for errors.
-        if (HasErrors)
+        try
         {
-            ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(nameof(ReaderStatus)));
+            // The validation message is raised only on failure; ReaderStatus is the property the view
+            // checks for errors.
+            if (HasErrors)
+            {
+                ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(nameof(ReaderStatus)));
+            }
+            else
+            {
+                await SaveReaderPassword(passwordBox.Password);
+
+                // A box outside a RadWindow has no dialog to close.
+                passwordBox.ParentOfType<RadWindow>()?.DialogResult = true;
+                passwordBox.ParentOfType<RadWindow>()?.Close();
+            }
+
+            // The reader row is updated for both success and failure, so the list shows the result of
+            // the check.
+            AVProReaderViewModel.TrySetStatus(ReaderStatus, false);
         }
-        else
+        finally
         {
-            await SaveReaderPassword(passwordBox.Password);
-
-            // Setting DialogResult assumes the box sits inside a RadWindow; the null check after
-            // it never takes effect because this line runs first.
-            passwordBox.ParentOfType<RadWindow>().DialogResult = true;
-            passwordBox.ParentOfType<RadWindow>()?.Close();
+            // Also after a failed save, so the command can run again.
+            CanConnectReader = true;
+            InvalidateCanExecuteCommands();
         }
-
-        // The reader row is updated for both success and failure, so the list shows the result of
-        // the check.
-        AVProReaderViewModel.TrySetStatus(ReaderStatus, false);
-
-        CanConnectReader = true;
-        InvalidateCanExecuteCommands();
     }
 
     private async Task SaveReaderPassword(string password)

@@ -71,7 +71,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Instruments
         {
             var window = view.ParentOfType<RadWindow>();
             // False lets the caller tell a cancel apart from a successful change.
-            window.DialogResult = false;
+            window?.DialogResult = false;
             window?.Close();
         }
 
@@ -99,7 +99,7 @@ namespace RenteVik.Cytoquant.UI.ViewModels.Instruments
             {
                 var window = view.ParentOfType<RadWindow>();
                 // Setting DialogResult to true tells the caller the password was changed.
-                window.DialogResult = true;
+                window?.DialogResult = true;
                 window?.Close();
             }
             else

@@ -214,27 +214,32 @@ public class IdentityViewModel : ViewModelBase, IIdentityViewModel, INotifyDataE
             HasErrors = true;
         }
 
-        if (HasErrors)
+        try
         {
-            // GetErrors attaches the upload failure to ReaderStatus, so only controls bound to
-            // that property show it.
-            ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(nameof(ReaderStatus)));
+            if (HasErrors)
+            {
+                // GetErrors attaches the upload failure to ReaderStatus, so only controls bound to
+                // that property show it.
+                ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(nameof(ReaderStatus)));
+            }
+            else
+            {
+                // The database is written only after the device accepted the bundle.
+                await SaveReaderIdentity(Name, Location);
+                // The reader took its identity, so it can be synced again.
+                ReaderStatus = DataManager.Shared.Domain.Entities.Enums.ReaderStatus.Verified;
+                var window = box.ParentOfType<RadWindow>();
+                Reader.SetStatus(ReaderStatus);
+                window?.DialogResult = true;
+                window?.Close();
+            }
         }
-        else
+        finally
         {
-            // The database is written only after the device accepted the bundle.
-            await SaveReaderIdentity(Name, Location);
-            // The reader took its identity, so it can be synced again.
-            ReaderStatus = DataManager.Shared.Domain.Entities.Enums.ReaderStatus.Verified;
-            var window = box.ParentOfType<RadWindow>();
-            Reader.SetStatus(ReaderStatus);
-            window.DialogResult = true;
-            window?.Close();
+            // Reached after an upload failure, a successful save and a failed one.
+            CanConnectReader = true;
+            InvalidateCanExecuteCommands();
         }
-
-        // Reached after an upload failure and after a successful save.
-        CanConnectReader = true;
-        InvalidateCanExecuteCommands();
     }
 
     /// <summary>

@@ -129,27 +129,32 @@ public class PasswordViewModel : ErrorViewModelBase, IPasswordViewModel, ITransi
 		    SetHasErrors(ReaderStatus != ReaderStatus.Online);
 	    });
 
-	    // If the password is successful, save it to the encrypted reader
-	    if (!HasErrors)
+	    try
 	    {
-		    await SaveReaderPassword(password);
-		    // Close the dialog on success only
-		    var window = passwordBox.ParentOfType<RadWindow>();
-		    window.DialogResult = true;
-		    window?.Close();
+		    // If the password is successful, save it to the encrypted reader
+		    if (!HasErrors)
+		    {
+			    await SaveReaderPassword(password);
+			    // Close the dialog on success only
+			    var window = passwordBox.ParentOfType<RadWindow>();
+			    window?.DialogResult = true;
+			    window?.Close();
+		    }
+		    else
+		    {
+			    // Notify UI the ReaderStatus changed and we should refresh bindings
+			    InvokeErrorsChanged(nameof(ReaderStatus));
+		    }
+	    
+		    // Reflect reader status in the flyout list
+		    Reader.SetStatus(ReaderStatus);
 	    }
-	    else
+	    finally
 	    {
-		    // Notify UI the ReaderStatus changed and we should refresh bindings
-		    InvokeErrorsChanged(nameof(ReaderStatus));
+		    // Allow user to do actions again, also after a failed save
+		    CanConnectReader = true;
+		    InvalidateCanExecuteCommands();
 	    }
-	    
-	    // Reflect reader status in the flyout list
-	    Reader.SetStatus(ReaderStatus);
-	    
-	    // Allow user to do actions again
-	    CanConnectReader = true;
-	    InvalidateCanExecuteCommands();
     }
     
     private async Task SaveReaderPassword(string password)
