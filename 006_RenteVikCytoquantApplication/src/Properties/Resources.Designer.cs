@@ -264,6 +264,15 @@ namespace RenteVik.Cytoquant.Application.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to {0} digits left. Pin can only contain digits..
+        /// </summary>
+        internal static string Operator_Edit_Pin_Instruction {
+            get {
+                return ResourceManager.GetString("Operator_Edit_Pin_Instruction", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to {0} characters left. Name can only contain letters, digits an undesrcores..
         /// </summary>
         internal static string TestPlan_Edit_Name_Instruction {

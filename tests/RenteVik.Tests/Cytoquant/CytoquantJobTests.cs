@@ -32,6 +32,8 @@ public class CytoquantJobTests
     {
         using var app = new CytoquantApp();
         var mediator = app.Mediator;
+        // the form's hint while the pin is typed
+        Assert.Equal("2 digits left. Pin can only contain digits.", Operator("Anna", "12").PinInstructions);
 
         var added = await mediator.Send(new SaveOperatorRequest(Operator(" Anna ", "1234")));
         Assert.False(added.HasFailures);

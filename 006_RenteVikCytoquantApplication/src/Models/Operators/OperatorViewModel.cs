@@ -114,7 +114,7 @@ namespace RenteVik.Cytoquant.Application.Models.Operators
             // Example: Pin "12" gives 4 - 2 = 2 left. Five or more characters give a negative
             // count.
             var numDigits = string.IsNullOrEmpty(Pin) ? NumberOfDigits : NumberOfDigits - Pin.Length;
-            return string.Format(Properties.Resources.Operator_Edit_Name_Instruction, numDigits);
+            return string.Format(Properties.Resources.Operator_Edit_Pin_Instruction, numDigits);
         }
 
         public static string GenerateCsvFileName()
